@@ -1,0 +1,373 @@
+using System;
+
+
+using Android.Runtime;
+
+namespace BribeTra {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.addlive.service.listener']/class[@name='AddLiveServiceListenerAdapter']"
+	[global::Android.Runtime.Register ("com/addlive/service/listener/AddLiveServiceListenerAdapter", DoNotGenerateAcw=true)]
+	public partial class AddLiveServiceListenerAdapter : global::Java.Lang.Object, global::BribeTra.IAddLiveServiceListener {
+
+		/// <summary>
+		/// Cached JNI global class reference, filled lazily by JNIEnv.FindClass on first use of
+		/// class_ref and reused afterwards; "new" hides the field of the same name in
+		/// Java.Lang.Object.
+		/// </summary>
+		internal static new IntPtr java_class_handle;
+		/// <summary>
+		/// Every method ID, field ID and constructor call in this class resolves against this
+		/// reference, so the string must match the Register attribute on the class exactly.
+		/// </summary>
+		internal static new IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/addlive/service/listener/AddLiveServiceListenerAdapter", ref java_class_handle);
+			}
+		}
+
+		/// <summary>
+		/// ThresholdClass and ThresholdType tell the runtime where the Java and managed hierarchies
+		/// meet, so calls from subclasses dispatch to this Java class rather than to a generated
+		/// one.
+		/// </summary>
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (AddLiveServiceListenerAdapter); }
+		}
+
+		/// <summary>
+		/// Used by the runtime to wrap an existing Java instance; transfer decides whether this
+		/// wrapper takes over the JNI reference or leaves it to the caller.
+		/// </summary>
+		protected AddLiveServiceListenerAdapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		/// <summary>
+		/// Each callback follows the same pattern: a static delegate cache, a getter that creates
+		/// it once, a static n_ thunk called from Java, and an unused method ID slot.
+		/// </summary>
+		static Delegate cb_onConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_;
+#pragma warning disable 0169
+		/// <summary>
+		/// Looked up by name through the connector string of a Register attribute on the interface
+		/// member, so renaming it breaks native registration without a compile error.
+		/// </summary>
+		static Delegate GetOnConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_Handler ()
+		{
+			// The delegate is stored in a static field so it stays reachable; if it were
+			// collected, Java would call into a freed thunk.
+			if (cb_onConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_ == null)
+				cb_onConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_);
+			return cb_onConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_;
+		}
+
+		/// <summary>
+		/// Entry point invoked from Java. The parameter order is fixed by JNI: the environment,
+		/// then the receiver, then the single event argument.
+		/// </summary>
+		static void n_OnConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			// DoNotTransfer because both handles are local references owned by the JNI call frame;
+			// the wrapper must not release them.
+			var __this = global::Java.Lang.Object.GetObject<AddLiveServiceListenerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			// If Java passes null, native_p0 is IntPtr.Zero and GetObject returns null, which is
+			// handed on to OnConnectionLost unchanged.
+			var p0 = global::Java.Lang.Object.GetObject<global::BribeTra.ALConnectionLostEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnConnectionLost (p0);
+		}
+#pragma warning restore 0169
+
+		/// <summary>
+		/// Never assigned or read here; kept so that every callback has the same set of members.
+		/// </summary>
+		static IntPtr id_onConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_;
+
+		static Delegate cb_onDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_;
+#pragma warning disable 0169
+		/// <summary>
+		/// Same caching and lifetime rules as the connection lost handler.
+		/// </summary>
+		static Delegate GetOnDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_Handler ()
+		{
+			if (cb_onDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_ == null)
+				cb_onDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_);
+			return cb_onDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_;
+		}
+
+		static void n_OnDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			var __this = global::Java.Lang.Object.GetObject<AddLiveServiceListenerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Java.Lang.Object.GetObject<global::BribeTra.DeviceListChangedEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnDeviceListChanged (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_onDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_;
+
+		static Delegate cb_onMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_;
+#pragma warning disable 0169
+		/// <summary>
+		/// The Java method carries a MediaConnTypeChangedEvent; it is exposed as
+		/// ALMediaConnTypeChangedEvent on the managed side.
+		/// </summary>
+		static Delegate GetOnMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_Handler ()
+		{
+			if (cb_onMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_ == null)
+				cb_onMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_);
+			return cb_onMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_;
+		}
+
+		static void n_OnMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			var __this = global::Java.Lang.Object.GetObject<AddLiveServiceListenerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Java.Lang.Object.GetObject<global::BribeTra.ALMediaConnTypeChangedEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnMediaConnTypeChanged (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_onMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_;
+
+		static Delegate cb_onMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_;
+#pragma warning disable 0169
+		static Delegate GetOnMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_Handler ()
+		{
+			if (cb_onMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_ == null)
+				cb_onMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_);
+			return cb_onMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_;
+		}
+
+		static void n_OnMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			var __this = global::Java.Lang.Object.GetObject<AddLiveServiceListenerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Java.Lang.Object.GetObject<global::BribeTra.ALMediaIssueEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnMediaIssue (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_onMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_;
+
+		static Delegate cb_onMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_;
+#pragma warning disable 0169
+		static Delegate GetOnMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_Handler ()
+		{
+			if (cb_onMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_ == null)
+				cb_onMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_);
+			return cb_onMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_;
+		}
+
+		static void n_OnMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			var __this = global::Java.Lang.Object.GetObject<AddLiveServiceListenerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Java.Lang.Object.GetObject<global::BribeTra.ALMediaStatsEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnMediaStats (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_onMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_;
+
+		/// <summary>
+		/// onMediaStreamEvent and onUserEvent both receive UserStateChangedEvent, so each keeps its
+		/// own delegate, thunk and override to keep the two Java methods apart.
+		/// </summary>
+		static Delegate cb_onMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_;
+#pragma warning disable 0169
+		static Delegate GetOnMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_Handler ()
+		{
+			if (cb_onMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_ == null)
+				cb_onMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_);
+			return cb_onMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_;
+		}
+
+		/// <summary>
+		/// Converts the Java argument to ALUserStateChangedEvent, the same managed type that
+		/// OnUserEvent receives.
+		/// </summary>
+		static void n_OnMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			var __this = global::Java.Lang.Object.GetObject<AddLiveServiceListenerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Java.Lang.Object.GetObject<global::BribeTra.ALUserStateChangedEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnMediaStreamEvent (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_onMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_;
+
+		static Delegate cb_onMessage_Lcom_addlive_service_listener_MessageEvent_;
+#pragma warning disable 0169
+		static Delegate GetOnMessage_Lcom_addlive_service_listener_MessageEvent_Handler ()
+		{
+			if (cb_onMessage_Lcom_addlive_service_listener_MessageEvent_ == null)
+				cb_onMessage_Lcom_addlive_service_listener_MessageEvent_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnMessage_Lcom_addlive_service_listener_MessageEvent_);
+			return cb_onMessage_Lcom_addlive_service_listener_MessageEvent_;
+		}
+
+		static void n_OnMessage_Lcom_addlive_service_listener_MessageEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			var __this = global::Java.Lang.Object.GetObject<AddLiveServiceListenerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Java.Lang.Object.GetObject<global::BribeTra.ALMessageEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnMessage (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_onMessage_Lcom_addlive_service_listener_MessageEvent_;
+
+		static Delegate cb_onMicActivity_Lcom_addlive_service_listener_MicActivityEvent_;
+#pragma warning disable 0169
+		static Delegate GetOnMicActivity_Lcom_addlive_service_listener_MicActivityEvent_Handler ()
+		{
+			if (cb_onMicActivity_Lcom_addlive_service_listener_MicActivityEvent_ == null)
+				cb_onMicActivity_Lcom_addlive_service_listener_MicActivityEvent_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnMicActivity_Lcom_addlive_service_listener_MicActivityEvent_);
+			return cb_onMicActivity_Lcom_addlive_service_listener_MicActivityEvent_;
+		}
+
+		static void n_OnMicActivity_Lcom_addlive_service_listener_MicActivityEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			var __this = global::Java.Lang.Object.GetObject<AddLiveServiceListenerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Java.Lang.Object.GetObject<global::BribeTra.MicActivityEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnMicActivity (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_onMicActivity_Lcom_addlive_service_listener_MicActivityEvent_;
+
+		static Delegate cb_onMicGain_Lcom_addlive_service_listener_MicGainEvent_;
+#pragma warning disable 0169
+		static Delegate GetOnMicGain_Lcom_addlive_service_listener_MicGainEvent_Handler ()
+		{
+			if (cb_onMicGain_Lcom_addlive_service_listener_MicGainEvent_ == null)
+				cb_onMicGain_Lcom_addlive_service_listener_MicGainEvent_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnMicGain_Lcom_addlive_service_listener_MicGainEvent_);
+			return cb_onMicGain_Lcom_addlive_service_listener_MicGainEvent_;
+		}
+
+		static void n_OnMicGain_Lcom_addlive_service_listener_MicGainEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			var __this = global::Java.Lang.Object.GetObject<AddLiveServiceListenerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Java.Lang.Object.GetObject<global::BribeTra.MicGainEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnMicGain (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_onMicGain_Lcom_addlive_service_listener_MicGainEvent_;
+
+		static Delegate cb_onSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_;
+#pragma warning disable 0169
+		static Delegate GetOnSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_Handler ()
+		{
+			if (cb_onSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_ == null)
+				cb_onSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_);
+			return cb_onSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_;
+		}
+
+		static void n_OnSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			var __this = global::Java.Lang.Object.GetObject<AddLiveServiceListenerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Java.Lang.Object.GetObject<global::BribeTra.SessionReconnectedEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnSessionReconnected (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_onSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_;
+
+		static Delegate cb_onSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_;
+#pragma warning disable 0169
+		static Delegate GetOnSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_Handler ()
+		{
+			if (cb_onSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_ == null)
+				cb_onSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_);
+			return cb_onSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_;
+		}
+
+		static void n_OnSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			var __this = global::Java.Lang.Object.GetObject<AddLiveServiceListenerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Java.Lang.Object.GetObject<global::BribeTra.SpeechActivityEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnSpeechActivity (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_onSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_;
+
+		static Delegate cb_onUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_;
+#pragma warning disable 0169
+		static Delegate GetOnUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_Handler ()
+		{
+			if (cb_onUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_ == null)
+				cb_onUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_);
+			return cb_onUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_;
+		}
+
+		static void n_OnUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			var __this = global::Java.Lang.Object.GetObject<AddLiveServiceListenerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Java.Lang.Object.GetObject<global::BribeTra.ALUserStateChangedEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnUserEvent (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_onUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_;
+
+		static Delegate cb_onVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_;
+#pragma warning disable 0169
+		static Delegate GetOnVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_Handler ()
+		{
+			if (cb_onVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_ == null)
+				cb_onVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_);
+			return cb_onVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_;
+		}
+
+		static void n_OnVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			var __this = global::Java.Lang.Object.GetObject<AddLiveServiceListenerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Java.Lang.Object.GetObject<global::BribeTra.ALVideoFrameSizeChangedEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnVideoFrameSizeChanged (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_onVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_;
+
+		/// <summary>
+		/// Lazily resolved ID of the no-argument Java constructor; it is only needed when this
+		/// exact type is constructed.
+		/// </summary>
+		static IntPtr id_ctor;
+
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.addlive.service.listener']/class[@name='AddLiveServiceListenerAdapter']/constructor[@name='AddLiveServiceListenerAdapter' and count(parameter)=0]"
+		[Register (".ctor", "()V", "")]
+		public AddLiveServiceListenerAdapter () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			// A handle may already be set when the runtime builds the instance from an existing
+			// Java object; creating a second Java peer would then be wrong.
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				// A managed subclass needs a Java peer of its own generated type so that its
+				// overrides receive callbacks, so the instance is created from GetType() and not
+				// from class_ref.
+				if (GetType () != typeof (AddLiveServiceListenerAdapter)) {
+					// TransferLocalRef makes the wrapper take the new local reference and turn it
+					// into its own handle.
+					SetHandle (
+						JNIEnv.StartCreateInstance (GetType (), "()V"),
+						JniHandleOwnership.TransferLocalRef);
+					// The handle must be set before FinishCreateInstance runs the Java
+					// constructor, so callbacks from that constructor can find the managed object.
+					JNIEnv.FinishCreateInstance (Handle, "()V");
+					return;
+				}
+
+				// Only reached when this exact type is constructed, so the base Java class is
+				// instantiated directly.
+				if (id_ctor == IntPtr.Zero)
+					id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+				SetHandle (
+						JNIEnv.StartCreateInstance (class_ref, id_ctor),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
+			} finally {
+			}
+		}
+	}
+}

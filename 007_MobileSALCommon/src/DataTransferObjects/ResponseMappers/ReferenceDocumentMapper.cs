@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.Linq;
+using Mobile.VELTALOR.Common;
+using Newtonsoft.Json.Linq;
+
+namespace Mobile.SAL.Common.DataTransferObjects.ResponseMappers
+{
+    public class ReferenceDocumentMapper : ResponseMapperBase
+    {
+        /// <summary>
+        /// Reads "ReferenceMaterials". Returns an empty list when it is absent. Null array elements
+        /// map to null entries.
+        /// </summary>
+        public static List<ReferenceDocument> MapList(JObject o)
+        {
+            var releaseNotes = new List<ReferenceDocument>();
+            var releaseNotesTokens = GetArrayFromJToken(o["ReferenceMaterials"]);
+
+            if (IsJTokenNull(releaseNotesTokens))
+            {
+                return releaseNotes;
+            }
+
+            releaseNotes.AddRange(releaseNotesTokens.Select(Map));
+
+            return releaseNotes;
+        }
+
+        public static ReferenceDocument Map(JToken t)
+        {
+            if (IsJTokenNull(t))
+            {
+                return null;
+            }
+            return new ReferenceDocument
+                   {
+                       Label = GetStringFromJToken(t["Label"]),
+                       URL = GetStringFromJToken(t["URL"])
+                   };
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+
+namespace Mobile.RALLALIA.Android.Cloned {
+	
+	
+	/// <summary>
+	///  AUTO-GENERATED Resource class. DO NOT EDIT!
+	/// </summary>
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
+	public class Resource {
+		static Resource() {
+			global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+		}
+		public Resource() {
+		}
+		public class Attribute {
+			static Attribute() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			private Attribute() {
+			}
+		}
+		public class String {
+			public static int ApplicationName=2130837505;
+			public static int Hello=2130837504;
+			public static int library_name=2130837506;
+			static String() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			private String() {
+			}
+		}
+	}
+}
