@@ -77,7 +77,7 @@ namespace Mobile.SAL.Common
 
         /// <summary>
         /// Addresses are built again on every read, so they always follow the current value of
-        /// ApplicationEnvironment.BuildFor.
+        /// ApplicationEnvironment.Instance.CurrentEnvironment.
         /// </summary>
         public static string GetUserAccount
         {
@@ -232,7 +232,8 @@ namespace Mobile.SAL.Common
         {
             string addreString = string.Format("{0}, {1}, {2}, {3}", address, city, state, zip);
             addreString = addreString.Replace("#", string.Empty);
-            return String.Format(GetGeoLocationByAddressPath, addreString);
+            string path = string.IsNullOrEmpty(System.Environment.GetEnvironmentVariable("MOBILE_SERVER_URL")) ? GetGeoLocationByAddressPath : GetGeoLocationByAddressPath.Replace("http://maps.googleapis.com/", GetEnvironmentUrl());
+            return String.Format(path, addreString);
         }
 
         public static string RegistrationCheckEligibility
@@ -321,13 +322,17 @@ namespace Mobile.SAL.Common
         }
 
         /// <summary>
-        /// Maps the build target to its server base URL. The Test environment uses the qa host.
+        /// Maps the build target to its server base URL. The Test environment uses the qa host. The
+        /// environment variable MOBILE_SERVER_URL, when set, points every address at that server.
         /// </summary>
         private static string GetEnvironmentUrl()
         {
-            switch (ApplicationEnvironment.BuildFor)
+            string serverUrl = System.Environment.GetEnvironmentVariable("MOBILE_SERVER_URL");
+            if (!string.IsNullOrEmpty(serverUrl))
+                return serverUrl.TrimEnd('/') + "/";
+            switch (ApplicationEnvironment.Instance.CurrentEnvironment)
             {
-                case ApplicationEnvironment.EnvironmentType.Dev:
+                case ApplicationEnvironment.EnvironmentType.Development:
                     return DevEnv;
                 case ApplicationEnvironment.EnvironmentType.Test:
                     return TestEnv; 
@@ -335,7 +340,7 @@ namespace Mobile.SAL.Common
                     return StagingEnv;
                 case ApplicationEnvironment.EnvironmentType.Demo:
                     return DemoEnv;
-                case ApplicationEnvironment.EnvironmentType.Prod:
+                case ApplicationEnvironment.EnvironmentType.Production:
                     return ProdEnv;
             }
 

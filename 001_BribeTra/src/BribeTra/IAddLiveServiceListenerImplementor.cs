@@ -26,7 +26,7 @@ namespace BribeTra
         }
 
         public System.EventHandler<ConnectionLostEventArgs> OnConnectionLostHandler;
-        public void OnConnectionLost (Com.Bribetra.Service.ALConnectionLostEvent p0)
+        public void OnConnectionLost (BribeTra.ALConnectionLostEvent p0)
         {
             // Copying to a local first means a handler removed on another thread between the null
             // check and the call cannot cause a null invocation.
@@ -37,7 +37,7 @@ namespace BribeTra
         }
 
         public System.EventHandler<DeviceListChangedEventArgs> OnDeviceListChangedHandler;
-        public void OnDeviceListChanged (Com.Bribetra.Service.DeviceListChangedEvent p0)
+        public void OnDeviceListChanged (BribeTra.DeviceListChangedEvent p0)
         {
             var __h = OnDeviceListChangedHandler;
             if (__h != null)
@@ -45,7 +45,7 @@ namespace BribeTra
         }
 
         public System.EventHandler<MediaConnTypeChangedEventArgs> OnMediaConnTypeChangedHandler;
-        public void OnMediaConnTypeChanged (Com.Bribetra.Service.ALMediaConnTypeChangedEvent p0)
+        public void OnMediaConnTypeChanged (BribeTra.ALMediaConnTypeChangedEvent p0)
         {
             var __h = OnMediaConnTypeChangedHandler;
             if (__h != null)
@@ -53,7 +53,7 @@ namespace BribeTra
         }
 
         public System.EventHandler<MediaIssueEventArgs> OnMediaIssueHandler;
-        public void OnMediaIssue (Com.Bribetra.Service.ALMediaIssueEvent p0)
+        public void OnMediaIssue (BribeTra.ALMediaIssueEvent p0)
         {
             var __h = OnMediaIssueHandler;
             if (__h != null)
@@ -61,7 +61,7 @@ namespace BribeTra
         }
 
         public System.EventHandler<MediaStatsEventArgs> OnMediaStatsHandler;
-        public void OnMediaStats (Com.Bribetra.Service.ALMediaStatsEvent p0)
+        public void OnMediaStats (BribeTra.ALMediaStatsEvent p0)
         {
             var __h = OnMediaStatsHandler;
             if (__h != null)
@@ -73,7 +73,7 @@ namespace BribeTra
         /// Media stream notices carry the same user state type as OnUserEvent but are raised
         /// through a separate handler.
         /// </summary>
-        public void OnMediaStreamEvent (Com.Bribetra.Service.ALUserStateChangedEvent p0)
+        public void OnMediaStreamEvent (BribeTra.ALUserStateChangedEvent p0)
         {
             var __h = OnMediaStreamEventHandler;
             if (__h != null)
@@ -81,7 +81,7 @@ namespace BribeTra
         }
 
         public System.EventHandler<MessageEventArgs> OnMessageHandler;
-        public void OnMessage (Com.Bribetra.Service.ALMessageEvent p0)
+        public void OnMessage (BribeTra.ALMessageEvent p0)
         {
             var __h = OnMessageHandler;
             if (__h != null)
@@ -89,7 +89,7 @@ namespace BribeTra
         }
 
         public System.EventHandler<MicActivityEventArgs> OnMicActivityHandler;
-        public void OnMicActivity (Com.Bribetra.Service.MicActivityEvent p0)
+        public void OnMicActivity (BribeTra.MicActivityEvent p0)
         {
             var __h = OnMicActivityHandler;
             if (__h != null)
@@ -97,7 +97,7 @@ namespace BribeTra
         }
 
         public System.EventHandler<MicGainEventArgs> OnMicGainHandler;
-        public void OnMicGain (Com.Bribetra.Service.MicGainEvent p0)
+        public void OnMicGain (BribeTra.MicGainEvent p0)
         {
             var __h = OnMicGainHandler;
             if (__h != null)
@@ -105,7 +105,7 @@ namespace BribeTra
         }
 
         public System.EventHandler<SessionReconnectedEventArgs> OnSessionReconnectedHandler;
-        public void OnSessionReconnected (Com.Bribetra.Service.SessionReconnectedEvent p0)
+        public void OnSessionReconnected (BribeTra.SessionReconnectedEvent p0)
         {
             var __h = OnSessionReconnectedHandler;
             if (__h != null)
@@ -113,7 +113,7 @@ namespace BribeTra
         }
 
         public System.EventHandler<SpeechActivityEventArgs> OnSpeechActivityHandler;
-        public void OnSpeechActivity (Com.Bribetra.Service.SpeechActivityEvent p0)
+        public void OnSpeechActivity (BribeTra.SpeechActivityEvent p0)
         {
             var __h = OnSpeechActivityHandler;
             if (__h != null)
@@ -121,7 +121,7 @@ namespace BribeTra
         }
 
         public System.EventHandler<UserEventEventArgs> OnUserEventHandler;
-        public void OnUserEvent (Com.Bribetra.Service.ALUserStateChangedEvent p0)
+        public void OnUserEvent (BribeTra.ALUserStateChangedEvent p0)
         {
             var __h = OnUserEventHandler;
             if (__h != null)
@@ -129,7 +129,7 @@ namespace BribeTra
         }
 
         public System.EventHandler<VideoFrameSizeChangedEventArgs> OnVideoFrameSizeChangedHandler;
-        public void OnVideoFrameSizeChanged (Com.Bribetra.Service.ALVideoFrameSizeChangedEvent p0)
+        public void OnVideoFrameSizeChanged (BribeTra.ALVideoFrameSizeChangedEvent p0)
         {
             var __h = OnVideoFrameSizeChangedHandler;
             if (__h != null)

@@ -1,11 +1,10 @@
-using Com.Bribetra.Service;
 using System;
 using Android.Runtime;
 
 namespace BribeTra
 {
     [global::Android.Runtime.Register("com/addlive/service/InvalidateCb", DoNotGenerateAcw=true)]
-    internal class IInvalidateCbInvoker : global::Java.Lang.Object, global::Com.Bribetra.Service.IInvalidateCb
+    internal class IInvalidateCbInvoker : global::Java.Lang.Object, global::BribeTra.IInvalidateCb
     {
         /// <summary>
         /// Resolved once per process and used by Validate to type-check every incoming handle.
@@ -26,9 +25,9 @@ namespace BribeTra
             JNIEnv.DeleteLocalRef (local_ref);
         }
 
-        public static global::Com.Bribetra.Service.IInvalidateCb GetObject (IntPtr handle, JniHandleOwnership transfer)
+        public static global::BribeTra.IInvalidateCb GetObject (IntPtr handle, JniHandleOwnership transfer)
         {
-            return global::Java.Lang.Object.GetObject<global::Com.Bribetra.Service.IInvalidateCb> (handle, transfer);
+            return global::Java.Lang.Object.GetObject<global::BribeTra.IInvalidateCb> (handle, transfer);
         }
 
         static IntPtr Validate (IntPtr handle)
@@ -77,7 +76,7 @@ namespace BribeTra
         static void n_Invalidate (IntPtr jnienv, IntPtr native__this)
         {
             // DoNotTransfer leaves ownership of the incoming reference with the Java caller.
-            global::Com.Bribetra.Service.IInvalidateCb __this = global::Java.Lang.Object.GetObject<global::Com.Bribetra.Service.IInvalidateCb> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+            global::BribeTra.IInvalidateCb __this = global::Java.Lang.Object.GetObject<global::BribeTra.IInvalidateCb> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             __this.Invalidate ();
         }
 

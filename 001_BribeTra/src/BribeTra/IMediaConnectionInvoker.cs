@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
-using AddLive.Service;
 using Java.Lang;
-using Binding.AddLive.Android;
 
 namespace BribeTra
 {
@@ -139,18 +137,18 @@ namespace BribeTra
             // Converts the managed dictionary into a new local JNI reference that is returned to
             // Java; the caller on the Java side receives ownership, so no reference is deleted
             // here.
-            return JavaDictionary<global::Java.Lang.Long, global::BribeTra.Service.User>.ToLocalJniHandle (__this.UsersInSession);
+            return JavaDictionary<global::Java.Lang.Long, global::BribeTra.User>.ToLocalJniHandle (__this.UsersInSession);
         }
 #pragma warning restore 0169
 
-        public unsafe global::System.Collections.Generic.IDictionary<global::Java.Lang.Long, global::BribeTra.Service.User> UsersInSession {
+        public unsafe global::System.Collections.Generic.IDictionary<global::Java.Lang.Long, global::BribeTra.User> UsersInSession {
             get {
                 if (id_getUsersInSession == IntPtr.Zero)
                     id_getUsersInSession = JNIEnv.GetMethodID (class_ref, "getUsersInSession", "()Ljava/util/HashMap;");
                 // TransferLocalRef hands the local reference returned by the Java call to the
                 // dictionary wrapper, which then owns it; passing DoNotTransfer here would leak
                 // one local reference per read.
-                return JavaDictionary<global::Java.Lang.Long, global::BribeTra.Service.User>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getUsersInSession), JniHandleOwnership.TransferLocalRef);
+                return JavaDictionary<global::Java.Lang.Long, global::BribeTra.User>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getUsersInSession), JniHandleOwnership.TransferLocalRef);
             }
         }
 
@@ -169,7 +167,7 @@ namespace BribeTra
             // Arguments arriving from Java are wrapped without taking ownership for the same
             // reason; a null handle gives a null argument that is passed straight to the
             // implementation.
-            BribeTra.Service.User p0 = global::Java.Lang.Object.GetObject<BribeTra.Service.User> (native_p0, JniHandleOwnership.DoNotTransfer);
+            BribeTra.User p0 = global::Java.Lang.Object.GetObject<BribeTra.User> (native_p0, JniHandleOwnership.DoNotTransfer);
             __this.AddUser (p0);
         }
 #pragma warning restore 0169
@@ -224,7 +222,7 @@ namespace BribeTra
         {
             BribeTra.IMediaConnection __this = global::Java.Lang.Object.GetObject<BribeTra.IMediaConnection> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
-            BribeTra.Service.MediaType p1 = global::Java.Lang.Object.GetObject<BribeTra.Service.MediaType> (native_p1, JniHandleOwnership.DoNotTransfer);
+            BribeTra.MediaType p1 = global::Java.Lang.Object.GetObject<BribeTra.MediaType> (native_p1, JniHandleOwnership.DoNotTransfer);
             __this.Publish (p0, p1);
         }
 #pragma warning restore 0169
@@ -307,7 +305,7 @@ namespace BribeTra
         {
             BribeTra.IMediaConnection __this = global::Java.Lang.Object.GetObject<BribeTra.IMediaConnection> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
-            BribeTra.Service.MediaType p1 = global::Java.Lang.Object.GetObject<BribeTra.Service.MediaType> (native_p1, JniHandleOwnership.DoNotTransfer);
+            BribeTra.MediaType p1 = global::Java.Lang.Object.GetObject<BribeTra.MediaType> (native_p1, JniHandleOwnership.DoNotTransfer);
             // The Java list is wrapped without taking ownership of its reference, because the JNI
             // caller still owns native_p2 for the duration of the callback.
             global::System.Collections.Generic.IList<global::Java.Lang.Long> p2 = JavaList<global::Java.Lang.Long>.FromJniHandle (native_p2, JniHandleOwnership.DoNotTransfer);
@@ -385,7 +383,7 @@ namespace BribeTra
         {
             BribeTra.IMediaConnection __this = global::Java.Lang.Object.GetObject<BribeTra.IMediaConnection> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
-            BribeTra.Service.MediaType p1 = global::Java.Lang.Object.GetObject<BribeTra.Service.MediaType> (native_p1, JniHandleOwnership.DoNotTransfer);
+            BribeTra.MediaType p1 = global::Java.Lang.Object.GetObject<BribeTra.MediaType> (native_p1, JniHandleOwnership.DoNotTransfer);
             __this.Unpublish (p0, p1);
         }
 #pragma warning restore 0169

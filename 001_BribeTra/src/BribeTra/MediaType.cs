@@ -7,7 +7,7 @@ namespace BribeTra
 	/// <summary>
 	/// Media types: audio, screen and video.
 	/// </summary>
-	[global::Android.Runtime.RegisterAttribute ("com/bribetra/service/MediaType", DoNotGenerateAcw=true)]
+	[global::Android.Runtime.RegisterAttribute ("com/addlive/service/MediaType", DoNotGenerateAcw=true)]
 	public sealed class MediaType : global::Java.Lang.Enum {
 
 		/// <summary>
@@ -35,7 +35,7 @@ namespace BribeTra
 		public static global::BribeTra.MediaType Audio {
 			get {
 				if (AUDIO_jfieldId == IntPtr.Zero)
-					AUDIO_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "AUDIO", "Lcom/bribetra/service/MediaType;");
+					AUDIO_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "AUDIO", "Lcom/addlive/service/MediaType;");
 				// The returned local reference is handed to the wrapper with TransferLocalRef, so
 				// it must not be released again here.
 				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, AUDIO_jfieldId);
@@ -47,7 +47,7 @@ namespace BribeTra
 		public static global::BribeTra.MediaType Screen {
 			get {
 				if (SCREEN_jfieldId == IntPtr.Zero)
-					SCREEN_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "SCREEN", "Lcom/bribetra/service/MediaType;");
+					SCREEN_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "SCREEN", "Lcom/addlive/service/MediaType;");
 				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, SCREEN_jfieldId);
 				return global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (__ret, JniHandleOwnership.TransferLocalRef);
 			}
@@ -57,7 +57,7 @@ namespace BribeTra
 		public static global::BribeTra.MediaType Video {
 			get {
 				if (VIDEO_jfieldId == IntPtr.Zero)
-					VIDEO_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "VIDEO", "Lcom/bribetra/service/MediaType;");
+					VIDEO_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "VIDEO", "Lcom/addlive/service/MediaType;");
 				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, VIDEO_jfieldId);
 				return global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (__ret, JniHandleOwnership.TransferLocalRef);
 			}
@@ -67,7 +67,7 @@ namespace BribeTra
 			get {
 				// The signature strings above must match this Java class name exactly, or the
 				// lookup fails at run time.
-				return JNIEnv.FindClass ("com/bribetra/service/MediaType", ref java_class_handle);
+				return JNIEnv.FindClass ("com/addlive/service/MediaType", ref java_class_handle);
 			}
 		}
 
@@ -97,11 +97,11 @@ namespace BribeTra
 		}
 
 		static IntPtr id_values;
-		[Register ("values", "()[Lcom/bribetra/service/MediaType;", "")]
+		[Register ("values", "()[Lcom/addlive/service/MediaType;", "")]
 		public static unsafe global::BribeTra.MediaType[] Values ()
 		{
 			if (id_values == IntPtr.Zero)
-				id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[Lcom/bribetra/service/MediaType;");
+				id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[Lcom/addlive/service/MediaType;");
 			try {
 				// The Java array is copied into a new .NET array on every call, so changing the
 				// result does not change the Java side.

@@ -3,8 +3,8 @@ using Android.Runtime;
 
 namespace BribeTra
 {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.bribetra.service.listener']/class[@name='MicGainEvent']"
-	[global::Android.Runtime.RegisterAttribute ("com/bribetra/service/listener/MicGainEvent", DoNotGenerateAcw=true)]
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.addlive.service.listener']/class[@name='MicGainEvent']"
+	[global::Android.Runtime.RegisterAttribute ("com/addlive/service/listener/MicGainEvent", DoNotGenerateAcw=true)]
 	public class MicGainEvent : global::Java.Lang.Object {
 		/// <summary>
 		/// Filled by JNIEnv.FindClass on the first class_ref read and reused afterwards.
@@ -12,7 +12,7 @@ namespace BribeTra
 		internal static new IntPtr java_class_handle;
 		internal static IntPtr class_ref {
 			get {
-				return JNIEnv.FindClass ("com/bribetra/service/listener/MicGainEvent", ref java_class_handle);
+				return JNIEnv.FindClass ("com/addlive/service/listener/MicGainEvent", ref java_class_handle);
 			}
 		}
 

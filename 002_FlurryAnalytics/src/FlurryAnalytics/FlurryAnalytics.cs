@@ -9,8 +9,8 @@ namespace FlurryAnalytics
 	public sealed class FlurryAgent : global::Java.Lang.Object {
 
 		/// <summary>
-		/// These cached method IDs are never assigned or read here; they stay IntPtr.Zero and no
-		/// wrapper calls them.
+		/// Cached method IDs, looked up on a wrapper's first call; those without a wrapper below stay
+		/// IntPtr.Zero.
 		/// </summary>
 		static IntPtr id_setUseHttps_Z;
 		static IntPtr id_endTimedEvent_Ljava_lang_String_;
@@ -97,6 +97,67 @@ namespace FlurryAnalytics
 				// This is a static call with no arguments, so no instance handle or argument array
 				// is needed.
 				JNIEnv.CallStaticVoidMethod (class_ref, id_onPageView);
+			} finally {
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.flurry.android']/class[@name='FlurryAgent']/method[@name='logEvent' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("logEvent", "(Ljava/lang/String;)V", "")]
+		public static unsafe void LogEvent (string p0)
+		{
+			if (id_logEvent_Ljava_lang_String_ == IntPtr.Zero)
+				id_logEvent_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "logEvent", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_logEvent_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.flurry.android']/class[@name='FlurryAgent']/method[@name='onEndSession' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+		[Register ("onEndSession", "(Landroid/content/Context;)V", "")]
+		public static unsafe void OnEndSession (global::Android.Content.Context p0)
+		{
+			if (id_onEndSession_Landroid_content_Context_ == IntPtr.Zero)
+				id_onEndSession_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "onEndSession", "(Landroid/content/Context;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_onEndSession_Landroid_content_Context_, __args);
+			} finally {
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.flurry.android']/class[@name='FlurryAgent']/method[@name='onStartSession' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='java.lang.String']]"
+		[Register ("onStartSession", "(Landroid/content/Context;Ljava/lang/String;)V", "")]
+		public static unsafe void OnStartSession (global::Android.Content.Context p0, string p1)
+		{
+			if (id_onStartSession_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
+				id_onStartSession_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "onStartSession", "(Landroid/content/Context;Ljava/lang/String;)V");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_onStartSession_Landroid_content_Context_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.flurry.android']/class[@name='FlurryAgent']/method[@name='setCaptureUncaughtExceptions' and count(parameter)=1 and parameter[1][@type='boolean']]"
+		[Register ("setCaptureUncaughtExceptions", "(Z)V", "")]
+		public static unsafe void SetCaptureUncaughtExceptions (bool p0)
+		{
+			if (id_setCaptureUncaughtExceptions_Z == IntPtr.Zero)
+				id_setCaptureUncaughtExceptions_Z = JNIEnv.GetStaticMethodID (class_ref, "setCaptureUncaughtExceptions", "(Z)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_setCaptureUncaughtExceptions_Z, __args);
 			} finally {
 			}
 		}
@@ -212,11 +273,21 @@ namespace FlurryAnalytics
 			}
 		}
 
-		/// <summary>
-		/// Never assigned; OnReceive is not overridden here, so the base BroadcastReceiver binding
-		/// handles it.
-		/// </summary>
 		static IntPtr id_onReceive_Landroid_content_Context_Landroid_content_Intent_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.flurry.android']/class[@name='InstallReceiver']/method[@name='onReceive' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='android.content.Intent']]"
+		[Register ("onReceive", "(Landroid/content/Context;Landroid/content/Intent;)V", "")]
+		public override unsafe void OnReceive (global::Android.Content.Context p0, global::Android.Content.Intent p1)
+		{
+			if (id_onReceive_Landroid_content_Context_Landroid_content_Intent_ == IntPtr.Zero)
+				id_onReceive_Landroid_content_Context_Landroid_content_Intent_ = JNIEnv.GetMethodID (class_ref, "onReceive", "(Landroid/content/Context;Landroid/content/Intent;)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				JNIEnv.CallVoidMethod  (Handle, id_onReceive_Landroid_content_Context_Landroid_content_Intent_, __args);
+			} finally {
+			}
+		}
 
 		protected override IntPtr ThresholdClass {
 			get { return class_ref; }

@@ -323,7 +323,7 @@ namespace Mobile.SAL.Common.REST
             }
             return (int)token;
         }
-        protected float GetFloatFromJToken(JToken token, float defaultValue)
+        protected float GetFloatFromJToken(JToken token, float defaultValue = 0f)
         {
             if (IsJTokenNull(token))
             {

@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using Mobile.SAL.Common.DataTransferObjects.Request;
 using Mobile.Util.Common.Logging;
 using RestSharp;
+using RestSharp.Authenticators;
 
 namespace Mobile.SAL.Common.REST
 {
@@ -44,9 +45,9 @@ namespace Mobile.SAL.Common.REST
             return Execute(Method.POST, url, body, authorizationToken);
         }
 
-        public Task<string> PostAsync(string url, string body, AuthorizationToken authorizationToken, bool logRequest = true)
+        public Task<string> PostAsync(string url, string body = null, AuthorizationToken authorizationToken = null, bool validateLogin = true)
         {
-            return ExecuteAsync(Method.POST, url, body, authorizationToken, logRequest);
+            return ExecuteAsync(Method.POST, url, body, authorizationToken, validateLogin);
         }
 
 

@@ -42,9 +42,9 @@ namespace Mobile.SAL.Common.ServiceAccess
                 // The first space splits FirstName into two parts at most, so "Mary Ann Lee" gives
                 // "Mary" and "Ann Lee"; the whole of the rest becomes the last name.
                 name = billing.FirstName.Split(new[] { ' ' }, 2);
-                if (name.Length < 2)
+                if (name.Length < 2 || !string.IsNullOrEmpty(billing.LastName))
                 {
-                    // With no space in FirstName, the split yields one element, so the separate
+                    // With no space in FirstName, or with LastName filled in, the separate
                     // FirstName and LastName fields are used as they stand.
                     name = new[] { billing.FirstName, billing.LastName };
                 }

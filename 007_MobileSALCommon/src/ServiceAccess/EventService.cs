@@ -8,8 +8,6 @@ using Mobile.VELTALOR.Common;
 using Mobile.SAL.Common.REST;
 using Mobile.SAL.Common.DataTransferObjects.Request;
 using Mobile.SAL.Common.DataTransferObjects.Response;
-using Mobile.Util.Common.Configuration;
-using Mobile.Util.Common.Compatibility;
 using Mobile.Util.Common.Logging;
 
 using HttpStatusCode = System.Net.HttpStatusCode;

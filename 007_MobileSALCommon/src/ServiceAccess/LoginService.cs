@@ -6,7 +6,6 @@ using Mobile.SAL.Common.DataTransferObjects.Request;
 using Mobile.SAL.Common.DataTransferObjects.Response;
 using Mobile.Util.Common.Logging;
 using Mobile.SAL.Common.REST;
-using Mobile.Util.Common.Helper;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;
@@ -20,8 +19,8 @@ namespace Mobile.SAL.Common.ServiceAccess {
 			// Device type takes the form "Android: {manufacturer} {model}", taken from the running
 			// device's build properties.
 			string androidDescription = String.Format( "Android: {0} {1}",
-				Android.OS.Build.Manufacturer, Android.OS.Build.Model );
-			string androidVersion = Android.OS.Build.VERSION.Release;
+				global::Android.OS.Build.Manufacturer, global::Android.OS.Build.Model );
+			string androidVersion = global::Android.OS.Build.VERSION.Release;
 
 			// RememberMe is always sent as true for this client.
 			LoginRequest request = new LoginRequest {

@@ -8,11 +8,9 @@ using System.Threading.Tasks;
 using Mobile.SAL.Common.DataTransferObjects.Response;
 using Mobile.Util.Common;
 using Mobile.Util.Common.Logging;
-using Mobile.Util.Common.Exception;
 using Mobile.VELTALOR.Common;
 using Mobile.SAL.Common.DataTransferObjects.ResponseMappers;
 using Mobile.SAL.Common.DataTransferObjects.Request;
-using Mobile.Util.Exception.SAL;
 
 
 namespace Mobile.SAL.Common.ServiceAccess

@@ -45,7 +45,7 @@ namespace BribeTra.Impl
 #pragma warning restore 0169
 
 		static IntPtr id_getResponder;
-		public virtual unsafe global::BribeTra.Impl.IResponder Responder {
+		public virtual unsafe global::BribeTra.IResponder Responder {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='BaseResultAdapter']/method[@name='getResponder' and count(parameter)=0]"
 			[Register ("getResponder", "()Lcom/bribetra/service/Responder;", "GetGetResponderHandler")]
 			get {
@@ -57,9 +57,9 @@ namespace BribeTra.Impl
 					// Java getter nonvirtually so that an override calling base does not loop back
 					// into managed code.
 					if (GetType () == ThresholdType)
-						return global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (JNIEnv.CallObjectMethod  (Handle, id_getResponder), JniHandleOwnership.TransferLocalRef);
+						return global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (JNIEnv.CallObjectMethod  (Handle, id_getResponder), JniHandleOwnership.TransferLocalRef);
 					else
-						return global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getResponder", "()Lcom/bribetra/service/Responder;")), JniHandleOwnership.TransferLocalRef);
+						return global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getResponder", "()Lcom/bribetra/service/Responder;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}

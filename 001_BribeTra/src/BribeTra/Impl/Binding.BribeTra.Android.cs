@@ -5,7 +5,7 @@ using Android.Runtime;
 namespace BribeTra.Impl {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']"
 	[global::Android.Runtime.Register ("com/bribetra/impl/ADLServiceImpl", DoNotGenerateAcw=true)]
-	public partial class ADLServiceImpl : global::Java.Lang.Object, global::BribeTra.Impl.ALService {
+	public partial class ADLServiceImpl : global::Java.Lang.Object, global::BribeTra.ALService {
 		/// <summary>
 		/// Cached handle of the Java class. It is filled lazily by class_ref and shared by every
 		/// instance.
@@ -61,7 +61,7 @@ namespace BribeTra.Impl {
 		/// </summary>
 		static IntPtr id_ctor_Lcom_bribetra_impl_ADLNativeWrapper_Landroid_content_Context_Z;
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/constructor[@name='ADLServiceImpl' and count(parameter)=3 and parameter[1][@type='com.bribetra.impl.ADLNativeWrapper'] and parameter[2][@type='android.content.Context'] and parameter[3][@type='boolean']]"
-		public unsafe ADLServiceImpl (global::BribeTra.Impl.ADLNativeWrapper p0, global::Android.Content.Context mcontext, bool p2)
+		public unsafe ADLServiceImpl (global::BribeTra.Impl.IADLNativeWrapper p0, global::Android.Content.Context mcontext, bool p2)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A nonzero Handle means a Java object already exists and this peer is being attached
@@ -133,8 +133,8 @@ namespace BribeTra.Impl {
 		static void n_AddServiceListener_Lcom_bribetra_service_Responder_Lcom_bribetra_service_listener_BribeTraServiceListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IBribeTraServiceListener p1 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IBribeTraServiceListener> (native_p1, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IAddLiveServiceListener p1 = global::Java.Lang.Object.GetObject<global::BribeTra.IAddLiveServiceListener> (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.AddServiceListener (p0, p1);
 		}
 #pragma warning restore 0169
@@ -146,7 +146,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_addServiceListener_Lcom_bribetra_service_Responder_Lcom_bribetra_service_listener_BribeTraServiceListener_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='addServiceListener' and count(parameter)=2 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='com.bribetra.service.listener.BribeTraServiceListener']]"
 		[Register ("addServiceListener", "(Lcom/bribetra/service/Responder;Lcom/bribetra/service/listener/BribeTraServiceListener;)V", "GetAddServiceListener_Lcom_bribetra_service_Responder_Lcom_bribetra_service_listener_BribeTraServiceListener_Handler")]
-		public unsafe void AddServiceListener (global::BribeTra.Impl.IResponder p0, global::BribeTra.Impl.IBribeTraServiceListener p1)
+		public unsafe void AddServiceListener (global::BribeTra.IResponder p0, global::BribeTra.IAddLiveServiceListener p1)
 		{
 			// The method ID is resolved once against class_ref and cached. Two threads racing here
 			// both look up and store the same value.
@@ -186,7 +186,7 @@ namespace BribeTra.Impl {
 		static void n_CancelDeferredDisconnect_Lcom_bribetra_service_Responder_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.CancelDeferredDisconnect (p0, p1);
 		}
@@ -199,7 +199,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_cancelDeferredDisconnect_Lcom_bribetra_service_Responder_Ljava_lang_String_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='cancelDeferredDisconnect' and count(parameter)=2 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String']]"
 		[Register ("cancelDeferredDisconnect", "(Lcom/bribetra/service/Responder;Ljava/lang/String;)V", "GetCancelDeferredDisconnect_Lcom_bribetra_service_Responder_Ljava_lang_String_Handler")]
-		public unsafe void CancelDeferredDisconnect (global::BribeTra.Impl.IResponder p0, string p1)
+		public unsafe void CancelDeferredDisconnect (global::BribeTra.IResponder p0, string p1)
 		{
 			if (id_cancelDeferredDisconnect_Lcom_bribetra_service_Responder_Ljava_lang_String_ == IntPtr.Zero)
 				id_cancelDeferredDisconnect_Lcom_bribetra_service_Responder_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "cancelDeferredDisconnect", "(Lcom/bribetra/service/Responder;Ljava/lang/String;)V");
@@ -236,8 +236,8 @@ namespace BribeTra.Impl {
 		static void n_Connect_Lcom_bribetra_service_Responder_Lcom_bribetra_service_ConnectionDescriptor_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.ALConnectionDescriptor p1 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ALConnectionDescriptor> (native_p1, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.ALConnectionDescriptor p1 = global::Java.Lang.Object.GetObject<global::BribeTra.ALConnectionDescriptor> (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.Connect (p0, p1);
 		}
 #pragma warning restore 0169
@@ -249,7 +249,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_connect_Lcom_bribetra_service_Responder_Lcom_bribetra_service_ConnectionDescriptor_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='connect' and count(parameter)=2 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='com.bribetra.service.ConnectionDescriptor']]"
 		[Register ("connect", "(Lcom/bribetra/service/Responder;Lcom/bribetra/service/ConnectionDescriptor;)V", "GetConnect_Lcom_bribetra_service_Responder_Lcom_bribetra_service_ConnectionDescriptor_Handler")]
-		public unsafe void Connect (global::BribeTra.Impl.IResponder p0, global::BribeTra.Impl.ALConnectionDescriptor p1)
+		public unsafe void Connect (global::BribeTra.IResponder p0, global::BribeTra.ALConnectionDescriptor p1)
 		{
 			if (id_connect_Lcom_bribetra_service_Responder_Lcom_bribetra_service_ConnectionDescriptor_ == IntPtr.Zero)
 				id_connect_Lcom_bribetra_service_Responder_Lcom_bribetra_service_ConnectionDescriptor_ = JNIEnv.GetMethodID (class_ref, "connect", "(Lcom/bribetra/service/Responder;Lcom/bribetra/service/ConnectionDescriptor;)V");
@@ -278,7 +278,7 @@ namespace BribeTra.Impl {
 		static void n_DeferredDisconnect_Lcom_bribetra_service_Responder_Ljava_lang_String_I (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, int p2)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.DeferredDisconnect (p0, p1, p2);
 		}
@@ -291,7 +291,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_deferredDisconnect_Lcom_bribetra_service_Responder_Ljava_lang_String_I;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='deferredDisconnect' and count(parameter)=3 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='int']]"
 		[Register ("deferredDisconnect", "(Lcom/bribetra/service/Responder;Ljava/lang/String;I)V", "GetDeferredDisconnect_Lcom_bribetra_service_Responder_Ljava_lang_String_IHandler")]
-		public unsafe void DeferredDisconnect (global::BribeTra.Impl.IResponder p0, string p1, int p2)
+		public unsafe void DeferredDisconnect (global::BribeTra.IResponder p0, string p1, int p2)
 		{
 			if (id_deferredDisconnect_Lcom_bribetra_service_Responder_Ljava_lang_String_I == IntPtr.Zero)
 				id_deferredDisconnect_Lcom_bribetra_service_Responder_Ljava_lang_String_I = JNIEnv.GetMethodID (class_ref, "deferredDisconnect", "(Lcom/bribetra/service/Responder;Ljava/lang/String;I)V");
@@ -324,7 +324,7 @@ namespace BribeTra.Impl {
 		static void n_Disconnect_Lcom_bribetra_service_Responder_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.Disconnect (p0, p1);
 		}
@@ -337,7 +337,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_disconnect_Lcom_bribetra_service_Responder_Ljava_lang_String_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='disconnect' and count(parameter)=2 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String']]"
 		[Register ("disconnect", "(Lcom/bribetra/service/Responder;Ljava/lang/String;)V", "GetDisconnect_Lcom_bribetra_service_Responder_Ljava_lang_String_Handler")]
-		public unsafe void Disconnect (global::BribeTra.Impl.IResponder p0, string p1)
+		public unsafe void Disconnect (global::BribeTra.IResponder p0, string p1)
 		{
 			if (id_disconnect_Lcom_bribetra_service_Responder_Ljava_lang_String_ == IntPtr.Zero)
 				id_disconnect_Lcom_bribetra_service_Responder_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "disconnect", "(Lcom/bribetra/service/Responder;Ljava/lang/String;)V");
@@ -368,7 +368,7 @@ namespace BribeTra.Impl {
 		static void n_Draw_Lcom_bribetra_service_DrawRequest_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.ALDrawRequest p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ALDrawRequest> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.ALDrawRequest p0 = global::Java.Lang.Object.GetObject<global::BribeTra.ALDrawRequest> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.Draw (p0);
 		}
 #pragma warning restore 0169
@@ -380,7 +380,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_draw_Lcom_bribetra_service_DrawRequest_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='draw' and count(parameter)=1 and parameter[1][@type='com.bribetra.service.DrawRequest']]"
 		[Register ("draw", "(Lcom/bribetra/service/DrawRequest;)V", "GetDraw_Lcom_bribetra_service_DrawRequest_Handler")]
-		public unsafe void Draw (global::BribeTra.Impl.ALDrawRequest p0)
+		public unsafe void Draw (global::BribeTra.ALDrawRequest p0)
 		{
 			if (id_draw_Lcom_bribetra_service_DrawRequest_ == IntPtr.Zero)
 				id_draw_Lcom_bribetra_service_DrawRequest_ = JNIEnv.GetMethodID (class_ref, "draw", "(Lcom/bribetra/service/DrawRequest;)V");
@@ -408,7 +408,7 @@ namespace BribeTra.Impl {
 		static void n_FlushEvents_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_Long_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			// A null Java Long arrives as a null p2, not as 0.
 			global::Java.Lang.Long p2 = global::Java.Lang.Object.GetObject<global::Java.Lang.Long> (native_p2, JniHandleOwnership.DoNotTransfer);
@@ -424,7 +424,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_flushEvents_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_Long_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='flushEvents' and count(parameter)=3 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.Long']]"
 		[Register ("flushEvents", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Ljava/lang/Long;)V", "GetFlushEvents_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_Long_Handler")]
-		public unsafe void FlushEvents (global::BribeTra.Impl.IResponder p0, string p1, global::Java.Lang.Long p2)
+		public unsafe void FlushEvents (global::BribeTra.IResponder p0, string p1, global::Java.Lang.Long p2)
 		{
 			if (id_flushEvents_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_Long_ == IntPtr.Zero)
 				id_flushEvents_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_Long_ = JNIEnv.GetMethodID (class_ref, "flushEvents", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Ljava/lang/Long;)V");
@@ -456,7 +456,7 @@ namespace BribeTra.Impl {
 		static void n_GetAudioOutputDevice_Lcom_bribetra_service_Responder_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.GetAudioOutputDevice (p0);
 		}
 #pragma warning restore 0169
@@ -468,7 +468,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_getAudioOutputDevice_Lcom_bribetra_service_Responder_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='getAudioOutputDevice' and count(parameter)=1 and parameter[1][@type='com.bribetra.service.Responder']]"
 		[Register ("getAudioOutputDevice", "(Lcom/bribetra/service/Responder;)V", "GetGetAudioOutputDevice_Lcom_bribetra_service_Responder_Handler")]
-		public unsafe void GetAudioOutputDevice (global::BribeTra.Impl.IResponder p0)
+		public unsafe void GetAudioOutputDevice (global::BribeTra.IResponder p0)
 		{
 			if (id_getAudioOutputDevice_Lcom_bribetra_service_Responder_ == IntPtr.Zero)
 				id_getAudioOutputDevice_Lcom_bribetra_service_Responder_ = JNIEnv.GetMethodID (class_ref, "getAudioOutputDevice", "(Lcom/bribetra/service/Responder;)V");
@@ -496,7 +496,7 @@ namespace BribeTra.Impl {
 		static void n_GetAudioOutputDeviceNames_Lcom_bribetra_service_Responder_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.GetAudioOutputDeviceNames (p0);
 		}
 #pragma warning restore 0169
@@ -508,7 +508,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_getAudioOutputDeviceNames_Lcom_bribetra_service_Responder_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='getAudioOutputDeviceNames' and count(parameter)=1 and parameter[1][@type='com.bribetra.service.Responder']]"
 		[Register ("getAudioOutputDeviceNames", "(Lcom/bribetra/service/Responder;)V", "GetGetAudioOutputDeviceNames_Lcom_bribetra_service_Responder_Handler")]
-		public unsafe void GetAudioOutputDeviceNames (global::BribeTra.Impl.IResponder p0)
+		public unsafe void GetAudioOutputDeviceNames (global::BribeTra.IResponder p0)
 		{
 			if (id_getAudioOutputDeviceNames_Lcom_bribetra_service_Responder_ == IntPtr.Zero)
 				id_getAudioOutputDeviceNames_Lcom_bribetra_service_Responder_ = JNIEnv.GetMethodID (class_ref, "getAudioOutputDeviceNames", "(Lcom/bribetra/service/Responder;)V");
@@ -556,20 +556,20 @@ namespace BribeTra.Impl {
 		static IntPtr id_getConnectionByScope_Ljava_lang_String_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='getConnectionByScope' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		[Register ("getConnectionByScope", "(Ljava/lang/String;)Lcom/bribetra/service/ALMediaConnection;", "GetGetConnectionByScope_Ljava_lang_String_Handler")]
-		public unsafe global::BribeTra.Service.ALMediaConnection GetConnectionByScope (string p0)
+		public unsafe global::BribeTra.IMediaConnection GetConnectionByScope (string p0)
 		{
 			if (id_getConnectionByScope_Ljava_lang_String_ == IntPtr.Zero)
 				id_getConnectionByScope_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "getConnectionByScope", "(Ljava/lang/String;)Lcom/bribetra/service/ALMediaConnection;");
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 
-			global::BribeTra.Service.ALMediaConnection __ret;
+			global::BribeTra.IMediaConnection __ret;
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_p0);
 				if (GetType () == ThresholdType)
-					__ret = global::Java.Lang.Object.GetObject<global::BribeTra.Service.ALMediaConnection> (JNIEnv.CallObjectMethod  (Handle, id_getConnectionByScope_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+					__ret = global::Java.Lang.Object.GetObject<global::BribeTra.IMediaConnection> (JNIEnv.CallObjectMethod  (Handle, id_getConnectionByScope_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					__ret = global::Java.Lang.Object.GetObject<global::BribeTra.Service.ALMediaConnection> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getConnectionByScope", "(Ljava/lang/String;)Lcom/bribetra/service/ALMediaConnection;"), __args), JniHandleOwnership.TransferLocalRef);
+					__ret = global::Java.Lang.Object.GetObject<global::BribeTra.IMediaConnection> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getConnectionByScope", "(Ljava/lang/String;)Lcom/bribetra/service/ALMediaConnection;"), __args), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 			}
@@ -588,7 +588,7 @@ namespace BribeTra.Impl {
 		static void n_GetEventsChecksum_Lcom_bribetra_service_Responder_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.GetEventsChecksum (p0);
 		}
 #pragma warning restore 0169
@@ -600,7 +600,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_getEventsChecksum_Lcom_bribetra_service_Responder_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='getEventsChecksum' and count(parameter)=1 and parameter[1][@type='com.bribetra.service.Responder']]"
 		[Register ("getEventsChecksum", "(Lcom/bribetra/service/Responder;)V", "GetGetEventsChecksum_Lcom_bribetra_service_Responder_Handler")]
-		public unsafe void GetEventsChecksum (global::BribeTra.Impl.IResponder p0)
+		public unsafe void GetEventsChecksum (global::BribeTra.IResponder p0)
 		{
 			if (id_getEventsChecksum_Lcom_bribetra_service_Responder_ == IntPtr.Zero)
 				id_getEventsChecksum_Lcom_bribetra_service_Responder_ = JNIEnv.GetMethodID (class_ref, "getEventsChecksum", "(Lcom/bribetra/service/Responder;)V");
@@ -628,7 +628,7 @@ namespace BribeTra.Impl {
 		static void n_GetProperty_Lcom_bribetra_service_Responder_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.GetProperty (p0, p1);
 		}
@@ -641,7 +641,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_getProperty_Lcom_bribetra_service_Responder_Ljava_lang_String_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='getProperty' and count(parameter)=2 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String']]"
 		[Register ("getProperty", "(Lcom/bribetra/service/Responder;Ljava/lang/String;)V", "GetGetProperty_Lcom_bribetra_service_Responder_Ljava_lang_String_Handler")]
-		public unsafe void GetProperty (global::BribeTra.Impl.IResponder p0, string p1)
+		public unsafe void GetProperty (global::BribeTra.IResponder p0, string p1)
 		{
 			if (id_getProperty_Lcom_bribetra_service_Responder_Ljava_lang_String_ == IntPtr.Zero)
 				id_getProperty_Lcom_bribetra_service_Responder_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "getProperty", "(Lcom/bribetra/service/Responder;Ljava/lang/String;)V");
@@ -672,7 +672,7 @@ namespace BribeTra.Impl {
 		static void n_GetVersion_Lcom_bribetra_service_Responder_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.GetVersion (p0);
 		}
 #pragma warning restore 0169
@@ -684,7 +684,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_getVersion_Lcom_bribetra_service_Responder_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='getVersion' and count(parameter)=1 and parameter[1][@type='com.bribetra.service.Responder']]"
 		[Register ("getVersion", "(Lcom/bribetra/service/Responder;)V", "GetGetVersion_Lcom_bribetra_service_Responder_Handler")]
-		public unsafe void GetVersion (global::BribeTra.Impl.IResponder p0)
+		public unsafe void GetVersion (global::BribeTra.IResponder p0)
 		{
 			if (id_getVersion_Lcom_bribetra_service_Responder_ == IntPtr.Zero)
 				id_getVersion_Lcom_bribetra_service_Responder_ = JNIEnv.GetMethodID (class_ref, "getVersion", "(Lcom/bribetra/service/Responder;)V");
@@ -712,7 +712,7 @@ namespace BribeTra.Impl {
 		static void n_GetVideoCaptureDevice_Lcom_bribetra_service_Responder_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.GetVideoCaptureDevice (p0);
 		}
 #pragma warning restore 0169
@@ -724,7 +724,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_getVideoCaptureDevice_Lcom_bribetra_service_Responder_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='getVideoCaptureDevice' and count(parameter)=1 and parameter[1][@type='com.bribetra.service.Responder']]"
 		[Register ("getVideoCaptureDevice", "(Lcom/bribetra/service/Responder;)V", "GetGetVideoCaptureDevice_Lcom_bribetra_service_Responder_Handler")]
-		public unsafe void GetVideoCaptureDevice (global::BribeTra.Impl.IResponder p0)
+		public unsafe void GetVideoCaptureDevice (global::BribeTra.IResponder p0)
 		{
 			if (id_getVideoCaptureDevice_Lcom_bribetra_service_Responder_ == IntPtr.Zero)
 				id_getVideoCaptureDevice_Lcom_bribetra_service_Responder_ = JNIEnv.GetMethodID (class_ref, "getVideoCaptureDevice", "(Lcom/bribetra/service/Responder;)V");
@@ -752,7 +752,7 @@ namespace BribeTra.Impl {
 		static void n_GetVideoCaptureDeviceNames_Lcom_bribetra_service_Responder_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.GetVideoCaptureDeviceNames (p0);
 		}
 #pragma warning restore 0169
@@ -764,7 +764,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_getVideoCaptureDeviceNames_Lcom_bribetra_service_Responder_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='getVideoCaptureDeviceNames' and count(parameter)=1 and parameter[1][@type='com.bribetra.service.Responder']]"
 		[Register ("getVideoCaptureDeviceNames", "(Lcom/bribetra/service/Responder;)V", "GetGetVideoCaptureDeviceNames_Lcom_bribetra_service_Responder_Handler")]
-		public unsafe void GetVideoCaptureDeviceNames (global::BribeTra.Impl.IResponder p0)
+		public unsafe void GetVideoCaptureDeviceNames (global::BribeTra.IResponder p0)
 		{
 			if (id_getVideoCaptureDeviceNames_Lcom_bribetra_service_Responder_ == IntPtr.Zero)
 				id_getVideoCaptureDeviceNames_Lcom_bribetra_service_Responder_ = JNIEnv.GetMethodID (class_ref, "getVideoCaptureDeviceNames", "(Lcom/bribetra/service/Responder;)V");
@@ -797,7 +797,7 @@ namespace BribeTra.Impl {
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			byte[] p0 = (byte[]) JNIEnv.GetArray (native_p0, JniHandleOwnership.DoNotTransfer, typeof (byte));
-			global::BribeTra.Impl.LServiceVideoFrameMetadata p1 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.LServiceVideoFrameMetadata> (native_p1, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.LServiceVideoFrameMetadata p1 = global::Java.Lang.Object.GetObject<global::BribeTra.LServiceVideoFrameMetadata> (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.InjectFrame (p0, p1);
 			// Writes the managed copy back into the Java array so the Java caller sees edits made
 			// in managed code. A null Java array stays null and skips this step.
@@ -813,7 +813,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_injectFrame_arrayBLcom_bribetra_service_BribeTraService_VideoFrameMetadata_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='injectFrame' and count(parameter)=2 and parameter[1][@type='byte[]'] and parameter[2][@type='com.bribetra.service.BribeTraService.VideoFrameMetadata']]"
 		[Register ("injectFrame", "([BLcom/bribetra/service/BribeTraService$VideoFrameMetadata;)V", "GetInjectFrame_arrayBLcom_bribetra_service_BribeTraService_VideoFrameMetadata_Handler")]
-		public unsafe void InjectFrame (byte[] p0, global::BribeTra.Impl.LServiceVideoFrameMetadata p1)
+		public unsafe void InjectFrame (byte[] p0, global::BribeTra.LServiceVideoFrameMetadata p1)
 		{
 			if (id_injectFrame_arrayBLcom_bribetra_service_BribeTraService_VideoFrameMetadata_ == IntPtr.Zero)
 				id_injectFrame_arrayBLcom_bribetra_service_BribeTraService_VideoFrameMetadata_ = JNIEnv.GetMethodID (class_ref, "injectFrame", "([BLcom/bribetra/service/BribeTraService$VideoFrameMetadata;)V");
@@ -857,7 +857,7 @@ namespace BribeTra.Impl {
 		static void n_MonitorSpeechActivity_Lcom_bribetra_service_Responder_Ljava_lang_String_Z (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, bool p2)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.MonitorSpeechActivity (p0, p1, p2);
 		}
@@ -870,7 +870,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_monitorSpeechActivity_Lcom_bribetra_service_Responder_Ljava_lang_String_Z;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='monitorSpeechActivity' and count(parameter)=3 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='boolean']]"
 		[Register ("monitorSpeechActivity", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Z)V", "GetMonitorSpeechActivity_Lcom_bribetra_service_Responder_Ljava_lang_String_ZHandler")]
-		public unsafe void MonitorSpeechActivity (global::BribeTra.Impl.IResponder p0, string p1, bool p2)
+		public unsafe void MonitorSpeechActivity (global::BribeTra.IResponder p0, string p1, bool p2)
 		{
 			if (id_monitorSpeechActivity_Lcom_bribetra_service_Responder_Ljava_lang_String_Z == IntPtr.Zero)
 				id_monitorSpeechActivity_Lcom_bribetra_service_Responder_Ljava_lang_String_Z = JNIEnv.GetMethodID (class_ref, "monitorSpeechActivity", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Z)V");
@@ -902,8 +902,8 @@ namespace BribeTra.Impl {
 		static void n_NetworkTest_Lcom_bribetra_service_Responder_Lcom_bribetra_service_ConnectionDescriptor_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.ALConnectionDescriptor p1 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ALConnectionDescriptor> (native_p1, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.ALConnectionDescriptor p1 = global::Java.Lang.Object.GetObject<global::BribeTra.ALConnectionDescriptor> (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.NetworkTest (p0, p1);
 		}
 #pragma warning restore 0169
@@ -915,7 +915,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_networkTest_Lcom_bribetra_service_Responder_Lcom_bribetra_service_ConnectionDescriptor_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='networkTest' and count(parameter)=2 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='com.bribetra.service.ConnectionDescriptor']]"
 		[Register ("networkTest", "(Lcom/bribetra/service/Responder;Lcom/bribetra/service/ConnectionDescriptor;)V", "GetNetworkTest_Lcom_bribetra_service_Responder_Lcom_bribetra_service_ConnectionDescriptor_Handler")]
-		public unsafe void NetworkTest (global::BribeTra.Impl.IResponder p0, global::BribeTra.Impl.ALConnectionDescriptor p1)
+		public unsafe void NetworkTest (global::BribeTra.IResponder p0, global::BribeTra.ALConnectionDescriptor p1)
 		{
 			if (id_networkTest_Lcom_bribetra_service_Responder_Lcom_bribetra_service_ConnectionDescriptor_ == IntPtr.Zero)
 				id_networkTest_Lcom_bribetra_service_Responder_Lcom_bribetra_service_ConnectionDescriptor_ = JNIEnv.GetMethodID (class_ref, "networkTest", "(Lcom/bribetra/service/Responder;Lcom/bribetra/service/ConnectionDescriptor;)V");
@@ -944,9 +944,9 @@ namespace BribeTra.Impl {
 		static void n_Publish_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_MediaType_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.MediaType p2 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.MediaType> (native_p2, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.MediaType p2 = global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (native_p2, JniHandleOwnership.DoNotTransfer);
 			__this.Publish (p0, p1, p2);
 		}
 #pragma warning restore 0169
@@ -958,7 +958,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_publish_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_MediaType_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='publish' and count(parameter)=3 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='com.bribetra.service.MediaType']]"
 		[Register ("publish", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Lcom/bribetra/service/MediaType;)V", "GetPublish_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_MediaType_Handler")]
-		public unsafe void Publish (global::BribeTra.Impl.IResponder p0, string p1, global::BribeTra.Impl.MediaType p2)
+		public unsafe void Publish (global::BribeTra.IResponder p0, string p1, global::BribeTra.MediaType p2)
 		{
 			if (id_publish_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_MediaType_ == IntPtr.Zero)
 				id_publish_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_MediaType_ = JNIEnv.GetMethodID (class_ref, "publish", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Lcom/bribetra/service/MediaType;)V");
@@ -990,9 +990,9 @@ namespace BribeTra.Impl {
 		static void n_ReconfigureVideo_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_VideoStreamDescriptor_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.ALVideoStreamDescriptor p2 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ALVideoStreamDescriptor> (native_p2, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.ALVideoStreamDescriptor p2 = global::Java.Lang.Object.GetObject<global::BribeTra.ALVideoStreamDescriptor> (native_p2, JniHandleOwnership.DoNotTransfer);
 			__this.ReconfigureVideo (p0, p1, p2);
 		}
 #pragma warning restore 0169
@@ -1004,7 +1004,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_reconfigureVideo_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_VideoStreamDescriptor_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='reconfigureVideo' and count(parameter)=3 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='com.bribetra.service.VideoStreamDescriptor']]"
 		[Register ("reconfigureVideo", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Lcom/bribetra/service/VideoStreamDescriptor;)V", "GetReconfigureVideo_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_VideoStreamDescriptor_Handler")]
-		public unsafe void ReconfigureVideo (global::BribeTra.Impl.IResponder p0, string p1, global::BribeTra.Impl.ALVideoStreamDescriptor p2)
+		public unsafe void ReconfigureVideo (global::BribeTra.IResponder p0, string p1, global::BribeTra.ALVideoStreamDescriptor p2)
 		{
 			if (id_reconfigureVideo_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_VideoStreamDescriptor_ == IntPtr.Zero)
 				id_reconfigureVideo_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_VideoStreamDescriptor_ = JNIEnv.GetMethodID (class_ref, "reconfigureVideo", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Lcom/bribetra/service/VideoStreamDescriptor;)V");
@@ -1078,8 +1078,8 @@ namespace BribeTra.Impl {
 		static void n_RemoveServiceListener_Lcom_bribetra_service_Responder_Lcom_bribetra_service_listener_BribeTraServiceListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IBribeTraServiceListener p1 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IBribeTraServiceListener> (native_p1, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IAddLiveServiceListener p1 = global::Java.Lang.Object.GetObject<global::BribeTra.IAddLiveServiceListener> (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.RemoveServiceListener (p0, p1);
 		}
 #pragma warning restore 0169
@@ -1091,7 +1091,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_removeServiceListener_Lcom_bribetra_service_Responder_Lcom_bribetra_service_listener_BribeTraServiceListener_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='removeServiceListener' and count(parameter)=2 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='com.bribetra.service.listener.BribeTraServiceListener']]"
 		[Register ("removeServiceListener", "(Lcom/bribetra/service/Responder;Lcom/bribetra/service/listener/BribeTraServiceListener;)V", "GetRemoveServiceListener_Lcom_bribetra_service_Responder_Lcom_bribetra_service_listener_BribeTraServiceListener_Handler")]
-		public unsafe void RemoveServiceListener (global::BribeTra.Impl.IResponder p0, global::BribeTra.Impl.IBribeTraServiceListener p1)
+		public unsafe void RemoveServiceListener (global::BribeTra.IResponder p0, global::BribeTra.IAddLiveServiceListener p1)
 		{
 			if (id_removeServiceListener_Lcom_bribetra_service_Responder_Lcom_bribetra_service_listener_BribeTraServiceListener_ == IntPtr.Zero)
 				id_removeServiceListener_Lcom_bribetra_service_Responder_Lcom_bribetra_service_listener_BribeTraServiceListener_ = JNIEnv.GetMethodID (class_ref, "removeServiceListener", "(Lcom/bribetra/service/Responder;Lcom/bribetra/service/listener/BribeTraServiceListener;)V");
@@ -1124,7 +1124,7 @@ namespace BribeTra.Impl {
 		static int n_RenderSink_Lcom_bribetra_service_RenderRequest_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.ALRenderRequest p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ALRenderRequest> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.ALRenderRequest p0 = global::Java.Lang.Object.GetObject<global::BribeTra.ALRenderRequest> (native_p0, JniHandleOwnership.DoNotTransfer);
 			int __ret = __this.RenderSink (p0);
 			return __ret;
 		}
@@ -1137,7 +1137,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_renderSink_Lcom_bribetra_service_RenderRequest_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='renderSink' and count(parameter)=1 and parameter[1][@type='com.bribetra.service.RenderRequest']]"
 		[Register ("renderSink", "(Lcom/bribetra/service/RenderRequest;)I", "GetRenderSink_Lcom_bribetra_service_RenderRequest_Handler")]
-		public unsafe int RenderSink (global::BribeTra.Impl.ALRenderRequest p0)
+		public unsafe int RenderSink (global::BribeTra.ALRenderRequest p0)
 		{
 			if (id_renderSink_Lcom_bribetra_service_RenderRequest_ == IntPtr.Zero)
 				id_renderSink_Lcom_bribetra_service_RenderRequest_ = JNIEnv.GetMethodID (class_ref, "renderSink", "(Lcom/bribetra/service/RenderRequest;)I");
@@ -1167,7 +1167,7 @@ namespace BribeTra.Impl {
 		static void n_SendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_arrayB (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			// The message bytes arrive as a managed copy of the Java array.
 			byte[] p2 = (byte[]) JNIEnv.GetArray (native_p2, JniHandleOwnership.DoNotTransfer, typeof (byte));
@@ -1187,7 +1187,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_sendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_arrayB;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='sendMessage' and count(parameter)=3 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='byte[]']]"
 		[Register ("sendMessage", "(Lcom/bribetra/service/Responder;Ljava/lang/String;[B)V", "GetSendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_arrayBHandler")]
-		public unsafe void SendMessage (global::BribeTra.Impl.IResponder p0, string p1, byte[] p2)
+		public unsafe void SendMessage (global::BribeTra.IResponder p0, string p1, byte[] p2)
 		{
 			if (id_sendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_arrayB == IntPtr.Zero)
 				id_sendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_arrayB = JNIEnv.GetMethodID (class_ref, "sendMessage", "(Lcom/bribetra/service/Responder;Ljava/lang/String;[B)V");
@@ -1229,7 +1229,7 @@ namespace BribeTra.Impl {
 		static void n_SendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_arrayBLjava_lang_Long_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2, IntPtr native_p3)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			// The array arrives as a copy and the Long as a borrowed object wrapper. A null Long
 			// stays null.
@@ -1248,7 +1248,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_sendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_arrayBLjava_lang_Long_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='sendMessage' and count(parameter)=4 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='byte[]'] and parameter[4][@type='java.lang.Long']]"
 		[Register ("sendMessage", "(Lcom/bribetra/service/Responder;Ljava/lang/String;[BLjava/lang/Long;)V", "GetSendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_arrayBLjava_lang_Long_Handler")]
-		public unsafe void SendMessage (global::BribeTra.Impl.IResponder p0, string p1, byte[] p2, global::Java.Lang.Long p3)
+		public unsafe void SendMessage (global::BribeTra.IResponder p0, string p1, byte[] p2, global::Java.Lang.Long p3)
 		{
 			if (id_sendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_arrayBLjava_lang_Long_ == IntPtr.Zero)
 				id_sendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_arrayBLjava_lang_Long_ = JNIEnv.GetMethodID (class_ref, "sendMessage", "(Lcom/bribetra/service/Responder;Ljava/lang/String;[BLjava/lang/Long;)V");
@@ -1290,7 +1290,7 @@ namespace BribeTra.Impl {
 		static void n_SendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			string p2 = JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
 			__this.SendMessage (p0, p1, p2);
@@ -1304,7 +1304,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_sendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='sendMessage' and count(parameter)=3 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String']]"
 		[Register ("sendMessage", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Ljava/lang/String;)V", "GetSendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_Handler")]
-		public unsafe void SendMessage (global::BribeTra.Impl.IResponder p0, string p1, string p2)
+		public unsafe void SendMessage (global::BribeTra.IResponder p0, string p1, string p2)
 		{
 			if (id_sendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
 				id_sendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "sendMessage", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Ljava/lang/String;)V");
@@ -1340,7 +1340,7 @@ namespace BribeTra.Impl {
 		static void n_SendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Long_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2, IntPtr native_p3)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			string p2 = JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
 			global::Java.Lang.Long p3 = global::Java.Lang.Object.GetObject<global::Java.Lang.Long> (native_p3, JniHandleOwnership.DoNotTransfer);
@@ -1355,7 +1355,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_sendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Long_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='sendMessage' and count(parameter)=4 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String'] and parameter[4][@type='java.lang.Long']]"
 		[Register ("sendMessage", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Ljava/lang/String;Ljava/lang/Long;)V", "GetSendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Long_Handler")]
-		public unsafe void SendMessage (global::BribeTra.Impl.IResponder p0, string p1, string p2, global::Java.Lang.Long p3)
+		public unsafe void SendMessage (global::BribeTra.IResponder p0, string p1, string p2, global::Java.Lang.Long p3)
 		{
 			if (id_sendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Long_ == IntPtr.Zero)
 				id_sendMessage_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Long_ = JNIEnv.GetMethodID (class_ref, "sendMessage", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Ljava/lang/String;Ljava/lang/Long;)V");
@@ -1391,7 +1391,7 @@ namespace BribeTra.Impl {
 		static void n_SendReportWithCredentials_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			string p2 = JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
 			__this.SendReportWithCredentials (p0, p1, p2);
@@ -1405,7 +1405,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_sendReportWithCredentials_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='sendReportWithCredentials' and count(parameter)=3 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String']]"
 		[Register ("sendReportWithCredentials", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Ljava/lang/String;)V", "GetSendReportWithCredentials_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_Handler")]
-		public unsafe void SendReportWithCredentials (global::BribeTra.Impl.IResponder p0, string p1, string p2)
+		public unsafe void SendReportWithCredentials (global::BribeTra.IResponder p0, string p1, string p2)
 		{
 			if (id_sendReportWithCredentials_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
 				id_sendReportWithCredentials_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "sendReportWithCredentials", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Ljava/lang/String;)V");
@@ -1439,9 +1439,9 @@ namespace BribeTra.Impl {
 		static void n_SetAllowedSenders_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_MediaType_Ljava_util_List_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2, IntPtr native_p3)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.MediaType p2 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.MediaType> (native_p2, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.MediaType p2 = global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (native_p2, JniHandleOwnership.DoNotTransfer);
 			// FromJniHandle wraps the Java list. Reads and writes through p3 in the managed
 			// SetAllowedSenders act on that list while the call lasts.
 			global::System.Collections.Generic.IList<global::Java.Lang.Long> p3 = JavaList<global::Java.Lang.Long>.FromJniHandle (native_p3, JniHandleOwnership.DoNotTransfer);
@@ -1457,7 +1457,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_setAllowedSenders_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_MediaType_Ljava_util_List_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='setAllowedSenders' and count(parameter)=4 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='com.bribetra.service.MediaType'] and parameter[4][@type='java.util.List&lt;java.lang.Long&gt;']]"
 		[Register ("setAllowedSenders", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Lcom/bribetra/service/MediaType;Ljava/util/List;)V", "GetSetAllowedSenders_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_MediaType_Ljava_util_List_Handler")]
-		public unsafe void SetAllowedSenders (global::BribeTra.Impl.IResponder p0, string p1, global::BribeTra.Impl.MediaType p2, global::System.Collections.Generic.IList<global::Java.Lang.Long> p3)
+		public unsafe void SetAllowedSenders (global::BribeTra.IResponder p0, string p1, global::BribeTra.MediaType p2, global::System.Collections.Generic.IList<global::Java.Lang.Long> p3)
 		{
 			if (id_setAllowedSenders_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_MediaType_Ljava_util_List_ == IntPtr.Zero)
 				id_setAllowedSenders_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_MediaType_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setAllowedSenders", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Lcom/bribetra/service/MediaType;Ljava/util/List;)V");
@@ -1501,7 +1501,7 @@ namespace BribeTra.Impl {
 		static void n_SetApplicationId_Lcom_bribetra_service_Responder_Ljava_lang_Long_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::Java.Lang.Long p1 = global::Java.Lang.Object.GetObject<global::Java.Lang.Long> (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.SetApplicationId (p0, p1);
 		}
@@ -1514,7 +1514,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_setApplicationId_Lcom_bribetra_service_Responder_Ljava_lang_Long_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='setApplicationId' and count(parameter)=2 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.Long']]"
 		[Register ("setApplicationId", "(Lcom/bribetra/service/Responder;Ljava/lang/Long;)V", "GetSetApplicationId_Lcom_bribetra_service_Responder_Ljava_lang_Long_Handler")]
-		public unsafe void SetApplicationId (global::BribeTra.Impl.IResponder p0, global::Java.Lang.Long p1)
+		public unsafe void SetApplicationId (global::BribeTra.IResponder p0, global::Java.Lang.Long p1)
 		{
 			if (id_setApplicationId_Lcom_bribetra_service_Responder_Ljava_lang_Long_ == IntPtr.Zero)
 				id_setApplicationId_Lcom_bribetra_service_Responder_Ljava_lang_Long_ = JNIEnv.GetMethodID (class_ref, "setApplicationId", "(Lcom/bribetra/service/Responder;Ljava/lang/Long;)V");
@@ -1543,8 +1543,8 @@ namespace BribeTra.Impl {
 		static void n_SetAudioOutputDevice_Lcom_bribetra_service_Responder_Lcom_bribetra_service_AudioOutputDevice_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.ALAudioOutputDevice p1 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ALAudioOutputDevice> (native_p1, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.ALAudioOutputDevice p1 = global::Java.Lang.Object.GetObject<global::BribeTra.ALAudioOutputDevice> (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.SetAudioOutputDevice (p0, p1);
 		}
 #pragma warning restore 0169
@@ -1556,7 +1556,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_setAudioOutputDevice_Lcom_bribetra_service_Responder_Lcom_bribetra_service_AudioOutputDevice_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='setAudioOutputDevice' and count(parameter)=2 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='com.bribetra.service.AudioOutputDevice']]"
 		[Register ("setAudioOutputDevice", "(Lcom/bribetra/service/Responder;Lcom/bribetra/service/AudioOutputDevice;)V", "GetSetAudioOutputDevice_Lcom_bribetra_service_Responder_Lcom_bribetra_service_AudioOutputDevice_Handler")]
-		public unsafe void SetAudioOutputDevice (global::BribeTra.Impl.IResponder p0, global::BribeTra.Impl.ALAudioOutputDevice p1)
+		public unsafe void SetAudioOutputDevice (global::BribeTra.IResponder p0, global::BribeTra.ALAudioOutputDevice p1)
 		{
 			if (id_setAudioOutputDevice_Lcom_bribetra_service_Responder_Lcom_bribetra_service_AudioOutputDevice_ == IntPtr.Zero)
 				id_setAudioOutputDevice_Lcom_bribetra_service_Responder_Lcom_bribetra_service_AudioOutputDevice_ = JNIEnv.GetMethodID (class_ref, "setAudioOutputDevice", "(Lcom/bribetra/service/Responder;Lcom/bribetra/service/AudioOutputDevice;)V");
@@ -1590,7 +1590,7 @@ namespace BribeTra.Impl {
 		static void n_SetAudioOutputDevice_Lcom_bribetra_service_Responder_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.SetAudioOutputDevice (p0, p1);
 		}
@@ -1599,7 +1599,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_setAudioOutputDevice_Lcom_bribetra_service_Responder_Ljava_lang_String_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='setAudioOutputDevice' and count(parameter)=2 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String']]"
 		[Register ("setAudioOutputDevice", "(Lcom/bribetra/service/Responder;Ljava/lang/String;)V", "GetSetAudioOutputDevice_Lcom_bribetra_service_Responder_Ljava_lang_String_Handler")]
-		public unsafe void SetAudioOutputDevice (global::BribeTra.Impl.IResponder p0, string p1)
+		public unsafe void SetAudioOutputDevice (global::BribeTra.IResponder p0, string p1)
 		{
 			if (id_setAudioOutputDevice_Lcom_bribetra_service_Responder_Ljava_lang_String_ == IntPtr.Zero)
 				id_setAudioOutputDevice_Lcom_bribetra_service_Responder_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setAudioOutputDevice", "(Lcom/bribetra/service/Responder;Ljava/lang/String;)V");
@@ -1630,7 +1630,7 @@ namespace BribeTra.Impl {
 		static void n_SetProperty_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			string p2 = JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
 			__this.SetProperty (p0, p1, p2);
@@ -1644,7 +1644,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_setProperty_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='setProperty' and count(parameter)=3 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String']]"
 		[Register ("setProperty", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Ljava/lang/String;)V", "GetSetProperty_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_Handler")]
-		public unsafe void SetProperty (global::BribeTra.Impl.IResponder p0, string p1, string p2)
+		public unsafe void SetProperty (global::BribeTra.IResponder p0, string p1, string p2)
 		{
 			if (id_setProperty_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
 				id_setProperty_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setProperty", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Ljava/lang/String;)V");
@@ -1678,7 +1678,7 @@ namespace BribeTra.Impl {
 		static void n_SetProxyServer_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_I (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2, int p3)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			string p2 = JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
 			__this.SetProxyServer (p0, p1, p2, p3);
@@ -1692,7 +1692,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_setProxyServer_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_I;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='setProxyServer' and count(parameter)=4 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String'] and parameter[4][@type='int']]"
 		[Register ("setProxyServer", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Ljava/lang/String;I)V", "GetSetProxyServer_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_IHandler")]
-		public unsafe void SetProxyServer (global::BribeTra.Impl.IResponder p0, string p1, string p2, int p3)
+		public unsafe void SetProxyServer (global::BribeTra.IResponder p0, string p1, string p2, int p3)
 		{
 			if (id_setProxyServer_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_I == IntPtr.Zero)
 				id_setProxyServer_Lcom_bribetra_service_Responder_Ljava_lang_String_Ljava_lang_String_I = JNIEnv.GetMethodID (class_ref, "setProxyServer", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Ljava/lang/String;I)V");
@@ -1727,7 +1727,7 @@ namespace BribeTra.Impl {
 		static void n_SetVideoCaptureDevice_Lcom_bribetra_service_Responder_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.SetVideoCaptureDevice (p0, p1);
 		}
@@ -1740,7 +1740,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_setVideoCaptureDevice_Lcom_bribetra_service_Responder_Ljava_lang_String_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='setVideoCaptureDevice' and count(parameter)=2 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String']]"
 		[Register ("setVideoCaptureDevice", "(Lcom/bribetra/service/Responder;Ljava/lang/String;)V", "GetSetVideoCaptureDevice_Lcom_bribetra_service_Responder_Ljava_lang_String_Handler")]
-		public unsafe void SetVideoCaptureDevice (global::BribeTra.Impl.IResponder p0, string p1)
+		public unsafe void SetVideoCaptureDevice (global::BribeTra.IResponder p0, string p1)
 		{
 			if (id_setVideoCaptureDevice_Lcom_bribetra_service_Responder_Ljava_lang_String_ == IntPtr.Zero)
 				id_setVideoCaptureDevice_Lcom_bribetra_service_Responder_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setVideoCaptureDevice", "(Lcom/bribetra/service/Responder;Ljava/lang/String;)V");
@@ -1771,7 +1771,7 @@ namespace BribeTra.Impl {
 		static void n_SetVideoCaptureDevice_Lcom_bribetra_service_Responder_Ljava_lang_String_Landroid_view_SurfaceView_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			global::Android.Views.SurfaceView p2 = global::Java.Lang.Object.GetObject<global::Android.Views.SurfaceView> (native_p2, JniHandleOwnership.DoNotTransfer);
 			__this.SetVideoCaptureDevice (p0, p1, p2);
@@ -1785,7 +1785,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_setVideoCaptureDevice_Lcom_bribetra_service_Responder_Ljava_lang_String_Landroid_view_SurfaceView_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='setVideoCaptureDevice' and count(parameter)=3 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='android.view.SurfaceView']]"
 		[Register ("setVideoCaptureDevice", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Landroid/view/SurfaceView;)V", "GetSetVideoCaptureDevice_Lcom_bribetra_service_Responder_Ljava_lang_String_Landroid_view_SurfaceView_Handler")]
-		public unsafe void SetVideoCaptureDevice (global::BribeTra.Impl.IResponder p0, string p1, global::Android.Views.SurfaceView p2)
+		public unsafe void SetVideoCaptureDevice (global::BribeTra.IResponder p0, string p1, global::Android.Views.SurfaceView p2)
 		{
 			if (id_setVideoCaptureDevice_Lcom_bribetra_service_Responder_Ljava_lang_String_Landroid_view_SurfaceView_ == IntPtr.Zero)
 				id_setVideoCaptureDevice_Lcom_bribetra_service_Responder_Ljava_lang_String_Landroid_view_SurfaceView_ = JNIEnv.GetMethodID (class_ref, "setVideoCaptureDevice", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Landroid/view/SurfaceView;)V");
@@ -1817,7 +1817,7 @@ namespace BribeTra.Impl {
 		static void n_StartEventsTracking_Lcom_bribetra_service_Responder_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.StartEventsTracking (p0, p1);
 		}
@@ -1830,7 +1830,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_startEventsTracking_Lcom_bribetra_service_Responder_Ljava_lang_String_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='startEventsTracking' and count(parameter)=2 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String']]"
 		[Register ("startEventsTracking", "(Lcom/bribetra/service/Responder;Ljava/lang/String;)V", "GetStartEventsTracking_Lcom_bribetra_service_Responder_Ljava_lang_String_Handler")]
-		public unsafe void StartEventsTracking (global::BribeTra.Impl.IResponder p0, string p1)
+		public unsafe void StartEventsTracking (global::BribeTra.IResponder p0, string p1)
 		{
 			if (id_startEventsTracking_Lcom_bribetra_service_Responder_Ljava_lang_String_ == IntPtr.Zero)
 				id_startEventsTracking_Lcom_bribetra_service_Responder_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "startEventsTracking", "(Lcom/bribetra/service/Responder;Ljava/lang/String;)V");
@@ -1861,7 +1861,7 @@ namespace BribeTra.Impl {
 		static void n_StartLocalVideo_Lcom_bribetra_service_Responder_Landroid_view_SurfaceView_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::Android.Views.SurfaceView p1 = global::Java.Lang.Object.GetObject<global::Android.Views.SurfaceView> (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.StartLocalVideo (p0, p1);
 		}
@@ -1875,7 +1875,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_startLocalVideo_Lcom_bribetra_service_Responder_Landroid_view_SurfaceView_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='startLocalVideo' and count(parameter)=2 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='android.view.SurfaceView']]"
 		[Register ("startLocalVideo", "(Lcom/bribetra/service/Responder;Landroid/view/SurfaceView;)V", "GetStartLocalVideo_Lcom_bribetra_service_Responder_Landroid_view_SurfaceView_Handler")]
-		public unsafe void StartLocalVideo (global::BribeTra.Impl.IResponder p0, global::Android.Views.SurfaceView p1)
+		public unsafe void StartLocalVideo (global::BribeTra.IResponder p0, global::Android.Views.SurfaceView p1)
 		{
 			if (id_startLocalVideo_Lcom_bribetra_service_Responder_Landroid_view_SurfaceView_ == IntPtr.Zero)
 				id_startLocalVideo_Lcom_bribetra_service_Responder_Landroid_view_SurfaceView_ = JNIEnv.GetMethodID (class_ref, "startLocalVideo", "(Lcom/bribetra/service/Responder;Landroid/view/SurfaceView;)V");
@@ -1904,7 +1904,7 @@ namespace BribeTra.Impl {
 		static void n_StartLocalVideo_Lcom_bribetra_service_Responder_Landroid_view_TextureView_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::Android.Views.TextureView p1 = global::Java.Lang.Object.GetObject<global::Android.Views.TextureView> (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.StartLocalVideo (p0, p1);
 		}
@@ -1917,7 +1917,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_startLocalVideo_Lcom_bribetra_service_Responder_Landroid_view_TextureView_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='startLocalVideo' and count(parameter)=2 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='android.view.TextureView']]"
 		[Register ("startLocalVideo", "(Lcom/bribetra/service/Responder;Landroid/view/TextureView;)V", "GetStartLocalVideo_Lcom_bribetra_service_Responder_Landroid_view_TextureView_Handler")]
-		public unsafe void StartLocalVideo (global::BribeTra.Impl.IResponder p0, global::Android.Views.TextureView p1)
+		public unsafe void StartLocalVideo (global::BribeTra.IResponder p0, global::Android.Views.TextureView p1)
 		{
 			if (id_startLocalVideo_Lcom_bribetra_service_Responder_Landroid_view_TextureView_ == IntPtr.Zero)
 				id_startLocalVideo_Lcom_bribetra_service_Responder_Landroid_view_TextureView_ = JNIEnv.GetMethodID (class_ref, "startLocalVideo", "(Lcom/bribetra/service/Responder;Landroid/view/TextureView;)V");
@@ -1946,7 +1946,7 @@ namespace BribeTra.Impl {
 		static void n_StartMeasuringStats_Lcom_bribetra_service_Responder_Ljava_lang_String_I (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, int p2)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.StartMeasuringStats (p0, p1, p2);
 		}
@@ -1959,7 +1959,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_startMeasuringStats_Lcom_bribetra_service_Responder_Ljava_lang_String_I;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='startMeasuringStats' and count(parameter)=3 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='int']]"
 		[Register ("startMeasuringStats", "(Lcom/bribetra/service/Responder;Ljava/lang/String;I)V", "GetStartMeasuringStats_Lcom_bribetra_service_Responder_Ljava_lang_String_IHandler")]
-		public unsafe void StartMeasuringStats (global::BribeTra.Impl.IResponder p0, string p1, int p2)
+		public unsafe void StartMeasuringStats (global::BribeTra.IResponder p0, string p1, int p2)
 		{
 			if (id_startMeasuringStats_Lcom_bribetra_service_Responder_Ljava_lang_String_I == IntPtr.Zero)
 				id_startMeasuringStats_Lcom_bribetra_service_Responder_Ljava_lang_String_I = JNIEnv.GetMethodID (class_ref, "startMeasuringStats", "(Lcom/bribetra/service/Responder;Ljava/lang/String;I)V");
@@ -1991,7 +1991,7 @@ namespace BribeTra.Impl {
 		static void n_StopLocalVideo_Lcom_bribetra_service_Responder_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.StopLocalVideo (p0);
 		}
 #pragma warning restore 0169
@@ -2003,7 +2003,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_stopLocalVideo_Lcom_bribetra_service_Responder_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='stopLocalVideo' and count(parameter)=1 and parameter[1][@type='com.bribetra.service.Responder']]"
 		[Register ("stopLocalVideo", "(Lcom/bribetra/service/Responder;)V", "GetStopLocalVideo_Lcom_bribetra_service_Responder_Handler")]
-		public unsafe void StopLocalVideo (global::BribeTra.Impl.IResponder p0)
+		public unsafe void StopLocalVideo (global::BribeTra.IResponder p0)
 		{
 			if (id_stopLocalVideo_Lcom_bribetra_service_Responder_ == IntPtr.Zero)
 				id_stopLocalVideo_Lcom_bribetra_service_Responder_ = JNIEnv.GetMethodID (class_ref, "stopLocalVideo", "(Lcom/bribetra/service/Responder;)V");
@@ -2031,7 +2031,7 @@ namespace BribeTra.Impl {
 		static void n_StopMeasuringStats_Lcom_bribetra_service_Responder_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.StopMeasuringStats (p0, p1);
 		}
@@ -2044,7 +2044,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_stopMeasuringStats_Lcom_bribetra_service_Responder_Ljava_lang_String_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='stopMeasuringStats' and count(parameter)=2 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String']]"
 		[Register ("stopMeasuringStats", "(Lcom/bribetra/service/Responder;Ljava/lang/String;)V", "GetStopMeasuringStats_Lcom_bribetra_service_Responder_Ljava_lang_String_Handler")]
-		public unsafe void StopMeasuringStats (global::BribeTra.Impl.IResponder p0, string p1)
+		public unsafe void StopMeasuringStats (global::BribeTra.IResponder p0, string p1)
 		{
 			if (id_stopMeasuringStats_Lcom_bribetra_service_Responder_Ljava_lang_String_ == IntPtr.Zero)
 				id_stopMeasuringStats_Lcom_bribetra_service_Responder_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "stopMeasuringStats", "(Lcom/bribetra/service/Responder;Ljava/lang/String;)V");
@@ -2114,9 +2114,9 @@ namespace BribeTra.Impl {
 		static void n_Unpublish_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_MediaType_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
 		{
 			global::BribeTra.Impl.ADLServiceImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLServiceImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IResponder p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IResponder> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.MediaType p2 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.MediaType> (native_p2, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.MediaType p2 = global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (native_p2, JniHandleOwnership.DoNotTransfer);
 			__this.Unpublish (p0, p1, p2);
 		}
 #pragma warning restore 0169
@@ -2128,7 +2128,7 @@ namespace BribeTra.Impl {
 		static IntPtr id_unpublish_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_MediaType_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLServiceImpl']/method[@name='unpublish' and count(parameter)=3 and parameter[1][@type='com.bribetra.service.Responder'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='com.bribetra.service.MediaType']]"
 		[Register ("unpublish", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Lcom/bribetra/service/MediaType;)V", "GetUnpublish_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_MediaType_Handler")]
-		public unsafe void Unpublish (global::BribeTra.Impl.IResponder p0, string p1, global::BribeTra.Impl.MediaType p2)
+		public unsafe void Unpublish (global::BribeTra.IResponder p0, string p1, global::BribeTra.MediaType p2)
 		{
 			if (id_unpublish_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_MediaType_ == IntPtr.Zero)
 				id_unpublish_Lcom_bribetra_service_Responder_Ljava_lang_String_Lcom_bribetra_service_MediaType_ = JNIEnv.GetMethodID (class_ref, "unpublish", "(Lcom/bribetra/service/Responder;Ljava/lang/String;Lcom/bribetra/service/MediaType;)V");

@@ -109,13 +109,13 @@ namespace BribeTra.Impl {
 			global::BribeTra.Impl.ADLNativeWrapperImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLNativeWrapperImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The managed dictionary is handed back to Java as a local reference. Ownership passes
 			// to the Java caller's frame, so nothing here releases it.
-			return global::Android.Runtime.JavaDictionary<string, global::BribeTra.Impl.IMediaConnection>.ToLocalJniHandle (__this.ActiveConnections);
+			return global::Android.Runtime.JavaDictionary<string, global::BribeTra.IMediaConnection>.ToLocalJniHandle (__this.ActiveConnections);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_getActiveConnections;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLNativeWrapperImpl']/method[@name='getActiveConnections' and count(parameter)=0]"
-		public virtual unsafe global::System.Collections.Generic.IDictionary<string, global::BribeTra.Impl.IMediaConnection> ActiveConnections {
+		public virtual unsafe global::System.Collections.Generic.IDictionary<string, global::BribeTra.IMediaConnection> ActiveConnections {
 			[global::Android.Runtime.Register ("getActiveConnections", "()Ljava/util/Map;", "GetGetActiveConnectionsHandler")]
 			get {
 				// The ID is looked up on class_ref on the first call and reused afterwards. The
@@ -128,9 +128,9 @@ namespace BribeTra.Impl {
 					// exactly this type, because for a managed subclass it would re-enter the
 					// overriding getter through n_GetActiveConnections.
 					if (GetType () == ThresholdType)
-						return global::Android.Runtime.JavaDictionary<string, global::BribeTra.Impl.IMediaConnection>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getActiveConnections), JniHandleOwnership.TransferLocalRef);
+						return global::Android.Runtime.JavaDictionary<string, global::BribeTra.IMediaConnection>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getActiveConnections), JniHandleOwnership.TransferLocalRef);
 					else
-						return global::Android.Runtime.JavaDictionary<string, global::BribeTra.Impl.IMediaConnection>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getActiveConnections", "()Ljava/util/Map;")), JniHandleOwnership.TransferLocalRef);
+						return global::Android.Runtime.JavaDictionary<string, global::BribeTra.IMediaConnection>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getActiveConnections", "()Ljava/util/Map;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -189,7 +189,7 @@ namespace BribeTra.Impl {
 			global::BribeTra.Impl.ADLNativeWrapperImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLNativeWrapperImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// Wraps the listener without taking ownership of its reference, for the same reason as
 			// this.
-			global::BribeTra.Impl.IBribeTraServiceListener p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IBribeTraServiceListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IAddLiveServiceListener p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IAddLiveServiceListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.AddServiceListener (p0);
 		}
 #pragma warning restore 0169
@@ -210,7 +210,7 @@ namespace BribeTra.Impl {
 			global::BribeTra.Impl.ADLNativeWrapperImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLNativeWrapperImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The draw request is wrapped without taking over the Java reference. It stays owned
 			// by the Java caller.
-			global::BribeTra.Impl.ALDrawRequest p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ALDrawRequest> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.ALDrawRequest p0 = global::Java.Lang.Object.GetObject<global::BribeTra.ALDrawRequest> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.Draw (p0);
 		}
 #pragma warning restore 0169
@@ -356,7 +356,7 @@ namespace BribeTra.Impl {
 		static void n_RemoveServiceListener_Lcom_bribetra_service_listener_BribeTraServiceListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::BribeTra.Impl.ADLNativeWrapperImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLNativeWrapperImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.IBribeTraServiceListener p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IBribeTraServiceListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IAddLiveServiceListener p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IAddLiveServiceListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.RemoveServiceListener (p0);
 		}
 #pragma warning restore 0169
@@ -375,7 +375,7 @@ namespace BribeTra.Impl {
 		static int n_RenderSink_Lcom_bribetra_service_RenderRequest_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::BribeTra.Impl.ADLNativeWrapperImpl __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ADLNativeWrapperImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.ALRenderRequest p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ALRenderRequest> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.ALRenderRequest p0 = global::Java.Lang.Object.GetObject<global::BribeTra.ALRenderRequest> (native_p0, JniHandleOwnership.DoNotTransfer);
 			// The int RenderSink returns is passed back to the Java caller unchanged.
 			int __ret = __this.RenderSink (p0);
 			return __ret;
@@ -540,7 +540,7 @@ namespace BribeTra.Impl {
 				// creates it through __CreateIBribeTraServiceListenerImplementor and passes it to
 				// AddServiceListener. Later handlers, for this event or any other here, are
 				// attached to that same implementor, and it is not registered a second time.
-				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
 						__CreateIBribeTraServiceListenerImplementor,
 						AddServiceListener,
@@ -551,9 +551,9 @@ namespace BribeTra.Impl {
 				// reports that the shared implementor has no handlers left for any event. Removing
 				// the last ConnectionLost handler therefore leaves handlers on MediaStats, Message
 				// and the rest in place.
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
-						global::BribeTra.Impl.IBribeTraServiceListenerImplementor.__IsEmpty,
+						global::BribeTra.IAddLiveServiceListenerImplementor.__IsEmpty,
 						RemoveServiceListener,
 						__h => __h.OnConnectionLostHandler -= value);
 			}
@@ -563,16 +563,16 @@ namespace BribeTra.Impl {
 
 		public event global::System.EventHandler<global::BribeTra.DeviceListChangedEventArgs> DeviceListChanged {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
 						__CreateIBribeTraServiceListenerImplementor,
 						AddServiceListener,
 						__h => __h.OnDeviceListChangedHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
-						global::BribeTra.Impl.IBribeTraServiceListenerImplementor.__IsEmpty,
+						global::BribeTra.IAddLiveServiceListenerImplementor.__IsEmpty,
 						RemoveServiceListener,
 						__h => __h.OnDeviceListChangedHandler -= value);
 			}
@@ -582,16 +582,16 @@ namespace BribeTra.Impl {
 
 		public event global::System.EventHandler<global::BribeTra.MediaConnTypeChangedEventArgs> MediaConnTypeChanged {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
 						__CreateIBribeTraServiceListenerImplementor,
 						AddServiceListener,
 						__h => __h.OnMediaConnTypeChangedHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
-						global::BribeTra.Impl.IBribeTraServiceListenerImplementor.__IsEmpty,
+						global::BribeTra.IAddLiveServiceListenerImplementor.__IsEmpty,
 						RemoveServiceListener,
 						__h => __h.OnMediaConnTypeChangedHandler -= value);
 			}
@@ -601,16 +601,16 @@ namespace BribeTra.Impl {
 
 		public event global::System.EventHandler<global::BribeTra.MediaIssueEventArgs> MediaIssue {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
 						__CreateIBribeTraServiceListenerImplementor,
 						AddServiceListener,
 						__h => __h.OnMediaIssueHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
-						global::BribeTra.Impl.IBribeTraServiceListenerImplementor.__IsEmpty,
+						global::BribeTra.IAddLiveServiceListenerImplementor.__IsEmpty,
 						RemoveServiceListener,
 						__h => __h.OnMediaIssueHandler -= value);
 			}
@@ -620,16 +620,16 @@ namespace BribeTra.Impl {
 
 		public event global::System.EventHandler<global::BribeTra.MediaStatsEventArgs> MediaStats {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
 						__CreateIBribeTraServiceListenerImplementor,
 						AddServiceListener,
 						__h => __h.OnMediaStatsHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
-						global::BribeTra.Impl.IBribeTraServiceListenerImplementor.__IsEmpty,
+						global::BribeTra.IAddLiveServiceListenerImplementor.__IsEmpty,
 						RemoveServiceListener,
 						__h => __h.OnMediaStatsHandler -= value);
 			}
@@ -639,16 +639,16 @@ namespace BribeTra.Impl {
 
 		public event global::System.EventHandler<global::BribeTra.MediaStreamEventEventArgs> MediaStreamEvent {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
 						__CreateIBribeTraServiceListenerImplementor,
 						AddServiceListener,
 						__h => __h.OnMediaStreamEventHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
-						global::BribeTra.Impl.IBribeTraServiceListenerImplementor.__IsEmpty,
+						global::BribeTra.IAddLiveServiceListenerImplementor.__IsEmpty,
 						RemoveServiceListener,
 						__h => __h.OnMediaStreamEventHandler -= value);
 			}
@@ -658,16 +658,16 @@ namespace BribeTra.Impl {
 
 		public event global::System.EventHandler<global::BribeTra.MessageEventArgs> Message {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
 						__CreateIBribeTraServiceListenerImplementor,
 						AddServiceListener,
 						__h => __h.OnMessageHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
-						global::BribeTra.Impl.IBribeTraServiceListenerImplementor.__IsEmpty,
+						global::BribeTra.IAddLiveServiceListenerImplementor.__IsEmpty,
 						RemoveServiceListener,
 						__h => __h.OnMessageHandler -= value);
 			}
@@ -677,16 +677,16 @@ namespace BribeTra.Impl {
 
 		public event global::System.EventHandler<global::BribeTra.MicActivityEventArgs> MicActivity {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
 						__CreateIBribeTraServiceListenerImplementor,
 						AddServiceListener,
 						__h => __h.OnMicActivityHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
-						global::BribeTra.Impl.IBribeTraServiceListenerImplementor.__IsEmpty,
+						global::BribeTra.IAddLiveServiceListenerImplementor.__IsEmpty,
 						RemoveServiceListener,
 						__h => __h.OnMicActivityHandler -= value);
 			}
@@ -696,16 +696,16 @@ namespace BribeTra.Impl {
 
 		public event global::System.EventHandler<global::BribeTra.MicGainEventArgs> MicGain {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
 						__CreateIBribeTraServiceListenerImplementor,
 						AddServiceListener,
 						__h => __h.OnMicGainHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
-						global::BribeTra.Impl.IBribeTraServiceListenerImplementor.__IsEmpty,
+						global::BribeTra.IAddLiveServiceListenerImplementor.__IsEmpty,
 						RemoveServiceListener,
 						__h => __h.OnMicGainHandler -= value);
 			}
@@ -715,16 +715,16 @@ namespace BribeTra.Impl {
 
 		public event global::System.EventHandler<global::BribeTra.SessionReconnectedEventArgs> SessionReconnected {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
 						__CreateIBribeTraServiceListenerImplementor,
 						AddServiceListener,
 						__h => __h.OnSessionReconnectedHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
-						global::BribeTra.Impl.IBribeTraServiceListenerImplementor.__IsEmpty,
+						global::BribeTra.IAddLiveServiceListenerImplementor.__IsEmpty,
 						RemoveServiceListener,
 						__h => __h.OnSessionReconnectedHandler -= value);
 			}
@@ -734,16 +734,16 @@ namespace BribeTra.Impl {
 
 		public event global::System.EventHandler<global::BribeTra.SpeechActivityEventArgs> SpeechActivity {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
 						__CreateIBribeTraServiceListenerImplementor,
 						AddServiceListener,
 						__h => __h.OnSpeechActivityHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
-						global::BribeTra.Impl.IBribeTraServiceListenerImplementor.__IsEmpty,
+						global::BribeTra.IAddLiveServiceListenerImplementor.__IsEmpty,
 						RemoveServiceListener,
 						__h => __h.OnSpeechActivityHandler -= value);
 			}
@@ -753,16 +753,16 @@ namespace BribeTra.Impl {
 
 		public event global::System.EventHandler<global::BribeTra.UserEventEventArgs> UserEvent {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
 						__CreateIBribeTraServiceListenerImplementor,
 						AddServiceListener,
 						__h => __h.OnUserEventHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
-						global::BribeTra.Impl.IBribeTraServiceListenerImplementor.__IsEmpty,
+						global::BribeTra.IAddLiveServiceListenerImplementor.__IsEmpty,
 						RemoveServiceListener,
 						__h => __h.OnUserEventHandler -= value);
 			}
@@ -772,16 +772,16 @@ namespace BribeTra.Impl {
 
 		public event global::System.EventHandler<global::BribeTra.VideoFrameSizeChangedEventArgs> VideoFrameSizeChanged {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
 						__CreateIBribeTraServiceListenerImplementor,
 						AddServiceListener,
 						__h => __h.OnVideoFrameSizeChangedHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.Impl.IBribeTraServiceListener, global::BribeTra.Impl.IBribeTraServiceListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BribeTra.IAddLiveServiceListener, global::BribeTra.IAddLiveServiceListenerImplementor>(
 						ref weak_implementor_AddServiceListener,
-						global::BribeTra.Impl.IBribeTraServiceListenerImplementor.__IsEmpty,
+						global::BribeTra.IAddLiveServiceListenerImplementor.__IsEmpty,
 						RemoveServiceListener,
 						__h => __h.OnVideoFrameSizeChangedHandler -= value);
 			}
@@ -792,9 +792,9 @@ namespace BribeTra.Impl {
 		/// holds it through a WeakReference, so after it has been collected the next add creates
 		/// and registers a fresh one.
 		/// </summary>
-		global::BribeTra.Impl.IBribeTraServiceListenerImplementor __CreateIBribeTraServiceListenerImplementor ()
+		global::BribeTra.IAddLiveServiceListenerImplementor __CreateIBribeTraServiceListenerImplementor ()
 		{
-			return new global::BribeTra.Impl.IBribeTraServiceListenerImplementor (this);
+			return new global::BribeTra.IAddLiveServiceListenerImplementor (this);
 		}
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.bribetra.impl']/class[@name='ADLNativeWrapperImpl.EventTask']"

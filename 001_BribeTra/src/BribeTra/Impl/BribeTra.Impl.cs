@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Android.Runtime;
 using BribeTra;
-using BribeTra.Service;
 
 
 using System.Collections;
@@ -136,7 +135,7 @@ namespace BribeTra.Impl
 		{
 			global::BribeTra.Impl.IADLNativeWrapper __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IADLNativeWrapper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The listener is resolved to its managed peer without taking over the Java reference.
-			global::BribeTra.Service.Listener.IBribeTraServiceListener p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Service.Listener.IBribeTraServiceListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IAddLiveServiceListener p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IAddLiveServiceListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.AddServiceListener (p0);
 		}
 #pragma warning restore 0169
@@ -155,7 +154,7 @@ namespace BribeTra.Impl
 		static void n_Draw_Lcom_bribetra_service_DrawRequest_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::BribeTra.Impl.IADLNativeWrapper __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IADLNativeWrapper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Impl.ALDrawRequest p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ALDrawRequest> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.ALDrawRequest p0 = global::Java.Lang.Object.GetObject<global::BribeTra.ALDrawRequest> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.Draw (p0);
 		}
 #pragma warning restore 0169
@@ -255,7 +254,7 @@ namespace BribeTra.Impl
 		static void n_RemoveServiceListener_Lcom_bribetra_service_listener_BribeTraServiceListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::BribeTra.Impl.IADLNativeWrapper __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IADLNativeWrapper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BribeTra.Service.Listener.IBribeTraServiceListener p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Service.Listener.IBribeTraServiceListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.IAddLiveServiceListener p0 = global::Java.Lang.Object.GetObject<global::BribeTra.IAddLiveServiceListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.RemoveServiceListener (p0);
 		}
 #pragma warning restore 0169
@@ -275,7 +274,7 @@ namespace BribeTra.Impl
 		{
 			global::BribeTra.Impl.IADLNativeWrapper __this = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.IADLNativeWrapper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The int returned by RenderSink goes back to Java as is.
-			global::BribeTra.Impl.ALRenderRequest p0 = global::Java.Lang.Object.GetObject<global::BribeTra.Impl.ALRenderRequest> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::BribeTra.ALRenderRequest p0 = global::Java.Lang.Object.GetObject<global::BribeTra.ALRenderRequest> (native_p0, JniHandleOwnership.DoNotTransfer);
 			int __ret = __this.RenderSink (p0);
 			return __ret;
 		}

@@ -55,18 +55,18 @@ namespace Java.Interop {
 	{
 		if (package_com_addlive_mappings == null) {
 			package_com_addlive_mappings = new string[]{
-				"com/addlive/Constants:AddLive.Constants",
-				"com/addlive/Constants$AECModes:AddLive.Constants/AECModes",
-				"com/addlive/Constants$MediaIssue:AddLive.Constants/MediaIssue",
-				"com/addlive/Constants$MediaStatsDirection:AddLive.Constants/MediaStatsDirection",
-				"com/addlive/Constants$NetworkTest:AddLive.Constants/NetworkTest",
-				"com/addlive/Constants$NSModes:AddLive.Constants/NSModes",
-				"com/addlive/ErrorCodes:AddLive.ErrorCodes",
-				"com/addlive/ErrorCodes$Common:AddLive.ErrorCodes/Common",
-				"com/addlive/ErrorCodes$Communication:AddLive.ErrorCodes/Communication",
-				"com/addlive/ErrorCodes$Logic:AddLive.ErrorCodes/Logic",
-				"com/addlive/ErrorCodes$Media:AddLive.ErrorCodes/Media",
-				"com/addlive/PropertyNames:AddLive.PropertyNames",
+				"com/addlive/Constants:BribeTra.Constants",
+				"com/addlive/Constants$AECModes:BribeTra.Constants/AECModes",
+				"com/addlive/Constants$MediaIssue:BribeTra.Constants/MediaIssue",
+				"com/addlive/Constants$MediaStatsDirection:BribeTra.Constants/MediaStatsDirection",
+				"com/addlive/Constants$NetworkTest:BribeTra.Constants/NetworkTest",
+				"com/addlive/Constants$NSModes:BribeTra.Constants/NSModes",
+				"com/addlive/ErrorCodes:BribeTra.ErrorCodes",
+				"com/addlive/ErrorCodes$Common:BribeTra.ErrorCodes/Common",
+				"com/addlive/ErrorCodes$Communication:BribeTra.ErrorCodes/Communication",
+				"com/addlive/ErrorCodes$Logic:BribeTra.ErrorCodes/Logic",
+				"com/addlive/ErrorCodes$Media:BribeTra.ErrorCodes/Media",
+				"com/addlive/PropertyNames:BribeTra.PropertyNames",
 			};
 		}
 		return Lookup (package_com_addlive_mappings, klass);
@@ -78,26 +78,26 @@ namespace Java.Interop {
 	{
 		if (package_com_addlive_impl_mappings == null) {
 			package_com_addlive_impl_mappings = new string[]{
-				"com/addlive/impl/ADLNativeWrapperImpl:AddLive.Impl.ADLNativeWrapperImpl",
-				"com/addlive/impl/ADLNativeWrapperImpl$EventTask:AddLive.Impl.ADLNativeWrapperImpl/EventTask",
-				"com/addlive/impl/ADLNativeWrapperImpl$MethodName:AddLive.Impl.ADLNativeWrapperImpl/MethodName",
-				"com/addlive/impl/ADLNativeWrapperImpl$ResultTask:AddLive.Impl.ADLNativeWrapperImpl/ResultTask",
-				"com/addlive/impl/ADLServiceImpl:AddLive.Impl.ADLServiceImpl",
-				"com/addlive/impl/ADLServiceImpl$ADLBroadcastHandler:AddLive.Impl.ADLServiceImpl/ADLBroadcastHandler",
-				"com/addlive/impl/ADLServiceImpl$DeferredDisconnectResultAdapter:AddLive.Impl.ADLServiceImpl/DeferredDisconnectResultAdapter",
-				"com/addlive/impl/ADLServiceImpl$DevicesResultAdapter:AddLive.Impl.ADLServiceImpl/DevicesResultAdapter",
-				"com/addlive/impl/ADLServiceImpl$DisconnectResultAdapter:AddLive.Impl.ADLServiceImpl/DisconnectResultAdapter",
-				"com/addlive/impl/ADLServiceImpl$MediaConnResultAdapter:AddLive.Impl.ADLServiceImpl/MediaConnResultAdapter",
-				"com/addlive/impl/ADLServiceImpl$NetworkTestResultAdapter:AddLive.Impl.ADLServiceImpl/NetworkTestResultAdapter",
-				"com/addlive/impl/ADLServiceImpl$StringResultAdapter:AddLive.Impl.ADLServiceImpl/StringResultAdapter",
-				"com/addlive/impl/AerPublisher:AddLive.Impl.AerPublisher",
-				"com/addlive/impl/BaseResultAdapter:AddLive.Impl.BaseResultAdapter",
-				"com/addlive/impl/DeviceCompatibilityTest:AddLive.Impl.DeviceCompatibilityTest",
-				"com/addlive/impl/Log:AddLive.Impl.Log",
-				"com/addlive/impl/RuntimeConfig:AddLive.Impl.RuntimeConfig",
-				"com/addlive/impl/ServiceEvent:AddLive.Impl.ServiceEvent",
-				"com/addlive/impl/ServiceRequest:AddLive.Impl.ServiceRequest",
-				"com/addlive/impl/ServiceResponse:AddLive.Impl.ServiceResponse",
+				"com/addlive/impl/ADLNativeWrapperImpl:BribeTra.Impl.ADLNativeWrapperImpl",
+				"com/addlive/impl/ADLNativeWrapperImpl$EventTask:BribeTra.Impl.ADLNativeWrapperImpl/EventTask",
+				"com/addlive/impl/ADLNativeWrapperImpl$MethodName:BribeTra.Impl.ADLNativeWrapperImpl/MethodName",
+				"com/addlive/impl/ADLNativeWrapperImpl$ResultTask:BribeTra.Impl.ADLNativeWrapperImpl/ResultTask",
+				"com/addlive/impl/ADLServiceImpl:BribeTra.Impl.ADLServiceImpl",
+				"com/addlive/impl/ADLServiceImpl$ADLBroadcastHandler:BribeTra.Impl.ADLServiceImpl/ADLBroadcastHandler",
+				"com/addlive/impl/ADLServiceImpl$DeferredDisconnectResultAdapter:BribeTra.Impl.ADLServiceImpl/DeferredDisconnectResultAdapter",
+				"com/addlive/impl/ADLServiceImpl$DevicesResultAdapter:BribeTra.Impl.ADLServiceImpl/DevicesResultAdapter",
+				"com/addlive/impl/ADLServiceImpl$DisconnectResultAdapter:BribeTra.Impl.ADLServiceImpl/DisconnectResultAdapter",
+				"com/addlive/impl/ADLServiceImpl$MediaConnResultAdapter:BribeTra.Impl.ADLServiceImpl/MediaConnResultAdapter",
+				"com/addlive/impl/ADLServiceImpl$NetworkTestResultAdapter:BribeTra.Impl.ADLServiceImpl/NetworkTestResultAdapter",
+				"com/addlive/impl/ADLServiceImpl$StringResultAdapter:BribeTra.Impl.ADLServiceImpl/StringResultAdapter",
+				"com/addlive/impl/AerPublisher:BribeTra.Impl.AerPublisher",
+				"com/addlive/impl/BaseResultAdapter:BribeTra.Impl.BaseResultAdapter",
+				"com/addlive/impl/DeviceCompatibilityTest:BribeTra.Impl.DeviceCompatibilityTest",
+				"com/addlive/impl/Log:BribeTra.Impl.Log",
+				"com/addlive/impl/RuntimeConfig:BribeTra.Impl.RuntimeConfig",
+				"com/addlive/impl/ServiceEvent:BribeTra.Impl.ServiceEvent",
+				"com/addlive/impl/ServiceRequest:BribeTra.Impl.ServiceRequest",
+				"com/addlive/impl/ServiceResponse:BribeTra.Impl.ServiceResponse",
 			};
 		}
 		return Lookup (package_com_addlive_impl_mappings, klass);
@@ -110,12 +110,12 @@ namespace Java.Interop {
 	{
 		if (package_com_addlive_platform_mappings == null) {
 			package_com_addlive_platform_mappings = new string[]{
-				"com/addlive/platform/ADL:AddLive.ADL",
-				"com/addlive/platform/DeviceSupportLevel:AddLive.DeviceSupportLevel",
-				"com/addlive/platform/InitProgressChangedEvent:AddLive.ALInitProgressChangedEvent",
-				"com/addlive/platform/InitState:AddLive.ALInitState",
-				"com/addlive/platform/InitStateChangedEvent:AddLive.ALInitStateChangedEvent",
-				"com/addlive/platform/PlatformInitOptions:AddLive.ALInitOptions",
+				"com/addlive/platform/ADL:BribeTra.ADL",
+				"com/addlive/platform/DeviceSupportLevel:BribeTra.DeviceSupportLevel",
+				"com/addlive/platform/InitProgressChangedEvent:BribeTra.ALInitProgressChangedEvent",
+				"com/addlive/platform/InitState:BribeTra.ALInitState",
+				"com/addlive/platform/InitStateChangedEvent:BribeTra.ALInitStateChangedEvent",
+				"com/addlive/platform/PlatformInitOptions:BribeTra.ALInitOptions",
 			};
 		}
 		return Lookup (package_com_addlive_platform_mappings, klass);
@@ -128,23 +128,23 @@ namespace Java.Interop {
 	{
 		if (package_com_addlive_service_mappings == null) {
 			package_com_addlive_service_mappings = new string[]{
-				"com/addlive/service/AddLiveService$VideoFrameMetadata:AddLive.LServiceVideoFrameMetadata",
-				"com/addlive/service/AudioOutputDevice:AddLive.ALAudioOutputDevice",
-				"com/addlive/service/AuthDetails:AddLive.ALAuthDetails",
-				"com/addlive/service/ConnectionDescriptor:AddLive.ALConnectionDescriptor",
-				"com/addlive/service/ConnectionQuality:AddLive.NetworkQuality",
-				"com/addlive/service/ConnectionType:AddLive.ConnectionType",
-				"com/addlive/service/Device:AddLive.ALDevice",
-				"com/addlive/service/DrawRequest:AddLive.ALDrawRequest",
-				"com/addlive/service/MediaIssueCode:AddLive.MediaIssueCode",
-				"com/addlive/service/MediaPublishOptions:AddLive.ALMediaPublishOptions",
-				"com/addlive/service/MediaType:AddLive.MediaType",
-				"com/addlive/service/RenderRequest:AddLive.ALRenderRequest",
-				"com/addlive/service/ResponderAdapter:AddLive.ResponderAdapter",
-				"com/addlive/service/UIThreadResponder:AddLive.UIThreadResponder",
-				"com/addlive/service/User:AddLive.User",
-				"com/addlive/service/VideoCaptureDevice:AddLive.VideoCaptureDevice",
-				"com/addlive/service/VideoStreamDescriptor:AddLive.ALVideoStreamDescriptor",
+				"com/addlive/service/AddLiveService$VideoFrameMetadata:BribeTra.LServiceVideoFrameMetadata",
+				"com/addlive/service/AudioOutputDevice:BribeTra.ALAudioOutputDevice",
+				"com/addlive/service/AuthDetails:BribeTra.ALAuthDetails",
+				"com/addlive/service/ConnectionDescriptor:BribeTra.ALConnectionDescriptor",
+				"com/addlive/service/ConnectionQuality:BribeTra.NetworkQuality",
+				"com/addlive/service/ConnectionType:BribeTra.ConnectionType",
+				"com/addlive/service/Device:BribeTra.ALDevice",
+				"com/addlive/service/DrawRequest:BribeTra.ALDrawRequest",
+				"com/addlive/service/MediaIssueCode:BribeTra.MediaIssueCode",
+				"com/addlive/service/MediaPublishOptions:BribeTra.ALMediaPublishOptions",
+				"com/addlive/service/MediaType:BribeTra.MediaType",
+				"com/addlive/service/RenderRequest:BribeTra.ALRenderRequest",
+				"com/addlive/service/ResponderAdapter:BribeTra.ResponderAdapter",
+				"com/addlive/service/UIThreadResponder:BribeTra.UIThreadResponder",
+				"com/addlive/service/User:BribeTra.User",
+				"com/addlive/service/VideoCaptureDevice:BribeTra.VideoCaptureDevice",
+				"com/addlive/service/VideoStreamDescriptor:BribeTra.ALVideoStreamDescriptor",
 			};
 		}
 		return Lookup (package_com_addlive_service_mappings, klass);
@@ -156,21 +156,21 @@ namespace Java.Interop {
 	{
 		if (package_com_addlive_service_listener_mappings == null) {
 			package_com_addlive_service_listener_mappings = new string[]{
-				"com/addlive/service/listener/AddLiveServiceListenerAdapter:AddLive.AddLiveServiceListenerAdapter",
-				"com/addlive/service/listener/ConnectionLostEvent:AddLive.ALConnectionLostEvent",
-				"com/addlive/service/listener/DeviceListChangedEvent:AddLive.DeviceListChangedEvent",
-				"com/addlive/service/listener/MediaConnTypeChangedEvent:AddLive.ALMediaConnTypeChangedEvent",
-				"com/addlive/service/listener/MediaIssueEvent:AddLive.ALMediaIssueEvent",
-				"com/addlive/service/listener/MediaStats:AddLive.MediaStats",
-				"com/addlive/service/listener/MediaStatsEvent:AddLive.ALMediaStatsEvent",
-				"com/addlive/service/listener/MessageEvent:AddLive.ALMessageEvent",
-				"com/addlive/service/listener/MicActivityEvent:AddLive.MicActivityEvent",
-				"com/addlive/service/listener/MicGainEvent:AddLive.MicGainEvent",
-				"com/addlive/service/listener/SessionReconnectedEvent:AddLive.SessionReconnectedEvent",
-				"com/addlive/service/listener/SpeechActivityEvent:AddLive.SpeechActivityEvent",
-				"com/addlive/service/listener/SpeechActivityEvent$ActivityInfo:AddLive.SpeechActivityEvent/ActivityInfo",
-				"com/addlive/service/listener/UserStateChangedEvent:AddLive.ALUserStateChangedEvent",
-				"com/addlive/service/listener/VideoFrameSizeChangedEvent:AddLive.ALVideoFrameSizeChangedEvent",
+				"com/addlive/service/listener/AddLiveServiceListenerAdapter:BribeTra.AddLiveServiceListenerAdapter",
+				"com/addlive/service/listener/ConnectionLostEvent:BribeTra.ALConnectionLostEvent",
+				"com/addlive/service/listener/DeviceListChangedEvent:BribeTra.DeviceListChangedEvent",
+				"com/addlive/service/listener/MediaConnTypeChangedEvent:BribeTra.ALMediaConnTypeChangedEvent",
+				"com/addlive/service/listener/MediaIssueEvent:BribeTra.ALMediaIssueEvent",
+				"com/addlive/service/listener/MediaStats:BribeTra.MediaStats",
+				"com/addlive/service/listener/MediaStatsEvent:BribeTra.ALMediaStatsEvent",
+				"com/addlive/service/listener/MessageEvent:BribeTra.ALMessageEvent",
+				"com/addlive/service/listener/MicActivityEvent:BribeTra.MicActivityEvent",
+				"com/addlive/service/listener/MicGainEvent:BribeTra.MicGainEvent",
+				"com/addlive/service/listener/SessionReconnectedEvent:BribeTra.SessionReconnectedEvent",
+				"com/addlive/service/listener/SpeechActivityEvent:BribeTra.SpeechActivityEvent",
+				"com/addlive/service/listener/SpeechActivityEvent$ActivityInfo:BribeTra.SpeechActivityEvent/ActivityInfo",
+				"com/addlive/service/listener/UserStateChangedEvent:BribeTra.ALUserStateChangedEvent",
+				"com/addlive/service/listener/VideoFrameSizeChangedEvent:BribeTra.ALVideoFrameSizeChangedEvent",
 			};
 		}
 		return Lookup (package_com_addlive_service_listener_mappings, klass);
@@ -183,18 +183,18 @@ namespace Java.Interop {
 	{
 		if (package_com_addlive_view_mappings == null) {
 			package_com_addlive_view_mappings = new string[]{
-				"com/addlive/view/ALVideoTextureView:AddLive.ALVideoTextureView",
-				"com/addlive/view/ALVideoTextureView$InvalidateCallback:AddLive.ALVideoTextureView/InvalidateCallback",
-				"com/addlive/view/GLThread:AddLive.GLThread",
-				"com/addlive/view/GLThread$BaseConfigChooser:AddLive.GLThread/BaseConfigChooser",
-				"com/addlive/view/GLThread$ComponentSizeChooser:AddLive.GLThread/ComponentSizeChooser",
-				"com/addlive/view/GLThread$DefaultContextFactory:AddLive.GLThread/DefaultContextFactory",
-				"com/addlive/view/GLThread$DefaultWindowSurfaceFactory:AddLive.GLThread/DefaultWindowSurfaceFactory",
-				"com/addlive/view/GLThread$EglHelper:AddLive.GLThread/EglHelper",
-				"com/addlive/view/GLThread$GLThreadManager:AddLive.GLThread/GLThreadManager",
-				"com/addlive/view/GLThread$SimpleEGLConfigChooser:AddLive.GLThread/SimpleEGLConfigChooser",
-				"com/addlive/view/VideoRenderer:AddLive.VideoRenderer",
-				"com/addlive/view/VideoView:AddLive.ALVideoView",
+				"com/addlive/view/ALVideoTextureView:BribeTra.ALVideoTextureView",
+				"com/addlive/view/ALVideoTextureView$InvalidateCallback:BribeTra.ALVideoTextureView/InvalidateCallback",
+				"com/addlive/view/GLThread:BribeTra.GLThread",
+				"com/addlive/view/GLThread$BaseConfigChooser:BribeTra.GLThread/BaseConfigChooser",
+				"com/addlive/view/GLThread$ComponentSizeChooser:BribeTra.GLThread/ComponentSizeChooser",
+				"com/addlive/view/GLThread$DefaultContextFactory:BribeTra.GLThread/DefaultContextFactory",
+				"com/addlive/view/GLThread$DefaultWindowSurfaceFactory:BribeTra.GLThread/DefaultWindowSurfaceFactory",
+				"com/addlive/view/GLThread$EglHelper:BribeTra.GLThread/EglHelper",
+				"com/addlive/view/GLThread$GLThreadManager:BribeTra.GLThread/GLThreadManager",
+				"com/addlive/view/GLThread$SimpleEGLConfigChooser:BribeTra.GLThread/SimpleEGLConfigChooser",
+				"com/addlive/view/VideoRenderer:BribeTra.VideoRenderer",
+				"com/addlive/view/VideoView:BribeTra.ALVideoView",
 			};
 		}
 		return Lookup (package_com_addlive_view_mappings, klass);

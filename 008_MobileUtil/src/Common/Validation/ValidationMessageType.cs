@@ -1,0 +1,10 @@
+namespace Mobile.Util.Common.Validation
+{
+    public enum ValidationMessageType
+    {
+        Error,
+        Warning,
+        Info,
+        Success
+    }
+}

@@ -1,0 +1,445 @@
+// Stand-in for Android.Content, Android.Content.PM, Android.Content.Res, Android.Net and Android.Provider
+// (Mono.Android): contexts, intents and their extras, bundles, resources read by name, the package manager.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using Android.App;
+using Android.Content.PM;
+using Android.Content.Res;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+
+namespace Android.Content
+{
+	public abstract class Context : Java.Lang.Object
+	{
+		public const string LayoutInflaterService = "layout_inflater";
+
+		protected Context() { }
+
+		protected Context(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		public virtual Resources Resources { get { return Resources.Instance; } }
+
+		public virtual Context ApplicationContext { get { return Application.Instance; } }
+
+		public virtual string PackageName { get { return Platform.App == null ? "app" : Platform.App.GetName().Name.ToLowerInvariant(); } }
+
+		public virtual PackageManager PackageManager { get { return PackageManager.Instance; } }
+
+		public string GetString(int resId) { return Resources.GetString(resId); }
+
+		public string GetString(int resId, params object[] formatArgs) { return Resources.GetString(resId, formatArgs); }
+
+		public virtual Java.Lang.Object GetSystemService(string name)
+		{
+			if (name == LayoutInflaterService)
+				return new LayoutInflater(this);
+			return null;
+		}
+
+		public virtual void StartActivity(Intent intent)
+		{
+			if (!(this is Activity) && (intent.Flags & ActivityFlags.NewTask) == 0)
+				throw new AndroidRuntimeException("Calling startActivity() from outside of an Activity context requires the FLAG_ACTIVITY_NEW_TASK flag.");
+			Platform.StartActivity(this, intent, -1);
+		}
+
+		public void StartActivity(Type type)
+		{
+			StartActivity(new Intent(this, type));
+		}
+
+		public virtual void SendBroadcast(Intent intent)
+		{
+			Platform.Post(() => BroadcastReceiver.Deliver(this, intent));
+		}
+	}
+
+	public class AndroidRuntimeException : Exception
+	{
+		public AndroidRuntimeException(string message) : base(message) { }
+	}
+
+	public class ActivityNotFoundException : AndroidRuntimeException
+	{
+		public ActivityNotFoundException(string message) : base(message) { }
+	}
+
+	public abstract class BroadcastReceiver : Java.Lang.Object
+	{
+		static readonly List<KeyValuePair<BroadcastReceiver, IntentFilter>> registered = new List<KeyValuePair<BroadcastReceiver, IntentFilter>>();
+
+		protected BroadcastReceiver() { }
+
+		protected BroadcastReceiver(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		public abstract void OnReceive(Context context, Intent intent);
+
+		internal static void Register(BroadcastReceiver receiver, IntentFilter filter)
+		{
+			lock (registered)
+				registered.Add(new KeyValuePair<BroadcastReceiver, IntentFilter>(receiver, filter));
+		}
+
+		internal static void Deliver(Context context, Intent intent)
+		{
+			KeyValuePair<BroadcastReceiver, IntentFilter>[] all;
+			lock (registered)
+				all = registered.ToArray();
+			foreach (var r in all.Where(r => r.Value.Actions.Contains(intent.Action)))
+				r.Key.OnReceive(context, intent);
+		}
+	}
+
+	public class IntentFilter : Java.Lang.Object
+	{
+		internal readonly List<string> Actions = new List<string>();
+
+		public IntentFilter(string action) { Actions.Add(action); }
+
+		public void AddAction(string action) { Actions.Add(action); }
+	}
+
+	[Flags]
+	public enum ActivityFlags
+	{
+		ClearTop = 0x04000000,
+		NewTask = 0x10000000,
+		ClearTask = 0x00008000,
+		NoHistory = 0x40000000,
+		SingleTop = 0x20000000,
+	}
+
+	public class ComponentName : Java.Lang.Object
+	{
+		public ComponentName(string package, string className)
+		{
+			PackageName = package;
+			ClassName = className;
+		}
+
+		public ComponentName(Context context, Type type) : this(context == null ? null : context.PackageName, type.FullName)
+		{
+			Type = type;
+		}
+
+		public string PackageName { get; private set; }
+		public string ClassName { get; private set; }
+		internal Type Type { get; private set; }
+
+		public override string ToString() { return "ComponentInfo{" + PackageName + "/" + ClassName + "}"; }
+	}
+
+	public class Intent : Java.Lang.Object
+	{
+		public const string ActionView = "android.intent.action.VIEW";
+		public const string ActionDial = "android.intent.action.DIAL";
+		public const string ActionPick = "android.intent.action.PICK";
+		public const string ActionGetContent = "android.intent.action.GET_CONTENT";
+		public const string ActionMain = "android.intent.action.MAIN";
+
+		Bundle extras;
+
+		public Intent() { }
+
+		public Intent(string action) { Action = action; }
+
+		public Intent(string action, Android.Net.Uri uri) { Action = action; Data = uri; }
+
+		public Intent(Context packageContext, Type type) { Component = new ComponentName(packageContext, type); }
+
+		public Intent(Intent other)
+		{
+			Action = other.Action;
+			Data = other.Data;
+			Type = other.Type;
+			Flags = other.Flags;
+			Component = other.Component;
+			if (other.extras != null)
+				extras = new Bundle(other.extras);
+		}
+
+		public string Action { get; set; }
+		public Android.Net.Uri Data { get; set; }
+		public string Type { get; set; }
+		public ActivityFlags Flags { get; set; }
+		public ComponentName Component { get; set; }
+
+		public Bundle Extras { get { return extras == null ? null : new Bundle(extras); } }
+
+		Bundle Ex { get { return extras ?? (extras = new Bundle()); } }
+
+		public Intent SetAction(string action) { Action = action; return this; }
+		public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
+		public Intent SetType(string type) { Type = type; return this; }
+		public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
+		public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
+		public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
+		public Intent SetClass(Context context, Type type) { Component = new ComponentName(context, type); return this; }
+
+		public Intent PutExtra(string name, string value) { Ex.PutString(name, value); return this; }
+		public Intent PutExtra(string name, int value) { Ex.PutInt(name, value); return this; }
+		public Intent PutExtra(string name, long value) { Ex.PutLong(name, value); return this; }
+		public Intent PutExtra(string name, bool value) { Ex.PutBoolean(name, value); return this; }
+		public Intent PutExtra(string name, double value) { Ex.PutDouble(name, value); return this; }
+		public Intent PutExtra(string name, string[] value) { Ex.Put(name, value); return this; }
+		public Intent PutExtra(string name, Bundle value) { Ex.PutBundle(name, value); return this; }
+		public Intent PutExtras(Bundle values) { Ex.PutAll(values); return this; }
+
+		public bool HasExtra(string name) { return extras != null && extras.ContainsKey(name); }
+		public string GetStringExtra(string name) { return extras == null ? null : extras.GetString(name); }
+		public int GetIntExtra(string name, int defaultValue) { return extras == null ? defaultValue : extras.GetInt(name, defaultValue); }
+		public long GetLongExtra(string name, long defaultValue) { return extras == null ? defaultValue : extras.GetLong(name, defaultValue); }
+		public bool GetBooleanExtra(string name, bool defaultValue) { return extras == null ? defaultValue : extras.GetBoolean(name, defaultValue); }
+		public double GetDoubleExtra(string name, double defaultValue) { return extras == null ? defaultValue : extras.GetDouble(name, defaultValue); }
+		public string[] GetStringArrayExtra(string name) { return extras == null ? null : extras.Get(name) as string[]; }
+		public Bundle GetBundleExtra(string name) { return extras == null ? null : extras.GetBundle(name); }
+		public void RemoveExtra(string name) { if (extras != null) extras.Remove(name); }
+
+		/// <summary>The activity that would handle this intent, or null when no app on the device does.</summary>
+		public ComponentName ResolveActivity(PackageManager pm)
+		{
+			if (Component != null)
+				return Component;
+			if (Action != null && Platform.ExternalActions.Contains(Action))
+				return new ComponentName("android", Action);
+			return null;
+		}
+
+		public override string ToString()
+		{
+			var parts = new List<string>();
+			if (Action != null) parts.Add("act=" + Action);
+			if (Data != null) parts.Add("dat=" + Data);
+			if (Component != null) parts.Add("cmp=" + Component.ClassName);
+			if (extras != null && extras.Size() > 0) parts.Add("(has extras)");
+			return "Intent { " + string.Join(" ", parts) + " }";
+		}
+	}
+
+	public interface IDialogInterface : IJavaObject
+	{
+		void Cancel();
+		void Dismiss();
+	}
+
+	public enum DialogButtonType
+	{
+		Positive = -1,
+		Negative = -2,
+		Neutral = -3,
+	}
+
+	public class DialogClickEventArgs : EventArgs
+	{
+		public DialogClickEventArgs(int which) { Which = which; }
+
+		public int Which { get; private set; }
+	}
+}
+
+namespace Android.OS
+{
+	/// <summary>Key-value store of an intent's extras and of saved state. A value put as text (as the host does
+	/// with extras typed on its command line) is read back as the number or flag it spells.</summary>
+	public class Bundle : Java.Lang.Object
+	{
+		readonly Dictionary<string, object> map = new Dictionary<string, object>();
+
+		public Bundle() { }
+
+		public Bundle(Bundle other) { PutAll(other); }
+
+		public void PutAll(Bundle other) { foreach (var kv in other.map) map[kv.Key] = kv.Value; }
+		public int Size() { return map.Count; }
+		public bool IsEmpty { get { return map.Count == 0; } }
+		public ICollection<string> KeySet() { return map.Keys.ToList(); }
+		public bool ContainsKey(string key) { return map.ContainsKey(key); }
+		public void Remove(string key) { map.Remove(key); }
+		public void Clear() { map.Clear(); }
+		public object Get(string key) { object v; return map.TryGetValue(key, out v) ? v : null; }
+		internal void Put(string key, object value) { map[key] = value; }
+
+		public void PutString(string key, string value) { map[key] = value; }
+		public void PutInt(string key, int value) { map[key] = value; }
+		public void PutLong(string key, long value) { map[key] = value; }
+		public void PutBoolean(string key, bool value) { map[key] = value; }
+		public void PutDouble(string key, double value) { map[key] = value; }
+		public void PutBundle(string key, Bundle value) { map[key] = value; }
+
+		public string GetString(string key) { return Get(key) as string; }
+		public string GetString(string key, string defaultValue) { return GetString(key) ?? defaultValue; }
+		public Bundle GetBundle(string key) { return Get(key) as Bundle; }
+		public int GetInt(string key, int defaultValue = 0) { return Read(key, defaultValue, s => int.Parse(s, CultureInfo.InvariantCulture)); }
+		public long GetLong(string key, long defaultValue = 0) { return Read(key, defaultValue, s => long.Parse(s, CultureInfo.InvariantCulture)); }
+		public double GetDouble(string key, double defaultValue = 0) { return Read(key, defaultValue, s => double.Parse(s, CultureInfo.InvariantCulture)); }
+		public bool GetBoolean(string key, bool defaultValue = false) { return Read(key, defaultValue, bool.Parse); }
+
+		T Read<T>(string key, T defaultValue, Func<string, T> parse)
+		{
+			var value = Get(key);
+			if (value is T)
+				return (T)value;
+			if (value is string) {
+				try { return parse((string)value); } catch (FormatException) { }
+			}
+			if (value is int && typeof(T) == typeof(long))
+				return (T)(object)(long)(int)value;
+			return defaultValue;
+		}
+
+		public override string ToString() { return "Bundle[" + string.Join(", ", map.Select(kv => kv.Key + "=" + kv.Value)) + "]"; }
+	}
+}
+
+namespace Android.Content.PM
+{
+	public enum ScreenOrientation
+	{
+		Unspecified = -1,
+		Landscape = 0,
+		Portrait = 1,
+		Sensor = 4,
+	}
+
+	[Flags]
+	public enum ConfigChanges
+	{
+		Keyboard = 16,
+		KeyboardHidden = 32,
+		Orientation = 128,
+		ScreenSize = 1024,
+	}
+
+	[Flags]
+	public enum PackageInfoFlags
+	{
+		Activities = 1,
+		MetaData = 128,
+	}
+
+	public class PackageInfo : Java.Lang.Object
+	{
+		public string PackageName { get; set; }
+		public string VersionName { get; set; }
+		public int VersionCode { get; set; }
+	}
+
+	public class PackageManager : Java.Lang.Object
+	{
+		public const string FeatureCamera = "android.hardware.camera";
+		public const string FeatureCameraFront = "android.hardware.camera.front";
+
+		internal static readonly PackageManager Instance = new PackageManager();
+
+		/// <summary>The stand-in device has a front and a rear camera, a microphone and telephony.</summary>
+		public virtual bool HasSystemFeature(string name)
+		{
+			return name.StartsWith("android.hardware.camera") || name.StartsWith("android.hardware.microphone") || name.StartsWith("android.hardware.telephony");
+		}
+
+		public virtual PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
+		{
+			var version = Platform.App == null ? new Version(1, 0) : Platform.App.GetName().Version;
+			return new PackageInfo { PackageName = packageName, VersionName = version.Major + "." + version.Minor, VersionCode = version.Major };
+		}
+	}
+}
+
+namespace Android.Content.Res
+{
+	public class Resources : Java.Lang.Object
+	{
+		internal static readonly Resources Instance = new Resources();
+
+		public class NotFoundException : AndroidRuntimeException
+		{
+			public NotFoundException(string message) : base(message) { }
+		}
+
+		public string GetString(int id)
+		{
+			var name = ResourceTable.Require(id, "string");
+			var value = ResourceTable.Value("string", name);
+			if (value == null)
+				throw new NotFoundException("String resource ID #0x" + id.ToString("x") + " (" + name + ") has no value");
+			return value;
+		}
+
+		public string GetString(int id, params object[] formatArgs)
+		{
+			return ResourceTable.Format(GetString(id), formatArgs);
+		}
+
+		public string GetText(int id) { return GetString(id); }
+
+		public string[] GetStringArray(int id)
+		{
+			var items = ResourceTable.Array(ResourceTable.Require(id, "array"));
+			if (items == null)
+				throw new NotFoundException("Array resource ID #0x" + id.ToString("x"));
+			return items;
+		}
+
+		public Color GetColor(int id)
+		{
+			var value = ResourceTable.Value("color", ResourceTable.Require(id, "color"));
+			if (value == null)
+				throw new NotFoundException("Color resource ID #0x" + id.ToString("x"));
+			return Color.ParseColor(value);
+		}
+
+		/// <summary>A drawable by name; the art itself is not drawn here.</summary>
+		public Drawable GetDrawable(int id)
+		{
+			return new Drawable(ResourceTable.Require(id, "drawable"));
+		}
+
+		public int GetIdentifier(string name, string defType, string defPackage)
+		{
+			return ResourceTable.Id(defType, name);
+		}
+
+		public string GetResourceEntryName(int id)
+		{
+			var name = ResourceTable.Name(id);
+			if (name == null)
+				throw new NotFoundException("Resource ID #0x" + id.ToString("x"));
+			return name;
+		}
+	}
+}
+
+namespace Android.Net
+{
+	public class Uri : Java.Lang.Object
+	{
+		readonly string text;
+
+		Uri(string text) { this.text = text; }
+
+		public static Uri Parse(string uriString) { return new Uri(uriString); }
+
+		public string Scheme { get { int i = text.IndexOf(':'); return i < 0 ? null : text.Substring(0, i); } }
+
+		public string SchemeSpecificPart { get { int i = text.IndexOf(':'); return i < 0 ? text : text.Substring(i + 1); } }
+
+		public string Path { get { return Scheme == "file" ? SchemeSpecificPart.Substring(2) : new System.Uri(text).AbsolutePath; } }
+
+		public override string ToString() { return text; }
+	}
+}
+
+namespace Android.Provider
+{
+	public static class MediaStore
+	{
+		public const string ActionImageCapture = "android.media.action.IMAGE_CAPTURE";
+		public const string ExtraOutput = "output";
+	}
+}

@@ -1,0 +1,220 @@
+// Stand-in for Android.Graphics and Android.Graphics.Drawables (Mono.Android): colours, typefaces, drawables
+// (named, not drawn) and bitmaps, whose decoding, scaling and compressing hand on to SkiaSharp.
+using System;
+using System.Globalization;
+using System.IO;
+using Android.Runtime;
+using SkiaSharp;
+
+namespace Android.Graphics
+{
+	public struct Color
+	{
+		readonly int argb;
+
+		public Color(int argb) { this.argb = argb; }
+
+		public Color(int r, int g, int b) : this(r, g, b, 255) { }
+
+		public Color(int r, int g, int b, int a) { argb = (a << 24) | (r << 16) | (g << 8) | b; }
+
+		public byte A { get { return (byte)(argb >> 24); } }
+		public byte R { get { return (byte)(argb >> 16); } }
+		public byte G { get { return (byte)(argb >> 8); } }
+		public byte B { get { return (byte)argb; } }
+		public int ToArgb() { return argb; }
+
+		public static Color Black { get { return new Color(unchecked((int)0xFF000000)); } }
+		public static Color White { get { return new Color(unchecked((int)0xFFFFFFFF)); } }
+		public static Color Red { get { return new Color(unchecked((int)0xFFFF0000)); } }
+		public static Color Green { get { return new Color(unchecked((int)0xFF008000)); } }
+		public static Color Blue { get { return new Color(unchecked((int)0xFF0000FF)); } }
+		public static Color Gray { get { return new Color(unchecked((int)0xFF808080)); } }
+		public static Color Orange { get { return new Color(unchecked((int)0xFFFFA500)); } }
+		public static Color Transparent { get { return new Color(0); } }
+
+		public static Color Argb(int alpha, int red, int green, int blue) { return new Color(red, green, blue, alpha); }
+
+		/// <summary>"#RRGGBB", "#AARRGGBB", "#RGB" or "#ARGB".</summary>
+		public static Color ParseColor(string colorString)
+		{
+			var hex = colorString.Trim().TrimStart('#');
+			if (hex.Length == 3 || hex.Length == 4) {
+				var expanded = "";
+				foreach (var c in hex)
+					expanded += new string(c, 2);
+				hex = expanded;
+			}
+			if (hex.Length == 6)
+				hex = "FF" + hex;
+			if (hex.Length != 8)
+				throw new ArgumentException("Unknown color " + colorString);
+			return new Color(unchecked((int)uint.Parse(hex, NumberStyles.HexNumber)));
+		}
+
+		public override string ToString() { return "#" + argb.ToString("X8"); }
+	}
+
+	public enum TypefaceStyle
+	{
+		Normal = 0,
+		Bold = 1,
+		Italic = 2,
+		BoldItalic = 3,
+	}
+
+	public class Typeface : Java.Lang.Object
+	{
+		Typeface(string family, TypefaceStyle style) { Family = family; Style = style; }
+
+		public string Family { get; private set; }
+		public TypefaceStyle Style { get; private set; }
+
+		public static Typeface Default { get { return new Typeface("sans-serif", TypefaceStyle.Normal); } }
+		public static Typeface DefaultBold { get { return new Typeface("sans-serif", TypefaceStyle.Bold); } }
+
+		public static Typeface Create(string familyName, TypefaceStyle style) { return new Typeface(familyName, style); }
+	}
+
+	public sealed class Bitmap : Java.Lang.Object
+	{
+		internal SKBitmap Image { get; private set; }
+
+		internal Bitmap(SKBitmap image) { Image = image; }
+
+		public int Width { get { return Image.Width; } }
+		public int Height { get { return Image.Height; } }
+		public bool IsRecycled { get { return Image == null; } }
+
+		public enum CompressFormat
+		{
+			Jpeg = 0,
+			Png = 1,
+			Webp = 2,
+		}
+
+		public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter)
+		{
+			var scaled = src.Image.Resize(new SKImageInfo(dstWidth, dstHeight), filter ? new SKSamplingOptions(SKFilterMode.Linear, SKMipmapMode.Linear) : new SKSamplingOptions(SKFilterMode.Nearest));
+			return new Bitmap(scaled);
+		}
+
+		/// <summary>Writes the image in the given format; quality counts for JPEG and WEBP.</summary>
+		public bool Compress(CompressFormat format, int quality, Stream stream)
+		{
+			var f = format == CompressFormat.Png ? SKEncodedImageFormat.Png : format == CompressFormat.Jpeg ? SKEncodedImageFormat.Jpeg : SKEncodedImageFormat.Webp;
+			using (var data = Image.Encode(f, quality)) {
+				if (data == null)
+					return false;
+				data.SaveTo(stream);
+				return true;
+			}
+		}
+
+		public void Recycle()
+		{
+			if (Image != null)
+				Image.Dispose();
+			Image = null;
+		}
+	}
+
+	public static class BitmapFactory
+	{
+		public class Options : Java.Lang.Object
+		{
+			public bool InJustDecodeBounds { get; set; }
+			public int InSampleSize { get; set; }
+			public int OutWidth { get; set; }
+			public int OutHeight { get; set; }
+			public string OutMimeType { get; set; }
+		}
+
+		public static Bitmap DecodeFile(string pathName) { return DecodeFile(pathName, null); }
+
+		public static Bitmap DecodeFile(string pathName, Options opts)
+		{
+			if (!File.Exists(pathName))
+				return null;
+			using (var stream = File.OpenRead(pathName))
+				return DecodeStream(stream, null, opts);
+		}
+
+		public static Bitmap DecodeByteArray(byte[] data, int offset, int length) { return DecodeByteArray(data, offset, length, null); }
+
+		public static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options opts)
+		{
+			using (var stream = new MemoryStream(data, offset, length))
+				return DecodeStream(stream, null, opts);
+		}
+
+		public static Bitmap DecodeStream(Stream stream) { return DecodeStream(stream, null, null); }
+
+		/// <summary>Decodes an image; with InJustDecodeBounds only its size, with InSampleSize (rounded down
+		/// to a power of two) at that fraction of its size. Null when the data is no image.</summary>
+		public static Bitmap DecodeStream(Stream stream, Rect outPadding, Options opts)
+		{
+			var buffer = new MemoryStream();
+			stream.CopyTo(buffer);
+			buffer.Position = 0;
+			using (var codec = SKCodec.Create(buffer)) {
+				if (codec == null)
+					return null;
+				if (opts != null) {
+					opts.OutWidth = codec.Info.Width;
+					opts.OutHeight = codec.Info.Height;
+					opts.OutMimeType = "image/" + codec.EncodedFormat.ToString().ToLowerInvariant();
+					if (opts.InJustDecodeBounds)
+						return null;
+				}
+				var decoded = SKBitmap.Decode(codec);
+				if (decoded == null)
+					return null;
+				int sample = 1;
+				while (opts != null && sample * 2 <= opts.InSampleSize)
+					sample *= 2;
+				if (sample > 1) {
+					var scaled = decoded.Resize(new SKImageInfo(Math.Max(1, decoded.Width / sample), Math.Max(1, decoded.Height / sample)), new SKSamplingOptions(SKFilterMode.Linear, SKMipmapMode.Linear));
+					decoded.Dispose();
+					decoded = scaled;
+				}
+				if (opts != null) {
+					opts.OutWidth = decoded.Width;
+					opts.OutHeight = decoded.Height;
+				}
+				return new Bitmap(decoded);
+			}
+		}
+	}
+
+	public class Rect : Java.Lang.Object
+	{
+		public Rect() { }
+		public Rect(int left, int top, int right, int bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
+
+		public int Left { get; set; }
+		public int Top { get; set; }
+		public int Right { get; set; }
+		public int Bottom { get; set; }
+	}
+}
+
+namespace Android.Graphics.Drawables
+{
+	/// <summary>A drawable resource, known by name: the art is not drawn on this host.</summary>
+	public class Drawable : Java.Lang.Object
+	{
+		internal Drawable(string name) { Name = name; }
+
+		public string Name { get; private set; }
+
+		public override string ToString() { return Name; }
+	}
+
+	public class ColorDrawable : Drawable
+	{
+		public ColorDrawable(Color color) : base(color.ToString()) { Color = color; }
+
+		public Color Color { get; private set; }
+	}
+}

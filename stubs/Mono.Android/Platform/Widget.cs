@@ -1,0 +1,691 @@
+// Stand-in for Android.Widget, Android.Text and Android.Telephony (Mono.Android): the framework widgets
+// with their state and events, adapter views that ask their adapter for rows, and text watching.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Android.Content;
+using Android.Content.Res;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.Runtime;
+using Android.Text;
+using Android.Util;
+using Android.Views;
+using Java.Lang;
+
+namespace Android.Widget
+{
+	public class TextView : View
+	{
+		string text = "";
+		readonly List<ITextWatcher> watchers = new List<ITextWatcher>();
+
+		public TextView(Context context) : base(context) { }
+
+		public TextView(Context context, IAttributeSet attrs) : this(context, attrs, 0) { }
+
+		public TextView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle)
+		{
+			text = ResourceTable.Text(XmlAttributeSet.Get(attrs, "text")) ?? "";
+			Hint = ResourceTable.Text(XmlAttributeSet.Get(attrs, "hint"));
+			var input = XmlAttributeSet.Get(attrs, "inputType") ?? XmlAttributeSet.Get(attrs, "password");
+			IsPassword = input != null && (input == "true" || input.Contains("Password"));
+		}
+
+		protected TextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		public string Hint { get; set; }
+		public bool IsPassword { get; set; }
+		public Color CurrentTextColor { get; private set; }
+		public Typeface Typeface { get; private set; }
+		public TypefaceStyle TypefaceStyle { get; private set; }
+		public float TextSize { get; private set; }
+
+		public event EventHandler<TextChangedEventArgs> TextChanged;
+		public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
+
+		/// <summary>The text; setting it raises TextChanged, then the watchers and AfterTextChanged (which may change it again).</summary>
+		public string Text
+		{
+			get { return text; }
+			set
+			{
+				var old = text;
+				text = value ?? "";
+				if (TextChanged != null)
+					TextChanged(this, new TextChangedEventArgs(text, 0, old.Length, text.Length));
+				var editable = new Editable(this);
+				foreach (var w in watchers.ToArray())
+					w.AfterTextChanged(editable);
+				if (AfterTextChanged != null)
+					AfterTextChanged(this, new AfterTextChangedEventArgs(editable));
+			}
+		}
+
+		public void SetText(ICharSequence text, BufferType type) { Text = text == null ? null : text.ToString(); }
+		public void SetText(string text, BufferType type) { Text = text; }
+		public void SetText(int resid) { Text = Resources.GetString(resid); }
+
+		public void SetTextColor(Color color) { CurrentTextColor = color; }
+		public void SetTypeface(Typeface tf, TypefaceStyle style) { Typeface = tf; TypefaceStyle = style; }
+		public void SetTextSize(ComplexUnitType unit, float size) { TextSize = size; }
+
+		public void AddTextChangedListener(ITextWatcher watcher) { watchers.Add(watcher); }
+		public void RemoveTextChangedListener(ITextWatcher watcher) { watchers.Remove(watcher); }
+
+		public enum BufferType
+		{
+			Normal = 0,
+			Spannable = 1,
+			Editable = 2,
+		}
+	}
+
+	public class EditText : TextView
+	{
+		public EditText(Context context) : base(context) { }
+		public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
+		public EditText(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
+		protected EditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		public string Error { get; set; }
+	}
+
+	public class Button : TextView
+	{
+		public Button(Context context) : base(context) { }
+		public Button(Context context, IAttributeSet attrs) : base(context, attrs) { }
+		public Button(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
+		protected Button(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+	}
+
+	public abstract class CompoundButton : Button
+	{
+		bool isChecked;
+
+		protected CompoundButton(Context context) : base(context) { }
+
+		protected CompoundButton(Context context, IAttributeSet attrs) : base(context, attrs)
+		{
+			isChecked = XmlAttributeSet.Get(attrs, "checked") == "true";
+		}
+
+		public event EventHandler<CheckedChangeEventArgs> CheckedChange;
+
+		public bool Checked
+		{
+			get { return isChecked; }
+			set
+			{
+				if (isChecked == value)
+					return;
+				isChecked = value;
+				if (CheckedChange != null)
+					CheckedChange(this, new CheckedChangeEventArgs(value));
+				var group = Parent as RadioGroup;
+				if (value && group != null)
+					group.OnChildChecked(this);
+			}
+		}
+
+		public virtual void Toggle() { Checked = !Checked; }
+
+		public override bool PerformClick()
+		{
+			Toggle();
+			base.PerformClick();
+			return true;
+		}
+
+		public class CheckedChangeEventArgs : EventArgs
+		{
+			public CheckedChangeEventArgs(bool isChecked) { IsChecked = isChecked; }
+			public bool IsChecked { get; private set; }
+		}
+	}
+
+	public class CheckBox : CompoundButton
+	{
+		public CheckBox(Context context) : base(context) { }
+		public CheckBox(Context context, IAttributeSet attrs) : base(context, attrs) { }
+	}
+
+	public class RadioButton : CompoundButton
+	{
+		public RadioButton(Context context) : base(context) { }
+		public RadioButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
+
+		/// <summary>A radio button is checked by a tap and never unchecked by one.</summary>
+		public override void Toggle()
+		{
+			if (!Checked)
+				Checked = true;
+		}
+	}
+
+	public class LinearLayout : ViewGroup
+	{
+		public LinearLayout(Context context) : base(context) { }
+
+		public LinearLayout(Context context, IAttributeSet attrs) : base(context, attrs)
+		{
+			Orientation = XmlAttributeSet.Get(attrs, "orientation") == "vertical" ? Orientation.Vertical : Orientation.Horizontal;
+		}
+
+		public Orientation Orientation { get; set; }
+
+		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() { return new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent); }
+
+		public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) { return new LayoutParams(attrs); }
+
+		public new class LayoutParams : MarginLayoutParams
+		{
+			public LayoutParams(int width, int height) : base(width, height) { }
+			public LayoutParams(int width, int height, float weight) : base(width, height) { Weight = weight; }
+			public LayoutParams(IAttributeSet attrs) : base(attrs) { }
+
+			public float Weight { get; set; }
+		}
+	}
+
+	public enum Orientation
+	{
+		Horizontal = 0,
+		Vertical = 1,
+	}
+
+	public class RadioGroup : LinearLayout
+	{
+		public RadioGroup(Context context) : base(context) { }
+		public RadioGroup(Context context, IAttributeSet attrs) : base(context, attrs) { }
+
+		public int CheckedRadioButtonId { get; private set; } = -1;
+
+		public event EventHandler<CheckedChangeEventArgs> CheckedChange;
+
+		public void Check(int id)
+		{
+			if (id == -1) {
+				ClearCheck();
+				return;
+			}
+			var button = FindViewById(id) as RadioButton;
+			if (button != null)
+				button.Checked = true;
+		}
+
+		public void ClearCheck()
+		{
+			for (int i = 0; i < ChildCount; i++) {
+				var b = GetChildAt(i) as RadioButton;
+				if (b != null)
+					b.Checked = false;
+			}
+			SetChecked(-1);
+		}
+
+		internal void OnChildChecked(CompoundButton button)
+		{
+			for (int i = 0; i < ChildCount; i++) {
+				var b = GetChildAt(i) as RadioButton;
+				if (b != null && b != button)
+					b.Checked = false;
+			}
+			SetChecked(button.Id);
+		}
+
+		void SetChecked(int id)
+		{
+			if (id == CheckedRadioButtonId)
+				return;
+			CheckedRadioButtonId = id;
+			if (CheckedChange != null)
+				CheckedChange(this, new CheckedChangeEventArgs(id));
+		}
+
+		public class CheckedChangeEventArgs : EventArgs
+		{
+			public CheckedChangeEventArgs(int checkedId) { CheckedId = checkedId; }
+			public int CheckedId { get; private set; }
+		}
+	}
+
+	public enum LayoutRules
+	{
+		LeftOf = 0,
+		RightOf = 1,
+		Above = 2,
+		Below = 3,
+		AlignBaseline = 4,
+		AlignLeft = 5,
+		AlignTop = 6,
+		AlignRight = 7,
+		AlignBottom = 8,
+		AlignParentLeft = 9,
+		AlignParentTop = 10,
+		AlignParentRight = 11,
+		AlignParentBottom = 12,
+		CenterInParent = 13,
+		CenterHorizontal = 14,
+		CenterVertical = 15,
+	}
+
+	public class RelativeLayout : ViewGroup
+	{
+		public RelativeLayout(Context context) : base(context) { }
+		public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
+
+		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() { return new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent); }
+
+		public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) { return new LayoutParams(attrs); }
+
+		public new class LayoutParams : MarginLayoutParams
+		{
+			readonly int[] rules = new int[16];
+
+			public LayoutParams(int width, int height) : base(width, height) { }
+
+			public LayoutParams(IAttributeSet attrs) : base(attrs)
+			{
+				foreach (LayoutRules verb in System.Enum.GetValues(typeof(LayoutRules))) {
+					var name = verb.ToString();
+					name = "layout_" + (verb <= LayoutRules.RightOf ? "to" + name : char.ToLowerInvariant(name[0]) + name.Substring(1));
+					var value = XmlAttributeSet.Get(attrs, name);
+					if (value == "true")
+						rules[(int)verb] = -1;
+					else if (value != null && value.StartsWith("@"))
+						rules[(int)verb] = ResourceTable.Reference(value);
+				}
+			}
+
+			public void AddRule(LayoutRules verb) { rules[(int)verb] = -1; }
+			public void AddRule(LayoutRules verb, int anchor) { rules[(int)verb] = anchor; }
+			public void RemoveRule(LayoutRules verb) { rules[(int)verb] = 0; }
+			public int[] GetRules() { return (int[])rules.Clone(); }
+		}
+	}
+
+	public class FrameLayout : ViewGroup
+	{
+		public FrameLayout(Context context) : base(context) { }
+		public FrameLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
+
+		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() { return new LayoutParams(LayoutParams.MatchParent, LayoutParams.MatchParent); }
+
+		public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) { return new LayoutParams(attrs); }
+
+		public new class LayoutParams : MarginLayoutParams
+		{
+			public LayoutParams(int width, int height) : base(width, height) { }
+			public LayoutParams(IAttributeSet attrs) : base(attrs) { }
+		}
+	}
+
+	public class ScrollView : FrameLayout
+	{
+		public ScrollView(Context context) : base(context) { }
+		public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+	}
+
+	public class ImageView : View
+	{
+		public ImageView(Context context) : base(context) { }
+
+		public ImageView(Context context, IAttributeSet attrs) : base(context, attrs)
+		{
+			var src = XmlAttributeSet.Get(attrs, "src");
+			if (src != null && src.StartsWith("@drawable/"))
+				Drawable = new Drawable(src.Substring(10));
+		}
+
+		public Bitmap Bitmap { get; private set; }
+		public Drawable Drawable { get; private set; }
+
+		public void SetImageBitmap(Bitmap bm) { Bitmap = bm; Drawable = null; }
+		public void SetImageDrawable(Drawable drawable) { Drawable = drawable; Bitmap = null; }
+		public void SetImageResource(int resId) { SetImageDrawable(Resources.GetDrawable(resId)); }
+	}
+
+	public class ImageButton : ImageView
+	{
+		public ImageButton(Context context) : base(context) { }
+		public ImageButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
+	}
+
+	public class ProgressBar : View
+	{
+		public ProgressBar(Context context) : base(context) { }
+		public ProgressBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
+	}
+
+	public interface IAdapter : IJavaObject
+	{
+		int Count { get; }
+		long GetItemId(int position);
+		View GetView(int position, View convertView, ViewGroup parent);
+	}
+
+	public interface IListAdapter : IAdapter
+	{
+	}
+
+	public interface ISpinnerAdapter : IAdapter
+	{
+		View GetDropDownView(int position, View convertView, ViewGroup parent);
+	}
+
+	public abstract class BaseAdapter : Java.Lang.Object, IListAdapter, ISpinnerAdapter
+	{
+		internal event Action Changed;
+
+		protected BaseAdapter() { }
+
+		protected BaseAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		public abstract int Count { get; }
+		public abstract long GetItemId(int position);
+		public abstract View GetView(int position, View convertView, ViewGroup parent);
+
+		public virtual View GetDropDownView(int position, View convertView, ViewGroup parent)
+		{
+			return GetView(position, convertView, parent);
+		}
+
+		public void NotifyDataSetChanged()
+		{
+			if (Changed != null)
+				Changed();
+		}
+	}
+
+	public abstract class BaseAdapter<T> : BaseAdapter
+	{
+		protected BaseAdapter() { }
+
+		protected BaseAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		public abstract T this[int position] { get; }
+	}
+
+	/// <summary>A view whose rows come from an adapter. The rows are made when the adapter is set or its data
+	/// change, and kept (each row view handed back to the adapter when it changes).</summary>
+	public abstract class AdapterView : ViewGroup
+	{
+		List<View> rows = new List<View>();
+		bool dirty;
+		int selected = -1;
+		int notified = -1;
+
+		protected AdapterView(Context context) : base(context) { }
+		protected AdapterView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+
+		internal abstract IAdapter RawAdapter { get; }
+
+		public event EventHandler<ItemClickEventArgs> ItemClick;
+		public event EventHandler<ItemSelectedEventArgs> ItemSelected;
+		public event EventHandler<NothingSelectedEventArgs> NothingSelected;
+
+		public int Count { get { return RawAdapter == null ? 0 : RawAdapter.Count; } }
+		public int SelectedItemPosition { get { return selected; } }
+
+		internal void AdapterChanged(BaseAdapter previous, IAdapter adapter)
+		{
+			if (previous != null)
+				previous.Changed -= DataChanged;
+			var b = adapter as BaseAdapter;
+			if (b != null)
+				b.Changed += DataChanged;
+			rows = new List<View>();
+			DataChanged();
+		}
+
+		void DataChanged()
+		{
+			dirty = true;
+			if (this is Spinner) {
+				selected = Count > 0 ? Math.Max(0, Math.Min(selected, Count - 1)) : -1;
+				Android.App.Platform.Post(CheckSelectionChanged);
+			}
+		}
+
+		/// <summary>The row views, made by the adapter if its data changed since last asked.</summary>
+		public IList<View> Rows
+		{
+			get
+			{
+				if (dirty && RawAdapter != null) {
+					dirty = false;
+					var made = new List<View>();
+					for (int i = 0; i < RawAdapter.Count; i++) {
+						var row = RawAdapter.GetView(i, i < rows.Count ? rows[i] : null, this);
+						row.Parent = this;
+						made.Add(row);
+					}
+					rows = made;
+				}
+				return rows;
+			}
+		}
+
+		public virtual void SetSelection(int position)
+		{
+			selected = position;
+			Android.App.Platform.Post(CheckSelectionChanged);
+		}
+
+		void CheckSelectionChanged()
+		{
+			if (selected == notified)
+				return;
+			notified = selected;
+			if (selected < 0 || selected >= Count) {
+				if (NothingSelected != null)
+					NothingSelected(this, new NothingSelectedEventArgs(this));
+			} else if (ItemSelected != null) {
+				ItemSelected(this, new ItemSelectedEventArgs(this, Rows[selected], selected, RawAdapter.GetItemId(selected)));
+			}
+		}
+
+		public bool PerformItemClick(View view, int position, long id)
+		{
+			if (ItemClick == null)
+				return false;
+			ItemClick(this, new ItemClickEventArgs(this, view, position, id));
+			return true;
+		}
+
+		protected internal override View FindViewTraversal(int id)
+		{
+			if (id == Id)
+				return this;
+			return Rows.Select(r => r.FindViewTraversal(id)).FirstOrDefault(v => v != null);
+		}
+
+		public class ItemClickEventArgs : EventArgs
+		{
+			public ItemClickEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
+			public AdapterView Parent { get; private set; }
+			public View View { get; private set; }
+			public int Position { get; private set; }
+			public long Id { get; private set; }
+		}
+
+		public class ItemSelectedEventArgs : EventArgs
+		{
+			public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
+			public AdapterView Parent { get; private set; }
+			public View View { get; private set; }
+			public int Position { get; private set; }
+			public long Id { get; private set; }
+		}
+
+		public class NothingSelectedEventArgs : EventArgs
+		{
+			public NothingSelectedEventArgs(AdapterView parent) { Parent = parent; }
+			public AdapterView Parent { get; private set; }
+		}
+	}
+
+	public abstract class AdapterView<T> : AdapterView where T : class, IAdapter
+	{
+		T adapter;
+
+		protected AdapterView(Context context) : base(context) { }
+		protected AdapterView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+
+		internal override IAdapter RawAdapter { get { return adapter; } }
+
+		public virtual T Adapter
+		{
+			get { return adapter; }
+			set
+			{
+				var previous = adapter as BaseAdapter;
+				adapter = value;
+				AdapterChanged(previous, value);
+			}
+		}
+	}
+
+	public class ListView : AdapterView<IListAdapter>
+	{
+		public ListView(Context context) : base(context) { }
+		public ListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+	}
+
+	public class Spinner : AdapterView<ISpinnerAdapter>
+	{
+		public Spinner(Context context) : base(context) { }
+		public Spinner(Context context, IAttributeSet attrs) : base(context, attrs) { }
+
+		/// <summary>The rows of the open drop-down list.</summary>
+		public IList<View> DropDownRows
+		{
+			get
+			{
+				var list = new List<View>();
+				for (int i = 0; i < Count; i++)
+					list.Add(Adapter.GetDropDownView(i, null, this));
+				return list;
+			}
+		}
+	}
+}
+
+namespace Android.Text
+{
+	public interface ISpanned : ICharSequence
+	{
+	}
+
+	public interface IEditable : ICharSequence
+	{
+		IEditable Replace(int start, int end, string text);
+	}
+
+	public interface ITextWatcher : IJavaObject
+	{
+		void AfterTextChanged(IEditable s);
+	}
+
+	/// <summary>The editable text of a TextView: changing it sets the view's text.</summary>
+	internal sealed class Editable : Java.Lang.Object, IEditable
+	{
+		readonly Android.Widget.TextView view;
+
+		public Editable(Android.Widget.TextView view) { this.view = view; }
+
+		public IEditable Replace(int start, int end, string text)
+		{
+			var s = view.Text;
+			view.Text = s.Substring(0, start) + text + s.Substring(end);
+			return this;
+		}
+
+		public override string ToString() { return view.Text; }
+	}
+
+	internal sealed class Spanned : Java.Lang.Object, ISpanned
+	{
+		readonly string text;
+
+		public Spanned(string text) { this.text = text; }
+
+		public override string ToString() { return text; }
+	}
+
+	public class TextChangedEventArgs : EventArgs
+	{
+		public TextChangedEventArgs(IEnumerable<char> text, int start, int before, int after)
+		{
+			Text = text;
+			Start = start;
+			BeforeCount = before;
+			AfterCount = after;
+		}
+
+		public IEnumerable<char> Text { get; private set; }
+		public int Start { get; private set; }
+		public int BeforeCount { get; private set; }
+		public int AfterCount { get; private set; }
+	}
+
+	public class AfterTextChangedEventArgs : EventArgs
+	{
+		public AfterTextChangedEventArgs(IEditable editable) { Editable = editable; }
+
+		public IEditable Editable { get; private set; }
+	}
+
+	public static class Html
+	{
+		/// <summary>The text of an HTML fragment: tags dropped, entities decoded.</summary>
+		public static ISpanned FromHtml(string source)
+		{
+			var text = Regex.Replace(source ?? "", "<br\\s*/?>", "\n", RegexOptions.IgnoreCase);
+			text = Regex.Replace(text, "<[^>]*>", "");
+			return new Spanned(System.Net.WebUtility.HtmlDecode(text));
+		}
+	}
+}
+
+namespace Android.Text.Style
+{
+	public class StyleSpan : Java.Lang.Object
+	{
+		public StyleSpan(Android.Graphics.TypefaceStyle style) { Style = style; }
+
+		public Android.Graphics.TypefaceStyle Style { get; private set; }
+	}
+}
+
+namespace Android.Telephony
+{
+	/// <summary>Formats a North American number as it is typed: 10 digits as NNN-NNN-NNNN, 11 with a leading 1 as 1-NNN-NNN-NNNN.</summary>
+	public class PhoneNumberFormattingTextWatcher : Java.Lang.Object, ITextWatcher
+	{
+		bool formatting;
+
+		public void AfterTextChanged(IEditable s)
+		{
+			if (formatting)
+				return;
+			var text = s.ToString();
+			var digits = new string(text.Where(char.IsDigit).ToArray());
+			string formatted = null;
+			if (digits.Length == 10 && text.All(c => char.IsDigit(c) || c == '-' || c == ' ' || c == '(' || c == ')'))
+				formatted = digits.Substring(0, 3) + "-" + digits.Substring(3, 3) + "-" + digits.Substring(6);
+			else if (digits.Length == 11 && digits[0] == '1' && text.All(c => char.IsDigit(c) || c == '-' || c == ' ' || c == '(' || c == ')'))
+				formatted = "1-" + digits.Substring(1, 3) + "-" + digits.Substring(4, 3) + "-" + digits.Substring(7);
+			if (formatted == null || formatted == text)
+				return;
+			formatting = true;
+			try {
+				s.Replace(0, text.Length, formatted);
+			} finally {
+				formatting = false;
+			}
+		}
+	}
+}
