@@ -248,7 +248,7 @@ namespace AndroidHost
 
 		static string Video(string[] args)
 		{
-			var far = Type.GetType("Com.Addlive.FarEnd, JavaLibs");
+			var far = Assembly.Load("JavaLibs").GetTypes().FirstOrDefault(t => t.Name == "FarEnd");
 			if (far == null)
 				throw new InvalidOperationException("the video SDK stand-in has no far end");
 			if (args.Length == 2 && args[0] == "join")

@@ -281,8 +281,9 @@ namespace Server
 			var messages = new JArray();
 			if (resetRequired)
 				messages.Add(Msg("auth_resetpwd", "Please choose a new password."));
-			if (BenefitsNotStarted(plan) != null)
-				messages.Add(BenefitsNotStarted(plan));
+			var benefits = BenefitsNotStarted(plan);
+			if (benefits != null)
+				messages.Add(benefits);
 			if (messages.Count > 0)
 				reply["ErrorMessages"] = messages;
 			return reply;
@@ -379,8 +380,9 @@ namespace Server
 				};
 				reply["PlanInfo"] = plan["PlanInfo"];
 				reply["SecurityQuestions"] = db["SecurityQuestions"];
-				if (BenefitsNotStarted(plan) != null)
-					reply["ErrorMessages"] = new JArray(BenefitsNotStarted(plan));
+				var benefits = BenefitsNotStarted(plan);
+				if (benefits != null)
+					reply["ErrorMessages"] = new JArray(benefits);
 			}
 			catch (ServiceError e)
 			{
@@ -927,7 +929,7 @@ namespace Server
 				throw Err("billing_declined", "The payment was declined.");
 		}
 
-		JObject Paid(Request r, JObject visit, double amount)
+		JObject Paid(JObject visit, double amount)
 		{
 			string transaction = "TX" + (++nextId);
 			visit["_Paid"] = amount;
@@ -943,7 +945,7 @@ namespace Server
 				?? throw Err("billing_option_notfound", "The payment option was not found.");
 			double amount = (double?)V(b, "Amount") ?? 0;
 			Charge();
-			var reply = Paid(r, visit, amount);
+			var reply = Paid(visit, amount);
 			if (B(b, "EnterWaitingRoom"))
 				visit["VisitStatus"] = 1;
 			reply["PaymentAuthorization"] = new JObject
@@ -963,7 +965,7 @@ namespace Server
 				throw Err("billing_address_required", "Enter the billing address.");
 			var number = CheckCard(b);
 			Charge();
-			var reply = Paid(r, visit, (double?)V(b, "Amount") ?? 0);
+			var reply = Paid(visit, (double?)V(b, "Amount") ?? 0);
 			if (B(b, "SavePaymentOption"))
 				AddOption(r.Account, new JObject
 				{

@@ -47,7 +47,7 @@ namespace Xamarin.Media
 		public Intent GetTakePhotoUI(StoreCameraMediaOptions options)
 		{
 			var name = options.Name ?? "IMG_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".jpg";
-			var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sdcard", "Pictures", options.Directory ?? "", name);
+			var path = System.IO.Path.Combine(Android.OS.Environment.ExternalStorageDirectory.AbsolutePath, "Pictures", options.Directory ?? "", name);
 			return new Intent(MediaStore.ActionImageCapture).PutExtra(MediaStore.ExtraOutput, "file://" + path);
 		}
 	}

@@ -46,7 +46,8 @@ namespace BribeTra {
 
 		/// <summary>
 		/// Each callback follows the same pattern: a static delegate cache, a getter that creates
-		/// it once, a static n_ thunk called from Java, and an unused method ID slot.
+		/// it once, a static n_ thunk called from Java, a method ID slot and the virtual method a subclass
+		/// overrides.
 		/// </summary>
 		static Delegate cb_onConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_;
 #pragma warning disable 0169
@@ -80,9 +81,24 @@ namespace BribeTra {
 #pragma warning restore 0169
 
 		/// <summary>
-		/// Never assigned or read here; kept so that every callback has the same set of members.
+		/// Method ID of the Java callback, looked up on the first call that reaches Java.
 		/// </summary>
 		static IntPtr id_onConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_;
+		[Register ("onConnectionLost", "(Lcom/addlive/service/listener/ConnectionLostEvent;)V", "GetOnConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_Handler")]
+		public virtual unsafe void OnConnectionLost (global::BribeTra.ALConnectionLostEvent p0)
+		{
+			if (id_onConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_ == IntPtr.Zero)
+				id_onConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_ = JNIEnv.GetMethodID (class_ref, "onConnectionLost", "(Lcom/addlive/service/listener/ConnectionLostEvent;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onConnectionLost", "(Lcom/addlive/service/listener/ConnectionLostEvent;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_onDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_;
 #pragma warning disable 0169
@@ -105,6 +121,21 @@ namespace BribeTra {
 #pragma warning restore 0169
 
 		static IntPtr id_onDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_;
+		[Register ("onDeviceListChanged", "(Lcom/addlive/service/listener/DeviceListChangedEvent;)V", "GetOnDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_Handler")]
+		public virtual unsafe void OnDeviceListChanged (global::BribeTra.DeviceListChangedEvent p0)
+		{
+			if (id_onDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_ == IntPtr.Zero)
+				id_onDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onDeviceListChanged", "(Lcom/addlive/service/listener/DeviceListChangedEvent;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onDeviceListChanged", "(Lcom/addlive/service/listener/DeviceListChangedEvent;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_onMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_;
 #pragma warning disable 0169
@@ -128,6 +159,21 @@ namespace BribeTra {
 #pragma warning restore 0169
 
 		static IntPtr id_onMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_;
+		[Register ("onMediaConnTypeChanged", "(Lcom/addlive/service/listener/MediaConnTypeChangedEvent;)V", "GetOnMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_Handler")]
+		public virtual unsafe void OnMediaConnTypeChanged (global::BribeTra.ALMediaConnTypeChangedEvent p0)
+		{
+			if (id_onMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_ == IntPtr.Zero)
+				id_onMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onMediaConnTypeChanged", "(Lcom/addlive/service/listener/MediaConnTypeChangedEvent;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onMediaConnTypeChanged", "(Lcom/addlive/service/listener/MediaConnTypeChangedEvent;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_onMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_;
 #pragma warning disable 0169
@@ -147,6 +193,21 @@ namespace BribeTra {
 #pragma warning restore 0169
 
 		static IntPtr id_onMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_;
+		[Register ("onMediaIssue", "(Lcom/addlive/service/listener/MediaIssueEvent;)V", "GetOnMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_Handler")]
+		public virtual unsafe void OnMediaIssue (global::BribeTra.ALMediaIssueEvent p0)
+		{
+			if (id_onMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_ == IntPtr.Zero)
+				id_onMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_ = JNIEnv.GetMethodID (class_ref, "onMediaIssue", "(Lcom/addlive/service/listener/MediaIssueEvent;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onMediaIssue", "(Lcom/addlive/service/listener/MediaIssueEvent;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_onMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_;
 #pragma warning disable 0169
@@ -166,6 +227,21 @@ namespace BribeTra {
 #pragma warning restore 0169
 
 		static IntPtr id_onMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_;
+		[Register ("onMediaStats", "(Lcom/addlive/service/listener/MediaStatsEvent;)V", "GetOnMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_Handler")]
+		public virtual unsafe void OnMediaStats (global::BribeTra.ALMediaStatsEvent p0)
+		{
+			if (id_onMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_ == IntPtr.Zero)
+				id_onMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_ = JNIEnv.GetMethodID (class_ref, "onMediaStats", "(Lcom/addlive/service/listener/MediaStatsEvent;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onMediaStats", "(Lcom/addlive/service/listener/MediaStatsEvent;)V"), __args);
+			} finally {
+			}
+		}
 
 		/// <summary>
 		/// onMediaStreamEvent and onUserEvent both receive UserStateChangedEvent, so each keeps its
@@ -193,6 +269,21 @@ namespace BribeTra {
 #pragma warning restore 0169
 
 		static IntPtr id_onMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_;
+		[Register ("onMediaStreamEvent", "(Lcom/addlive/service/listener/UserStateChangedEvent;)V", "GetOnMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_Handler")]
+		public virtual unsafe void OnMediaStreamEvent (global::BribeTra.ALUserStateChangedEvent p0)
+		{
+			if (id_onMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_ == IntPtr.Zero)
+				id_onMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onMediaStreamEvent", "(Lcom/addlive/service/listener/UserStateChangedEvent;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onMediaStreamEvent", "(Lcom/addlive/service/listener/UserStateChangedEvent;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_onMessage_Lcom_addlive_service_listener_MessageEvent_;
 #pragma warning disable 0169
@@ -212,6 +303,21 @@ namespace BribeTra {
 #pragma warning restore 0169
 
 		static IntPtr id_onMessage_Lcom_addlive_service_listener_MessageEvent_;
+		[Register ("onMessage", "(Lcom/addlive/service/listener/MessageEvent;)V", "GetOnMessage_Lcom_addlive_service_listener_MessageEvent_Handler")]
+		public virtual unsafe void OnMessage (global::BribeTra.ALMessageEvent p0)
+		{
+			if (id_onMessage_Lcom_addlive_service_listener_MessageEvent_ == IntPtr.Zero)
+				id_onMessage_Lcom_addlive_service_listener_MessageEvent_ = JNIEnv.GetMethodID (class_ref, "onMessage", "(Lcom/addlive/service/listener/MessageEvent;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onMessage_Lcom_addlive_service_listener_MessageEvent_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onMessage", "(Lcom/addlive/service/listener/MessageEvent;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_onMicActivity_Lcom_addlive_service_listener_MicActivityEvent_;
 #pragma warning disable 0169
@@ -231,6 +337,21 @@ namespace BribeTra {
 #pragma warning restore 0169
 
 		static IntPtr id_onMicActivity_Lcom_addlive_service_listener_MicActivityEvent_;
+		[Register ("onMicActivity", "(Lcom/addlive/service/listener/MicActivityEvent;)V", "GetOnMicActivity_Lcom_addlive_service_listener_MicActivityEvent_Handler")]
+		public virtual unsafe void OnMicActivity (global::BribeTra.MicActivityEvent p0)
+		{
+			if (id_onMicActivity_Lcom_addlive_service_listener_MicActivityEvent_ == IntPtr.Zero)
+				id_onMicActivity_Lcom_addlive_service_listener_MicActivityEvent_ = JNIEnv.GetMethodID (class_ref, "onMicActivity", "(Lcom/addlive/service/listener/MicActivityEvent;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onMicActivity_Lcom_addlive_service_listener_MicActivityEvent_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onMicActivity", "(Lcom/addlive/service/listener/MicActivityEvent;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_onMicGain_Lcom_addlive_service_listener_MicGainEvent_;
 #pragma warning disable 0169
@@ -250,6 +371,21 @@ namespace BribeTra {
 #pragma warning restore 0169
 
 		static IntPtr id_onMicGain_Lcom_addlive_service_listener_MicGainEvent_;
+		[Register ("onMicGain", "(Lcom/addlive/service/listener/MicGainEvent;)V", "GetOnMicGain_Lcom_addlive_service_listener_MicGainEvent_Handler")]
+		public virtual unsafe void OnMicGain (global::BribeTra.MicGainEvent p0)
+		{
+			if (id_onMicGain_Lcom_addlive_service_listener_MicGainEvent_ == IntPtr.Zero)
+				id_onMicGain_Lcom_addlive_service_listener_MicGainEvent_ = JNIEnv.GetMethodID (class_ref, "onMicGain", "(Lcom/addlive/service/listener/MicGainEvent;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onMicGain_Lcom_addlive_service_listener_MicGainEvent_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onMicGain", "(Lcom/addlive/service/listener/MicGainEvent;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_onSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_;
 #pragma warning disable 0169
@@ -269,6 +405,21 @@ namespace BribeTra {
 #pragma warning restore 0169
 
 		static IntPtr id_onSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_;
+		[Register ("onSessionReconnected", "(Lcom/addlive/service/listener/SessionReconnectedEvent;)V", "GetOnSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_Handler")]
+		public virtual unsafe void OnSessionReconnected (global::BribeTra.SessionReconnectedEvent p0)
+		{
+			if (id_onSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_ == IntPtr.Zero)
+				id_onSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_ = JNIEnv.GetMethodID (class_ref, "onSessionReconnected", "(Lcom/addlive/service/listener/SessionReconnectedEvent;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onSessionReconnected", "(Lcom/addlive/service/listener/SessionReconnectedEvent;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_onSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_;
 #pragma warning disable 0169
@@ -288,6 +439,21 @@ namespace BribeTra {
 #pragma warning restore 0169
 
 		static IntPtr id_onSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_;
+		[Register ("onSpeechActivity", "(Lcom/addlive/service/listener/SpeechActivityEvent;)V", "GetOnSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_Handler")]
+		public virtual unsafe void OnSpeechActivity (global::BribeTra.SpeechActivityEvent p0)
+		{
+			if (id_onSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_ == IntPtr.Zero)
+				id_onSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_ = JNIEnv.GetMethodID (class_ref, "onSpeechActivity", "(Lcom/addlive/service/listener/SpeechActivityEvent;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onSpeechActivity", "(Lcom/addlive/service/listener/SpeechActivityEvent;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_onUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_;
 #pragma warning disable 0169
@@ -307,6 +473,21 @@ namespace BribeTra {
 #pragma warning restore 0169
 
 		static IntPtr id_onUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_;
+		[Register ("onUserEvent", "(Lcom/addlive/service/listener/UserStateChangedEvent;)V", "GetOnUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_Handler")]
+		public virtual unsafe void OnUserEvent (global::BribeTra.ALUserStateChangedEvent p0)
+		{
+			if (id_onUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_ == IntPtr.Zero)
+				id_onUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onUserEvent", "(Lcom/addlive/service/listener/UserStateChangedEvent;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onUserEvent", "(Lcom/addlive/service/listener/UserStateChangedEvent;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_onVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_;
 #pragma warning disable 0169
@@ -326,6 +507,21 @@ namespace BribeTra {
 #pragma warning restore 0169
 
 		static IntPtr id_onVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_;
+		[Register ("onVideoFrameSizeChanged", "(Lcom/addlive/service/listener/VideoFrameSizeChangedEvent;)V", "GetOnVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_Handler")]
+		public virtual unsafe void OnVideoFrameSizeChanged (global::BribeTra.ALVideoFrameSizeChangedEvent p0)
+		{
+			if (id_onVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_ == IntPtr.Zero)
+				id_onVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onVideoFrameSizeChanged", "(Lcom/addlive/service/listener/VideoFrameSizeChangedEvent;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onVideoFrameSizeChanged", "(Lcom/addlive/service/listener/VideoFrameSizeChangedEvent;)V"), __args);
+			} finally {
+			}
+		}
 
 		/// <summary>
 		/// Lazily resolved ID of the no-argument Java constructor; it is only needed when this

@@ -73,7 +73,7 @@ namespace Mobile.BLL.Common.BusinessObjects
           // The cache is cleared before the remaining pages arrive. If a later page fails, the
           // version below is not saved, so the next sync downloads the whole catalogue again.
           MedicationManager.Instance.RemoveMedicationCache();
-          Medications.AddRange(_medicationPage);
+          Medications = new List<Medication>(_medicationPage);
 
           // Only a full page means more may follow. For example, 2500 items come back as pages of
           // 1000, 1000 and 500, and the loop stops after the 500. An exact multiple costs one

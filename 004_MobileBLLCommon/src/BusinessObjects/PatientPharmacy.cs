@@ -175,7 +175,7 @@ namespace Mobile.BLL.Common.BusinessObjects
 
       service = new LocationService();
 
-      response = await service.GetGeoCode(pharmacy.Address1, pharmacy.City, pharmacy.State, pharmacy.PostalCode4);
+      response = await service.GetGeoCode(pharmacy.Address1, pharmacy.City, pharmacy.State, pharmacy.PostalCode);
 
       if (response.Successful)
       {
@@ -228,12 +228,12 @@ namespace Mobile.BLL.Common.BusinessObjects
 
     public ValidationContainer ValidateCity(string city)
     {
-      return CommonFieldValidator.StringRequired(city, "validation_pharmacy_search_city_emtpy");
+      return CommonFieldValidator.StringRequired(city, "validation_pharmacy_search_city_empty");
     }
 
     public ValidationContainer ValidateState(string city)
     {
-      return CommonFieldValidator.StringRequired(city, "validation_pharmacy_search_state_emtpy");
+      return CommonFieldValidator.StringRequired(city, "validation_pharmacy_search_state_empty");
     }
   }
 }

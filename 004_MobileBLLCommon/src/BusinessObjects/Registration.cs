@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using System.Collections.Generic;
 using Mobile.VELTALOR;
 using Mobile.VELTALOR.Common;
-using Mobile.VELTALOR.Enums;
 using Mobile.SAL.Common.DataTransferObjects;
 using Mobile.SAL.Common.DataTransferObjects.Request;
 using Mobile.SAL.Common.DataTransferObjects.Response;
@@ -106,7 +105,7 @@ namespace Mobile.BLL.Common.BusinessObjects
 					this.IsPrimary = res.IsPrimary;
 					this.PatientIdEncrypted = res.PatientIdEncrypted;
 					this.PatientRegistration = res.PatientRegistration;
-					this.RelationshipTypes = res.RelationshipTypes;
+					this.RelationshipTypes = res.RelationshipTypes ?? this.RelationshipTypes;
 					this.SecurityQuestions = res.SecurityQuestions;
 					this.PlanInfo = res.PlanInfo;
 					this.HipaaUrl = res.HipaaUrl;

@@ -196,8 +196,11 @@ namespace Android.App
 
 		public T FindViewById<T>(int id) where T : View { return ContentView == null ? null : (T)ContentView.FindViewById(id); }
 
+		internal DateTime ShownAt { get; private set; }
+
 		public virtual void Show()
 		{
+			ShownAt = DateTime.UtcNow;
 			if (!IsShowing)
 				Platform.Dialogs.Add(this);
 		}

@@ -73,7 +73,7 @@ namespace Android.App
 
 		/// <summary>
 		/// Makes the calling thread the main thread and runs what is queued until the app is idle: nothing
-		/// queued, no async void handler still running and no progress dialog shown, for settleMs in a row.
+		/// queued, no async void handler still running and no progress dialog shown (for up to 15 s), for settleMs in a row.
 		/// </summary>
 		public static void Pump(int settleMs = 150, int timeoutMs = 20000)
 		{
@@ -84,7 +84,8 @@ namespace Android.App
 				var deadline = DateTime.UtcNow.AddMilliseconds(timeoutMs);
 				while (DateTime.UtcNow < deadline) {
 					Action action;
-					bool busy = Volatile.Read(ref pendingOperations) > 0 || Dialogs.Any(d => d is ProgressDialog);
+					bool busy = Volatile.Read(ref pendingOperations) > 0
+						|| Dialogs.ToArray().Any(d => d is ProgressDialog && (DateTime.UtcNow - d.ShownAt).TotalSeconds < 15);
 					if (queue.TryTake(out action, busy ? 50 : settleMs)) {
 						try {
 							action();

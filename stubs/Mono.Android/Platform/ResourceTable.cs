@@ -57,7 +57,7 @@ namespace Android.Content.Res
 			}
 			var resource = Platform.App == null ? null : FindResourceClass(Platform.App);
 			if (resource != null) {
-				foreach (var nested in resource.GetNestedTypes()) {
+				foreach (var nested in resource.GetNestedTypes().Where(t => t.Name != "Styleable")) {
 					var kind = nested.Name.ToLowerInvariant();
 					foreach (var f in nested.GetFields(BindingFlags.Public | BindingFlags.Static).Where(x => x.FieldType == typeof(int))) {
 						var id = (int)f.GetValue(null);

@@ -1,0 +1,24 @@
+// Stand-in for Android.OS.Environment and Android.OS.HandlerThread (Mono.Android). The device's shared
+// storage is a folder under this machine's temporary directory.
+using System;
+using Android.Runtime;
+
+namespace Android.OS
+{
+	public static class Environment
+	{
+		public static Java.IO.File ExternalStorageDirectory
+		{
+			get { return new Java.IO.File(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sdcard")); }
+		}
+	}
+
+	public class HandlerThread : Java.Lang.Object
+	{
+		public HandlerThread(string name) { Name = name; }
+
+		protected HandlerThread(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		public string Name { get; private set; }
+	}
+}
