@@ -30,10 +30,7 @@ namespace BribeTra {
 			get {
 				if (id_getService == IntPtr.Zero)
 					id_getService = JNIEnv.GetStaticMethodID (class_ref, "getService", "()Lcom/addlive/service/AddLiveService;");
-				try {
-					return global::Java.Lang.Object.GetObject<global::BribeTra.ALService> (JNIEnv.CallStaticObjectMethod  (class_ref, id_getService), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return global::Java.Lang.Object.GetObject<global::BribeTra.ALService> (JNIEnv.CallStaticObjectMethod  (class_ref, id_getService), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -43,14 +40,11 @@ namespace BribeTra {
 		{
 			if (id_init_Lcom_addlive_platform_PlatformInitListener_Lcom_addlive_platform_PlatformInitOptions_Landroid_content_Context_ == IntPtr.Zero)
 				id_init_Lcom_addlive_platform_PlatformInitListener_Lcom_addlive_platform_PlatformInitOptions_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "init", "(Lcom/addlive/platform/PlatformInitListener;Lcom/addlive/platform/PlatformInitOptions;Landroid/content/Context;)V");
-			try {
-				JValue* __args = stackalloc JValue [3];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (p1);
-				__args [2] = new JValue (p2);
-				JNIEnv.CallStaticVoidMethod  (class_ref, id_init_Lcom_addlive_platform_PlatformInitListener_Lcom_addlive_platform_PlatformInitOptions_Landroid_content_Context_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [3];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			__args [2] = new JValue (p2);
+			JNIEnv.CallStaticVoidMethod  (class_ref, id_init_Lcom_addlive_platform_PlatformInitListener_Lcom_addlive_platform_PlatformInitOptions_Landroid_content_Context_, __args);
 		}
 
 		static IntPtr id_release;
@@ -59,10 +53,7 @@ namespace BribeTra {
 		{
 			if (id_release == IntPtr.Zero)
 				id_release = JNIEnv.GetStaticMethodID (class_ref, "release", "()V");
-			try {
-				JNIEnv.CallStaticVoidMethod  (class_ref, id_release);
-			} finally {
-			}
+			JNIEnv.CallStaticVoidMethod  (class_ref, id_release);
 		}
 	}
 
@@ -93,15 +84,12 @@ namespace BribeTra {
 			if (Handle != IntPtr.Zero)
 				return;
 
-			try {
-				if (id_ctor == IntPtr.Zero)
-					id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
-				SetHandle (
-						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
-						JniHandleOwnership.TransferLocalRef);
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
-			} finally {
-			}
+			if (id_ctor == IntPtr.Zero)
+				id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+			SetHandle (
+					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
+					JniHandleOwnership.TransferLocalRef);
+			global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
 		}
 
 		static IntPtr id_setStorageDir_Ljava_lang_String_;
@@ -127,12 +115,9 @@ namespace BribeTra {
 			set {
 				if (id_setApplicationId_Ljava_lang_Long_ == IntPtr.Zero)
 					id_setApplicationId_Ljava_lang_Long_ = JNIEnv.GetMethodID (class_ref, "setApplicationId", "(Ljava/lang/Long;)V");
-				try {
-					JValue* __args = stackalloc JValue [1];
-					__args [0] = new JValue (value);
-					JNIEnv.CallVoidMethod  (Handle, id_setApplicationId_Ljava_lang_Long_, __args);
-				} finally {
-				}
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (value);
+				JNIEnv.CallVoidMethod  (Handle, id_setApplicationId_Ljava_lang_Long_, __args);
 			}
 		}
 	}
@@ -195,10 +180,7 @@ namespace BribeTra {
 			get {
 				if (id_getState == IntPtr.Zero)
 					id_getState = JNIEnv.GetMethodID (class_ref, "getState", "()Lcom/addlive/platform/InitState;");
-				try {
-					return global::Java.Lang.Object.GetObject<global::BribeTra.ALInitState> (JNIEnv.CallObjectMethod  (Handle, id_getState), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return global::Java.Lang.Object.GetObject<global::BribeTra.ALInitState> (JNIEnv.CallObjectMethod  (Handle, id_getState), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -208,10 +190,7 @@ namespace BribeTra {
 			get {
 				if (id_getErrCode == IntPtr.Zero)
 					id_getErrCode = JNIEnv.GetMethodID (class_ref, "getErrCode", "()I");
-				try {
-					return JNIEnv.CallIntMethod  (Handle, id_getErrCode);
-				} finally {
-				}
+				return JNIEnv.CallIntMethod  (Handle, id_getErrCode);
 			}
 		}
 
@@ -221,10 +200,7 @@ namespace BribeTra {
 			get {
 				if (id_getErrMessage == IntPtr.Zero)
 					id_getErrMessage = JNIEnv.GetMethodID (class_ref, "getErrMessage", "()Ljava/lang/String;");
-				try {
-					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getErrMessage), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getErrMessage), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 	}
@@ -314,12 +290,9 @@ namespace BribeTra {
 		{
 			if (id_onInitProgressChanged_Lcom_addlive_platform_InitProgressChangedEvent_ == IntPtr.Zero)
 				id_onInitProgressChanged_Lcom_addlive_platform_InitProgressChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onInitProgressChanged", "(Lcom/addlive/platform/InitProgressChangedEvent;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onInitProgressChanged_Lcom_addlive_platform_InitProgressChangedEvent_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onInitProgressChanged_Lcom_addlive_platform_InitProgressChangedEvent_, __args);
 		}
 
 		static Delegate cb_onInitStateChanged_Lcom_addlive_platform_InitStateChangedEvent_;
@@ -344,12 +317,9 @@ namespace BribeTra {
 		{
 			if (id_onInitStateChanged_Lcom_addlive_platform_InitStateChangedEvent_ == IntPtr.Zero)
 				id_onInitStateChanged_Lcom_addlive_platform_InitStateChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onInitStateChanged", "(Lcom/addlive/platform/InitStateChangedEvent;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onInitStateChanged_Lcom_addlive_platform_InitStateChangedEvent_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onInitStateChanged_Lcom_addlive_platform_InitStateChangedEvent_, __args);
 		}
 	}
 }

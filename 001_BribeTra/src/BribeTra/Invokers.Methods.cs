@@ -11,13 +11,10 @@ namespace BribeTra {
 		{
 			if (id_addServiceListener_Lcom_addlive_service_Responder_Lcom_addlive_service_listener_AddLiveServiceListener_ == IntPtr.Zero)
 				id_addServiceListener_Lcom_addlive_service_Responder_Lcom_addlive_service_listener_AddLiveServiceListener_ = JNIEnv.GetMethodID (class_ref, "addServiceListener", "(Lcom/addlive/service/Responder;Lcom/addlive/service/listener/AddLiveServiceListener;)V");
-			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_addServiceListener_Lcom_addlive_service_Responder_Lcom_addlive_service_listener_AddLiveServiceListener_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_addServiceListener_Lcom_addlive_service_Responder_Lcom_addlive_service_listener_AddLiveServiceListener_, __args);
 		}
 
 		public unsafe void CancelDeferredDisconnect (BribeTra.IResponder p0, string p1)
@@ -39,13 +36,10 @@ namespace BribeTra {
 		{
 			if (id_connect_Lcom_addlive_service_Responder_Lcom_addlive_service_ConnectionDescriptor_ == IntPtr.Zero)
 				id_connect_Lcom_addlive_service_Responder_Lcom_addlive_service_ConnectionDescriptor_ = JNIEnv.GetMethodID (class_ref, "connect", "(Lcom/addlive/service/Responder;Lcom/addlive/service/ConnectionDescriptor;)V");
-			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_connect_Lcom_addlive_service_Responder_Lcom_addlive_service_ConnectionDescriptor_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_connect_Lcom_addlive_service_Responder_Lcom_addlive_service_ConnectionDescriptor_, __args);
 		}
 
 		public unsafe void DeferredDisconnect (BribeTra.IResponder p0, string p1, int p2)
@@ -83,12 +77,9 @@ namespace BribeTra {
 		{
 			if (id_draw_Lcom_addlive_service_DrawRequest_ == IntPtr.Zero)
 				id_draw_Lcom_addlive_service_DrawRequest_ = JNIEnv.GetMethodID (class_ref, "draw", "(Lcom/addlive/service/DrawRequest;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_draw_Lcom_addlive_service_DrawRequest_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_draw_Lcom_addlive_service_DrawRequest_, __args);
 		}
 
 		public unsafe void FlushEvents (BribeTra.IResponder p0, string p1, Java.Lang.Long p2)
@@ -111,24 +102,18 @@ namespace BribeTra {
 		{
 			if (id_getAudioOutputDevice_Lcom_addlive_service_Responder_ == IntPtr.Zero)
 				id_getAudioOutputDevice_Lcom_addlive_service_Responder_ = JNIEnv.GetMethodID (class_ref, "getAudioOutputDevice", "(Lcom/addlive/service/Responder;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getAudioOutputDevice_Lcom_addlive_service_Responder_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getAudioOutputDevice_Lcom_addlive_service_Responder_, __args);
 		}
 
 		public unsafe void GetAudioOutputDeviceNames (BribeTra.IResponder p0)
 		{
 			if (id_getAudioOutputDeviceNames_Lcom_addlive_service_Responder_ == IntPtr.Zero)
 				id_getAudioOutputDeviceNames_Lcom_addlive_service_Responder_ = JNIEnv.GetMethodID (class_ref, "getAudioOutputDeviceNames", "(Lcom/addlive/service/Responder;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getAudioOutputDeviceNames_Lcom_addlive_service_Responder_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getAudioOutputDeviceNames_Lcom_addlive_service_Responder_, __args);
 		}
 
 		public unsafe BribeTra.IMediaConnection GetConnectionByScope (string p0)
@@ -149,12 +134,9 @@ namespace BribeTra {
 		{
 			if (id_getEventsChecksum_Lcom_addlive_service_Responder_ == IntPtr.Zero)
 				id_getEventsChecksum_Lcom_addlive_service_Responder_ = JNIEnv.GetMethodID (class_ref, "getEventsChecksum", "(Lcom/addlive/service/Responder;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getEventsChecksum_Lcom_addlive_service_Responder_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getEventsChecksum_Lcom_addlive_service_Responder_, __args);
 		}
 
 		public unsafe void GetProperty (BribeTra.IResponder p0, string p1)
@@ -176,36 +158,27 @@ namespace BribeTra {
 		{
 			if (id_getVersion_Lcom_addlive_service_Responder_ == IntPtr.Zero)
 				id_getVersion_Lcom_addlive_service_Responder_ = JNIEnv.GetMethodID (class_ref, "getVersion", "(Lcom/addlive/service/Responder;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getVersion_Lcom_addlive_service_Responder_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getVersion_Lcom_addlive_service_Responder_, __args);
 		}
 
 		public unsafe void GetVideoCaptureDevice (BribeTra.IResponder p0)
 		{
 			if (id_getVideoCaptureDevice_Lcom_addlive_service_Responder_ == IntPtr.Zero)
 				id_getVideoCaptureDevice_Lcom_addlive_service_Responder_ = JNIEnv.GetMethodID (class_ref, "getVideoCaptureDevice", "(Lcom/addlive/service/Responder;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getVideoCaptureDevice_Lcom_addlive_service_Responder_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getVideoCaptureDevice_Lcom_addlive_service_Responder_, __args);
 		}
 
 		public unsafe void GetVideoCaptureDeviceNames (BribeTra.IResponder p0)
 		{
 			if (id_getVideoCaptureDeviceNames_Lcom_addlive_service_Responder_ == IntPtr.Zero)
 				id_getVideoCaptureDeviceNames_Lcom_addlive_service_Responder_ = JNIEnv.GetMethodID (class_ref, "getVideoCaptureDeviceNames", "(Lcom/addlive/service/Responder;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getVideoCaptureDeviceNames_Lcom_addlive_service_Responder_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getVideoCaptureDeviceNames_Lcom_addlive_service_Responder_, __args);
 		}
 
 		public unsafe void InjectFrame (byte[] p0, BribeTra.LServiceVideoFrameMetadata p1)
@@ -246,13 +219,10 @@ namespace BribeTra {
 		{
 			if (id_networkTest_Lcom_addlive_service_Responder_Lcom_addlive_service_ConnectionDescriptor_ == IntPtr.Zero)
 				id_networkTest_Lcom_addlive_service_Responder_Lcom_addlive_service_ConnectionDescriptor_ = JNIEnv.GetMethodID (class_ref, "networkTest", "(Lcom/addlive/service/Responder;Lcom/addlive/service/ConnectionDescriptor;)V");
-			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_networkTest_Lcom_addlive_service_Responder_Lcom_addlive_service_ConnectionDescriptor_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_networkTest_Lcom_addlive_service_Responder_Lcom_addlive_service_ConnectionDescriptor_, __args);
 		}
 
 		public unsafe void Publish (BribeTra.IResponder p0, string p1, BribeTra.MediaType p2)
@@ -291,25 +261,19 @@ namespace BribeTra {
 		{
 			if (id_removeServiceListener_Lcom_addlive_service_Responder_Lcom_addlive_service_listener_AddLiveServiceListener_ == IntPtr.Zero)
 				id_removeServiceListener_Lcom_addlive_service_Responder_Lcom_addlive_service_listener_AddLiveServiceListener_ = JNIEnv.GetMethodID (class_ref, "removeServiceListener", "(Lcom/addlive/service/Responder;Lcom/addlive/service/listener/AddLiveServiceListener;)V");
-			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_removeServiceListener_Lcom_addlive_service_Responder_Lcom_addlive_service_listener_AddLiveServiceListener_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_removeServiceListener_Lcom_addlive_service_Responder_Lcom_addlive_service_listener_AddLiveServiceListener_, __args);
 		}
 
 		public unsafe int RenderSink (BribeTra.ALRenderRequest p0)
 		{
 			if (id_renderSink_Lcom_addlive_service_RenderRequest_ == IntPtr.Zero)
 				id_renderSink_Lcom_addlive_service_RenderRequest_ = JNIEnv.GetMethodID (class_ref, "renderSink", "(Lcom/addlive/service/RenderRequest;)I");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				return JNIEnv.CallIntMethod (((global::Java.Lang.Object) this).Handle, id_renderSink_Lcom_addlive_service_RenderRequest_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			return JNIEnv.CallIntMethod (((global::Java.Lang.Object) this).Handle, id_renderSink_Lcom_addlive_service_RenderRequest_, __args);
 		}
 
 		public unsafe void SendMessage (BribeTra.IResponder p0, string p1, byte[] p2)
@@ -433,13 +397,10 @@ namespace BribeTra {
 		{
 			if (id_setAudioOutputDevice_Lcom_addlive_service_Responder_Lcom_addlive_service_AudioOutputDevice_ == IntPtr.Zero)
 				id_setAudioOutputDevice_Lcom_addlive_service_Responder_Lcom_addlive_service_AudioOutputDevice_ = JNIEnv.GetMethodID (class_ref, "setAudioOutputDevice", "(Lcom/addlive/service/Responder;Lcom/addlive/service/AudioOutputDevice;)V");
-			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setAudioOutputDevice_Lcom_addlive_service_Responder_Lcom_addlive_service_AudioOutputDevice_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setAudioOutputDevice_Lcom_addlive_service_Responder_Lcom_addlive_service_AudioOutputDevice_, __args);
 		}
 
 		public unsafe void SetAudioOutputDevice (BribeTra.IResponder p0, string p1)
@@ -544,26 +505,20 @@ namespace BribeTra {
 		{
 			if (id_startLocalVideo_Lcom_addlive_service_Responder_Landroid_view_SurfaceView_ == IntPtr.Zero)
 				id_startLocalVideo_Lcom_addlive_service_Responder_Landroid_view_SurfaceView_ = JNIEnv.GetMethodID (class_ref, "startLocalVideo", "(Lcom/addlive/service/Responder;Landroid/view/SurfaceView;)V");
-			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_startLocalVideo_Lcom_addlive_service_Responder_Landroid_view_SurfaceView_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_startLocalVideo_Lcom_addlive_service_Responder_Landroid_view_SurfaceView_, __args);
 		}
 
 		public unsafe void StartLocalVideo (BribeTra.IResponder p0, Android.Views.TextureView p1)
 		{
 			if (id_startLocalVideo_Lcom_addlive_service_Responder_Landroid_view_TextureView_ == IntPtr.Zero)
 				id_startLocalVideo_Lcom_addlive_service_Responder_Landroid_view_TextureView_ = JNIEnv.GetMethodID (class_ref, "startLocalVideo", "(Lcom/addlive/service/Responder;Landroid/view/TextureView;)V");
-			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_startLocalVideo_Lcom_addlive_service_Responder_Landroid_view_TextureView_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_startLocalVideo_Lcom_addlive_service_Responder_Landroid_view_TextureView_, __args);
 		}
 
 		public unsafe void StartMeasuringStats (BribeTra.IResponder p0, string p1, int p2)
@@ -586,12 +541,9 @@ namespace BribeTra {
 		{
 			if (id_stopLocalVideo_Lcom_addlive_service_Responder_ == IntPtr.Zero)
 				id_stopLocalVideo_Lcom_addlive_service_Responder_ = JNIEnv.GetMethodID (class_ref, "stopLocalVideo", "(Lcom/addlive/service/Responder;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stopLocalVideo_Lcom_addlive_service_Responder_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stopLocalVideo_Lcom_addlive_service_Responder_, __args);
 		}
 
 		public unsafe void StopMeasuringStats (BribeTra.IResponder p0, string p1)
@@ -613,12 +565,9 @@ namespace BribeTra {
 		{
 			if (id_stopRender_I == IntPtr.Zero)
 				id_stopRender_I = JNIEnv.GetMethodID (class_ref, "stopRender", "(I)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stopRender_I, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stopRender_I, __args);
 		}
 
 		public unsafe void Unpublish (BribeTra.IResponder p0, string p1, BribeTra.MediaType p2)
@@ -644,156 +593,117 @@ namespace BribeTra {
 		{
 			if (id_onConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_ == IntPtr.Zero)
 				id_onConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_ = JNIEnv.GetMethodID (class_ref, "onConnectionLost", "(Lcom/addlive/service/listener/ConnectionLostEvent;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_, __args);
 		}
 
 		public unsafe void OnDeviceListChanged (BribeTra.DeviceListChangedEvent p0)
 		{
 			if (id_onDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_ == IntPtr.Zero)
 				id_onDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onDeviceListChanged", "(Lcom/addlive/service/listener/DeviceListChangedEvent;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_, __args);
 		}
 
 		public unsafe void OnMediaConnTypeChanged (ALMediaConnTypeChangedEvent p0)
 		{
 			if (id_onMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_ == IntPtr.Zero)
 				id_onMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onMediaConnTypeChanged", "(Lcom/addlive/service/listener/MediaConnTypeChangedEvent;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_, __args);
 		}
 
 		public unsafe void OnMediaIssue (ALMediaIssueEvent p0)
 		{
 			if (id_onMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_ == IntPtr.Zero)
 				id_onMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_ = JNIEnv.GetMethodID (class_ref, "onMediaIssue", "(Lcom/addlive/service/listener/MediaIssueEvent;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_, __args);
 		}
 
 		public unsafe void OnMediaStats (ALMediaStatsEvent p0)
 		{
 			if (id_onMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_ == IntPtr.Zero)
 				id_onMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_ = JNIEnv.GetMethodID (class_ref, "onMediaStats", "(Lcom/addlive/service/listener/MediaStatsEvent;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_, __args);
 		}
 
 		public unsafe void OnMediaStreamEvent (ALUserStateChangedEvent p0)
 		{
 			if (id_onMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_ == IntPtr.Zero)
 				id_onMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onMediaStreamEvent", "(Lcom/addlive/service/listener/UserStateChangedEvent;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_, __args);
 		}
 
 		public unsafe void OnMessage (ALMessageEvent p0)
 		{
 			if (id_onMessage_Lcom_addlive_service_listener_MessageEvent_ == IntPtr.Zero)
 				id_onMessage_Lcom_addlive_service_listener_MessageEvent_ = JNIEnv.GetMethodID (class_ref, "onMessage", "(Lcom/addlive/service/listener/MessageEvent;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMessage_Lcom_addlive_service_listener_MessageEvent_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMessage_Lcom_addlive_service_listener_MessageEvent_, __args);
 		}
 
 		public unsafe void OnMicActivity (BribeTra.MicActivityEvent p0)
 		{
 			if (id_onMicActivity_Lcom_addlive_service_listener_MicActivityEvent_ == IntPtr.Zero)
 				id_onMicActivity_Lcom_addlive_service_listener_MicActivityEvent_ = JNIEnv.GetMethodID (class_ref, "onMicActivity", "(Lcom/addlive/service/listener/MicActivityEvent;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMicActivity_Lcom_addlive_service_listener_MicActivityEvent_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMicActivity_Lcom_addlive_service_listener_MicActivityEvent_, __args);
 		}
 
 		public unsafe void OnMicGain (BribeTra.MicGainEvent p0)
 		{
 			if (id_onMicGain_Lcom_addlive_service_listener_MicGainEvent_ == IntPtr.Zero)
 				id_onMicGain_Lcom_addlive_service_listener_MicGainEvent_ = JNIEnv.GetMethodID (class_ref, "onMicGain", "(Lcom/addlive/service/listener/MicGainEvent;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMicGain_Lcom_addlive_service_listener_MicGainEvent_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMicGain_Lcom_addlive_service_listener_MicGainEvent_, __args);
 		}
 
 		public unsafe void OnSessionReconnected (BribeTra.SessionReconnectedEvent p0)
 		{
 			if (id_onSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_ == IntPtr.Zero)
 				id_onSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_ = JNIEnv.GetMethodID (class_ref, "onSessionReconnected", "(Lcom/addlive/service/listener/SessionReconnectedEvent;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_, __args);
 		}
 
 		public unsafe void OnSpeechActivity (BribeTra.SpeechActivityEvent p0)
 		{
 			if (id_onSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_ == IntPtr.Zero)
 				id_onSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_ = JNIEnv.GetMethodID (class_ref, "onSpeechActivity", "(Lcom/addlive/service/listener/SpeechActivityEvent;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_, __args);
 		}
 
 		public unsafe void OnUserEvent (ALUserStateChangedEvent p0)
 		{
 			if (id_onUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_ == IntPtr.Zero)
 				id_onUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onUserEvent", "(Lcom/addlive/service/listener/UserStateChangedEvent;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_, __args);
 		}
 
 		public unsafe void OnVideoFrameSizeChanged (ALVideoFrameSizeChangedEvent p0)
 		{
 			if (id_onVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_ == IntPtr.Zero)
 				id_onVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onVideoFrameSizeChanged", "(Lcom/addlive/service/listener/VideoFrameSizeChangedEvent;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_, __args);
 		}
 	}
 
@@ -803,61 +713,46 @@ namespace BribeTra {
 		{
 			if (id_addUser_Lcom_addlive_service_User_ == IntPtr.Zero)
 				id_addUser_Lcom_addlive_service_User_ = JNIEnv.GetMethodID (class_ref, "addUser", "(Lcom/addlive/service/User;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_addUser_Lcom_addlive_service_User_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_addUser_Lcom_addlive_service_User_, __args);
 		}
 
 		public unsafe void Disconnect (BribeTra.IResponder p0)
 		{
 			if (id_disconnect_Lcom_addlive_service_Responder_ == IntPtr.Zero)
 				id_disconnect_Lcom_addlive_service_Responder_ = JNIEnv.GetMethodID (class_ref, "disconnect", "(Lcom/addlive/service/Responder;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_disconnect_Lcom_addlive_service_Responder_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_disconnect_Lcom_addlive_service_Responder_, __args);
 		}
 
 		public unsafe BribeTra.User GetUser (global::Java.Lang.Long p0)
 		{
 			if (id_getUser_Ljava_lang_Long_ == IntPtr.Zero)
 				id_getUser_Ljava_lang_Long_ = JNIEnv.GetMethodID (class_ref, "getUser", "(Ljava/lang/Long;)Lcom/addlive/service/User;");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				return global::Java.Lang.Object.GetObject<BribeTra.User> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getUser_Ljava_lang_Long_, __args), JniHandleOwnership.TransferLocalRef);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			return global::Java.Lang.Object.GetObject<BribeTra.User> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getUser_Ljava_lang_Long_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		public unsafe void Publish (BribeTra.IResponder p0, BribeTra.MediaType p1)
 		{
 			if (id_publish_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_ == IntPtr.Zero)
 				id_publish_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_ = JNIEnv.GetMethodID (class_ref, "publish", "(Lcom/addlive/service/Responder;Lcom/addlive/service/MediaType;)V");
-			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_publish_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_publish_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_, __args);
 		}
 
 		public unsafe void RemoveUser (Java.Lang.Long p0)
 		{
 			if (id_removeUser_Ljava_lang_Long_ == IntPtr.Zero)
 				id_removeUser_Ljava_lang_Long_ = JNIEnv.GetMethodID (class_ref, "removeUser", "(Ljava/lang/Long;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_removeUser_Ljava_lang_Long_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_removeUser_Ljava_lang_Long_, __args);
 		}
 
 		public unsafe void SendMessage (BribeTra.IResponder p0, byte[] p1)
@@ -917,50 +812,38 @@ namespace BribeTra {
 		{
 			if (id_setLocalUserIsPublishingAudio_Z == IntPtr.Zero)
 				id_setLocalUserIsPublishingAudio_Z = JNIEnv.GetMethodID (class_ref, "setLocalUserIsPublishingAudio", "(Z)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setLocalUserIsPublishingAudio_Z, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setLocalUserIsPublishingAudio_Z, __args);
 		}
 
 		public unsafe void StartMeasuringStats (BribeTra.IResponder p0, int p1)
 		{
 			if (id_startMeasuringStats_Lcom_addlive_service_Responder_I == IntPtr.Zero)
 				id_startMeasuringStats_Lcom_addlive_service_Responder_I = JNIEnv.GetMethodID (class_ref, "startMeasuringStats", "(Lcom/addlive/service/Responder;I)V");
-			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_startMeasuringStats_Lcom_addlive_service_Responder_I, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_startMeasuringStats_Lcom_addlive_service_Responder_I, __args);
 		}
 
 		public unsafe void StopMeasuringStats (BribeTra.IResponder p0)
 		{
 			if (id_stopMeasuringStats_Lcom_addlive_service_Responder_ == IntPtr.Zero)
 				id_stopMeasuringStats_Lcom_addlive_service_Responder_ = JNIEnv.GetMethodID (class_ref, "stopMeasuringStats", "(Lcom/addlive/service/Responder;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stopMeasuringStats_Lcom_addlive_service_Responder_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stopMeasuringStats_Lcom_addlive_service_Responder_, __args);
 		}
 
 		public unsafe void Unpublish (BribeTra.IResponder p0, BribeTra.MediaType p1)
 		{
 			if (id_unpublish_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_ == IntPtr.Zero)
 				id_unpublish_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_ = JNIEnv.GetMethodID (class_ref, "unpublish", "(Lcom/addlive/service/Responder;Lcom/addlive/service/MediaType;)V");
-			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_unpublish_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_unpublish_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_, __args);
 		}
 	}
 }

@@ -30,10 +30,7 @@ namespace BribeTra {
 			get {
 				if (id_getErrCode == IntPtr.Zero)
 					id_getErrCode = JNIEnv.GetMethodID (class_ref, "getErrCode", "()I");
-				try {
-					return JNIEnv.CallIntMethod  (Handle, id_getErrCode);
-				} finally {
-				}
+				return JNIEnv.CallIntMethod  (Handle, id_getErrCode);
 			}
 		}
 
@@ -43,10 +40,7 @@ namespace BribeTra {
 			get {
 				if (id_getErrMessage == IntPtr.Zero)
 					id_getErrMessage = JNIEnv.GetMethodID (class_ref, "getErrMessage", "()Ljava/lang/String;");
-				try {
-					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getErrMessage), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getErrMessage), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 	}
@@ -77,10 +71,7 @@ namespace BribeTra {
 			get {
 				if (id_getMediaType == IntPtr.Zero)
 					id_getMediaType = JNIEnv.GetMethodID (class_ref, "getMediaType", "()Lcom/addlive/service/MediaType;");
-				try {
-					return global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (JNIEnv.CallObjectMethod  (Handle, id_getMediaType), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (JNIEnv.CallObjectMethod  (Handle, id_getMediaType), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -99,10 +90,7 @@ namespace BribeTra {
 			get {
 				if (id_getConnectionType == IntPtr.Zero)
 					id_getConnectionType = JNIEnv.GetMethodID (class_ref, "getConnectionType", "()Lcom/addlive/service/ConnectionType;");
-				try {
-					return global::Java.Lang.Object.GetObject<global::BribeTra.ConnectionType> (JNIEnv.CallObjectMethod  (Handle, id_getConnectionType), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return global::Java.Lang.Object.GetObject<global::BribeTra.ConnectionType> (JNIEnv.CallObjectMethod  (Handle, id_getConnectionType), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -112,10 +100,7 @@ namespace BribeTra {
 			get {
 				if (id_getScopeId == IntPtr.Zero)
 					id_getScopeId = JNIEnv.GetMethodID (class_ref, "getScopeId", "()Ljava/lang/String;");
-				try {
-					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getScopeId), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getScopeId), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 	}
@@ -146,10 +131,7 @@ namespace BribeTra {
 			get {
 				if (id_getMediaType == IntPtr.Zero)
 					id_getMediaType = JNIEnv.GetMethodID (class_ref, "getMediaType", "()Lcom/addlive/service/MediaType;");
-				try {
-					return global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (JNIEnv.CallObjectMethod  (Handle, id_getMediaType), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (JNIEnv.CallObjectMethod  (Handle, id_getMediaType), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -168,10 +150,7 @@ namespace BribeTra {
 			get {
 				if (id_getIssueType == IntPtr.Zero)
 					id_getIssueType = JNIEnv.GetMethodID (class_ref, "getIssueType", "()I");
-				try {
-					return JNIEnv.CallIntMethod  (Handle, id_getIssueType);
-				} finally {
-				}
+				return JNIEnv.CallIntMethod  (Handle, id_getIssueType);
 			}
 		}
 
@@ -181,10 +160,7 @@ namespace BribeTra {
 			get {
 				if (id_isStarted == IntPtr.Zero)
 					id_isStarted = JNIEnv.GetMethodID (class_ref, "isStarted", "()Z");
-				try {
-					return JNIEnv.CallBooleanMethod  (Handle, id_isStarted);
-				} finally {
-				}
+				return JNIEnv.CallBooleanMethod  (Handle, id_isStarted);
 			}
 		}
 
@@ -194,10 +170,7 @@ namespace BribeTra {
 			get {
 				if (id_getScopeId == IntPtr.Zero)
 					id_getScopeId = JNIEnv.GetMethodID (class_ref, "getScopeId", "()Ljava/lang/String;");
-				try {
-					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getScopeId), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getScopeId), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -207,10 +180,7 @@ namespace BribeTra {
 			get {
 				if (id_getUserId == IntPtr.Zero)
 					id_getUserId = JNIEnv.GetMethodID (class_ref, "getUserId", "()J");
-				try {
-					return JNIEnv.CallLongMethod  (Handle, id_getUserId);
-				} finally {
-				}
+				return JNIEnv.CallLongMethod  (Handle, id_getUserId);
 			}
 		}
 
@@ -220,10 +190,7 @@ namespace BribeTra {
 			get {
 				if (id_getMsg == IntPtr.Zero)
 					id_getMsg = JNIEnv.GetMethodID (class_ref, "getMsg", "()Ljava/lang/String;");
-				try {
-					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getMsg), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getMsg), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 	}
@@ -254,10 +221,7 @@ namespace BribeTra {
 			get {
 				if (id_getMediaType == IntPtr.Zero)
 					id_getMediaType = JNIEnv.GetMethodID (class_ref, "getMediaType", "()Lcom/addlive/service/MediaType;");
-				try {
-					return global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (JNIEnv.CallObjectMethod  (Handle, id_getMediaType), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (JNIEnv.CallObjectMethod  (Handle, id_getMediaType), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -318,10 +282,7 @@ namespace BribeTra {
 			get {
 				if (id_getMediaType == IntPtr.Zero)
 					id_getMediaType = JNIEnv.GetMethodID (class_ref, "getMediaType", "()Lcom/addlive/service/MediaType;");
-				try {
-					return global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (JNIEnv.CallObjectMethod  (Handle, id_getMediaType), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (JNIEnv.CallObjectMethod  (Handle, id_getMediaType), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -340,10 +301,7 @@ namespace BribeTra {
 			get {
 				if (id_getUserId == IntPtr.Zero)
 					id_getUserId = JNIEnv.GetMethodID (class_ref, "getUserId", "()J");
-				try {
-					return JNIEnv.CallLongMethod  (Handle, id_getUserId);
-				} finally {
-				}
+				return JNIEnv.CallLongMethod  (Handle, id_getUserId);
 			}
 		}
 
@@ -353,10 +311,7 @@ namespace BribeTra {
 			get {
 				if (id_isConnected == IntPtr.Zero)
 					id_isConnected = JNIEnv.GetMethodID (class_ref, "isConnected", "()Z");
-				try {
-					return JNIEnv.CallBooleanMethod  (Handle, id_isConnected);
-				} finally {
-				}
+				return JNIEnv.CallBooleanMethod  (Handle, id_isConnected);
 			}
 		}
 
@@ -366,10 +321,7 @@ namespace BribeTra {
 			get {
 				if (id_isAudioPublished == IntPtr.Zero)
 					id_isAudioPublished = JNIEnv.GetMethodID (class_ref, "isAudioPublished", "()Z");
-				try {
-					return JNIEnv.CallBooleanMethod  (Handle, id_isAudioPublished);
-				} finally {
-				}
+				return JNIEnv.CallBooleanMethod  (Handle, id_isAudioPublished);
 			}
 		}
 
@@ -379,10 +331,7 @@ namespace BribeTra {
 			get {
 				if (id_isVideoPublished == IntPtr.Zero)
 					id_isVideoPublished = JNIEnv.GetMethodID (class_ref, "isVideoPublished", "()Z");
-				try {
-					return JNIEnv.CallBooleanMethod  (Handle, id_isVideoPublished);
-				} finally {
-				}
+				return JNIEnv.CallBooleanMethod  (Handle, id_isVideoPublished);
 			}
 		}
 
@@ -392,10 +341,7 @@ namespace BribeTra {
 			get {
 				if (id_getScopeId == IntPtr.Zero)
 					id_getScopeId = JNIEnv.GetMethodID (class_ref, "getScopeId", "()Ljava/lang/String;");
-				try {
-					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getScopeId), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getScopeId), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -405,10 +351,7 @@ namespace BribeTra {
 			get {
 				if (id_getVideoSinkId == IntPtr.Zero)
 					id_getVideoSinkId = JNIEnv.GetMethodID (class_ref, "getVideoSinkId", "()Ljava/lang/String;");
-				try {
-					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getVideoSinkId), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getVideoSinkId), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 	}

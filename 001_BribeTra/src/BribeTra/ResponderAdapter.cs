@@ -31,22 +31,19 @@ namespace BribeTra {
 			if (Handle != IntPtr.Zero)
 				return;
 
-			try {
-				if (GetType () != typeof (ResponderAdapter)) {
-					SetHandle (
-							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "()V"),
-							JniHandleOwnership.TransferLocalRef);
-					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
-					return;
-				}
-				if (id_ctor == IntPtr.Zero)
-					id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+			if (GetType () != typeof (ResponderAdapter)) {
 				SetHandle (
-						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
+						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "()V"),
 						JniHandleOwnership.TransferLocalRef);
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
-			} finally {
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
+				return;
 			}
+			if (id_ctor == IntPtr.Zero)
+				id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+			SetHandle (
+					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
+					JniHandleOwnership.TransferLocalRef);
+			global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
 		}
 
 		static Delegate cb_errHandler_ILjava_lang_String_;
@@ -109,15 +106,12 @@ namespace BribeTra {
 		{
 			if (id_resultHandler_Ljava_lang_Object_ == IntPtr.Zero)
 				id_resultHandler_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "resultHandler", "(Ljava/lang/Object;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (Handle, id_resultHandler_Ljava_lang_Object_, __args);
-				else
-					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "resultHandler", "(Ljava/lang/Object;)V"), __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_resultHandler_Ljava_lang_Object_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "resultHandler", "(Ljava/lang/Object;)V"), __args);
 		}
 	}
 
@@ -218,12 +212,9 @@ namespace BribeTra {
 		{
 			if (id_resultHandler_Ljava_lang_Object_ == IntPtr.Zero)
 				id_resultHandler_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "resultHandler", "(Ljava/lang/Object;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_resultHandler_Ljava_lang_Object_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_resultHandler_Ljava_lang_Object_, __args);
 		}
 	}
 }

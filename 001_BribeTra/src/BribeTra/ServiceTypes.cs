@@ -31,15 +31,12 @@ namespace BribeTra {
 			if (Handle != IntPtr.Zero)
 				return;
 
-			try {
-				if (id_ctor == IntPtr.Zero)
-					id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
-				SetHandle (
-						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
-						JniHandleOwnership.TransferLocalRef);
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
-			} finally {
-			}
+			if (id_ctor == IntPtr.Zero)
+				id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+			SetHandle (
+					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
+					JniHandleOwnership.TransferLocalRef);
+			global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
 		}
 
 		static IntPtr id_setScopeId_Ljava_lang_String_;
@@ -65,12 +62,9 @@ namespace BribeTra {
 			set {
 				if (id_setAutopublishAudio_Z == IntPtr.Zero)
 					id_setAutopublishAudio_Z = JNIEnv.GetMethodID (class_ref, "setAutopublishAudio", "(Z)V");
-				try {
-					JValue* __args = stackalloc JValue [1];
-					__args [0] = new JValue (value);
-					JNIEnv.CallVoidMethod  (Handle, id_setAutopublishAudio_Z, __args);
-				} finally {
-				}
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (value);
+				JNIEnv.CallVoidMethod  (Handle, id_setAutopublishAudio_Z, __args);
 			}
 		}
 
@@ -80,12 +74,9 @@ namespace BribeTra {
 			set {
 				if (id_setAutopublishVideo_Z == IntPtr.Zero)
 					id_setAutopublishVideo_Z = JNIEnv.GetMethodID (class_ref, "setAutopublishVideo", "(Z)V");
-				try {
-					JValue* __args = stackalloc JValue [1];
-					__args [0] = new JValue (value);
-					JNIEnv.CallVoidMethod  (Handle, id_setAutopublishVideo_Z, __args);
-				} finally {
-				}
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (value);
+				JNIEnv.CallVoidMethod  (Handle, id_setAutopublishVideo_Z, __args);
 			}
 		}
 
@@ -95,10 +86,7 @@ namespace BribeTra {
 			get {
 				if (id_getVideoStream == IntPtr.Zero)
 					id_getVideoStream = JNIEnv.GetMethodID (class_ref, "getVideoStream", "()Lcom/addlive/service/VideoStreamDescriptor;");
-				try {
-					return global::Java.Lang.Object.GetObject<global::BribeTra.ALVideoStreamDescriptor> (JNIEnv.CallObjectMethod  (Handle, id_getVideoStream), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return global::Java.Lang.Object.GetObject<global::BribeTra.ALVideoStreamDescriptor> (JNIEnv.CallObjectMethod  (Handle, id_getVideoStream), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -109,21 +97,15 @@ namespace BribeTra {
 			get {
 				if (id_getAuthDetails == IntPtr.Zero)
 					id_getAuthDetails = JNIEnv.GetMethodID (class_ref, "getAuthDetails", "()Lcom/addlive/service/AuthDetails;");
-				try {
-					return global::Java.Lang.Object.GetObject<global::BribeTra.ALAuthDetails> (JNIEnv.CallObjectMethod  (Handle, id_getAuthDetails), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return global::Java.Lang.Object.GetObject<global::BribeTra.ALAuthDetails> (JNIEnv.CallObjectMethod  (Handle, id_getAuthDetails), JniHandleOwnership.TransferLocalRef);
 			}
 			[Register ("setAuthDetails", "(Lcom/addlive/service/AuthDetails;)V", "")]
 			set {
 				if (id_setAuthDetails_Lcom_addlive_service_AuthDetails_ == IntPtr.Zero)
 					id_setAuthDetails_Lcom_addlive_service_AuthDetails_ = JNIEnv.GetMethodID (class_ref, "setAuthDetails", "(Lcom/addlive/service/AuthDetails;)V");
-				try {
-					JValue* __args = stackalloc JValue [1];
-					__args [0] = new JValue (value);
-					JNIEnv.CallVoidMethod  (Handle, id_setAuthDetails_Lcom_addlive_service_AuthDetails_, __args);
-				} finally {
-				}
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (value);
+				JNIEnv.CallVoidMethod  (Handle, id_setAuthDetails_Lcom_addlive_service_AuthDetails_, __args);
 			}
 		}
 	}
@@ -155,15 +137,12 @@ namespace BribeTra {
 			if (Handle != IntPtr.Zero)
 				return;
 
-			try {
-				if (id_ctor == IntPtr.Zero)
-					id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
-				SetHandle (
-						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
-						JniHandleOwnership.TransferLocalRef);
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
-			} finally {
-			}
+			if (id_ctor == IntPtr.Zero)
+				id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+			SetHandle (
+					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
+					JniHandleOwnership.TransferLocalRef);
+			global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
 		}
 
 		static IntPtr id_getUserId;
@@ -173,21 +152,15 @@ namespace BribeTra {
 			get {
 				if (id_getUserId == IntPtr.Zero)
 					id_getUserId = JNIEnv.GetMethodID (class_ref, "getUserId", "()Ljava/lang/Long;");
-				try {
-					return global::Java.Lang.Object.GetObject<global::Java.Lang.Long> (JNIEnv.CallObjectMethod  (Handle, id_getUserId), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return global::Java.Lang.Object.GetObject<global::Java.Lang.Long> (JNIEnv.CallObjectMethod  (Handle, id_getUserId), JniHandleOwnership.TransferLocalRef);
 			}
 			[Register ("setUserId", "(Ljava/lang/Long;)V", "")]
 			set {
 				if (id_setUserId_Ljava_lang_Long_ == IntPtr.Zero)
 					id_setUserId_Ljava_lang_Long_ = JNIEnv.GetMethodID (class_ref, "setUserId", "(Ljava/lang/Long;)V");
-				try {
-					JValue* __args = stackalloc JValue [1];
-					__args [0] = new JValue (value);
-					JNIEnv.CallVoidMethod  (Handle, id_setUserId_Ljava_lang_Long_, __args);
-				} finally {
-				}
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (value);
+				JNIEnv.CallVoidMethod  (Handle, id_setUserId_Ljava_lang_Long_, __args);
 			}
 		}
 
@@ -198,21 +171,15 @@ namespace BribeTra {
 			get {
 				if (id_getExpires == IntPtr.Zero)
 					id_getExpires = JNIEnv.GetMethodID (class_ref, "getExpires", "()Ljava/lang/Long;");
-				try {
-					return global::Java.Lang.Object.GetObject<global::Java.Lang.Long> (JNIEnv.CallObjectMethod  (Handle, id_getExpires), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return global::Java.Lang.Object.GetObject<global::Java.Lang.Long> (JNIEnv.CallObjectMethod  (Handle, id_getExpires), JniHandleOwnership.TransferLocalRef);
 			}
 			[Register ("setExpires", "(Ljava/lang/Long;)V", "")]
 			set {
 				if (id_setExpires_Ljava_lang_Long_ == IntPtr.Zero)
 					id_setExpires_Ljava_lang_Long_ = JNIEnv.GetMethodID (class_ref, "setExpires", "(Ljava/lang/Long;)V");
-				try {
-					JValue* __args = stackalloc JValue [1];
-					__args [0] = new JValue (value);
-					JNIEnv.CallVoidMethod  (Handle, id_setExpires_Ljava_lang_Long_, __args);
-				} finally {
-				}
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (value);
+				JNIEnv.CallVoidMethod  (Handle, id_setExpires_Ljava_lang_Long_, __args);
 			}
 		}
 
@@ -223,10 +190,7 @@ namespace BribeTra {
 			get {
 				if (id_getSalt == IntPtr.Zero)
 					id_getSalt = JNIEnv.GetMethodID (class_ref, "getSalt", "()Ljava/lang/String;");
-				try {
-					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getSalt), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getSalt), JniHandleOwnership.TransferLocalRef);
 			}
 			[Register ("setSalt", "(Ljava/lang/String;)V", "")]
 			set {
@@ -307,10 +271,7 @@ namespace BribeTra {
 			get {
 				if (id_getId == IntPtr.Zero)
 					id_getId = JNIEnv.GetMethodID (class_ref, "getId", "()Ljava/lang/String;");
-				try {
-					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getId), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getId), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -320,10 +281,7 @@ namespace BribeTra {
 			get {
 				if (id_getLabel == IntPtr.Zero)
 					id_getLabel = JNIEnv.GetMethodID (class_ref, "getLabel", "()Ljava/lang/String;");
-				try {
-					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getLabel), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getLabel), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 	}
@@ -491,10 +449,7 @@ namespace BribeTra {
 		{
 			if (id_start == IntPtr.Zero)
 				id_start = JNIEnv.GetMethodID (class_ref, "start", "()V");
-			try {
-				JNIEnv.CallVoidMethod  (Handle, id_start);
-			} finally {
-			}
+			JNIEnv.CallVoidMethod  (Handle, id_start);
 		}
 
 		static IntPtr id_stop;
@@ -503,10 +458,7 @@ namespace BribeTra {
 		{
 			if (id_stop == IntPtr.Zero)
 				id_stop = JNIEnv.GetMethodID (class_ref, "stop", "()V");
-			try {
-				JNIEnv.CallVoidMethod  (Handle, id_stop);
-			} finally {
-			}
+			JNIEnv.CallVoidMethod  (Handle, id_stop);
 		}
 
 		static IntPtr id_setSinkId_Ljava_lang_String_;
@@ -532,13 +484,10 @@ namespace BribeTra {
 		{
 			if (id_resolutionChanged_II == IntPtr.Zero)
 				id_resolutionChanged_II = JNIEnv.GetMethodID (class_ref, "resolutionChanged", "(II)V");
-			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (p1);
-				JNIEnv.CallVoidMethod  (Handle, id_resolutionChanged_II, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			JNIEnv.CallVoidMethod  (Handle, id_resolutionChanged_II, __args);
 		}
 	}
 }

@@ -57,31 +57,8 @@ namespace Android.Runtime
 		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (long) Convert.ChangeType (Run (jclass, jmethod, p, false), typeof (long)); } }
 		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod) { return (long) Convert.ChangeType (Run (jclass, jmethod, null, false), typeof (long)); }
 		public static long GetStaticLongField (IntPtr jclass, IntPtr jfieldID) { return (long) Convert.ChangeType (GetStaticField (jfieldID), typeof (long)); }
-		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return (float) Convert.ChangeType (Run (jobject, jmethod, parms, false), typeof (float)); }
-		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (float) Convert.ChangeType (Run (jobject, jmethod, p, false), typeof (float)); } }
-		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod) { return (float) Convert.ChangeType (Run (jobject, jmethod, null, false), typeof (float)); }
-		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return (float) Convert.ChangeType (Run (jobject, jmethod, parms, true), typeof (float)); }
-		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (float) Convert.ChangeType (Run (jobject, jmethod, p, true), typeof (float)); } }
-		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return (float) Convert.ChangeType (Run (jobject, jmethod, null, true), typeof (float)); }
-		public static unsafe float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return (float) Convert.ChangeType (Run (jclass, jmethod, parms, false), typeof (float)); }
-		public static unsafe float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (float) Convert.ChangeType (Run (jclass, jmethod, p, false), typeof (float)); } }
-		public static unsafe float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod) { return (float) Convert.ChangeType (Run (jclass, jmethod, null, false), typeof (float)); }
-		public static float GetStaticFloatField (IntPtr jclass, IntPtr jfieldID) { return (float) Convert.ChangeType (GetStaticField (jfieldID), typeof (float)); }
-		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return (double) Convert.ChangeType (Run (jobject, jmethod, parms, false), typeof (double)); }
-		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (double) Convert.ChangeType (Run (jobject, jmethod, p, false), typeof (double)); } }
-		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod) { return (double) Convert.ChangeType (Run (jobject, jmethod, null, false), typeof (double)); }
-		public static unsafe double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return (double) Convert.ChangeType (Run (jobject, jmethod, parms, true), typeof (double)); }
-		public static unsafe double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (double) Convert.ChangeType (Run (jobject, jmethod, p, true), typeof (double)); } }
-		public static unsafe double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return (double) Convert.ChangeType (Run (jobject, jmethod, null, true), typeof (double)); }
-		public static unsafe double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return (double) Convert.ChangeType (Run (jclass, jmethod, parms, false), typeof (double)); }
-		public static unsafe double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (double) Convert.ChangeType (Run (jclass, jmethod, p, false), typeof (double)); } }
-		public static unsafe double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod) { return (double) Convert.ChangeType (Run (jclass, jmethod, null, false), typeof (double)); }
-		public static double GetStaticDoubleField (IntPtr jclass, IntPtr jfieldID) { return (double) Convert.ChangeType (GetStaticField (jfieldID), typeof (double)); }
 
 		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, int val) { SetStaticField (jfieldID, val); }
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, bool val) { SetStaticField (jfieldID, val); }
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, long val) { SetStaticField (jfieldID, val); }
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, IntPtr val) { SetStaticField (jfieldID, GetJavaObject (val)); }
 
 		// The arguments of a call as Java objects and C# primitives, read by the signature's parameter types.
 		static unsafe object[] ToArguments (string signature, JValue* parms)

@@ -181,13 +181,18 @@ namespace Android.Runtime
 				if (found.TryGetValue (key, out m))
 					return m;
 				var types = Signature.Parameters (signature);
+				int best = -1;
 				foreach (MethodBase c in candidates) {
 					if ((c.IsConstructor ? "<init>" : c.Name) != name)
 						continue;
 					var ps = c.GetParameters ();
-					if (ps.Length == types.Count && ps.Select ((p, i) => Signature.Fits (types [i], p.ParameterType)).All (f => f)) {
+					if (ps.Length != types.Count || !ps.Select ((p, i) => Signature.Fits (types [i], p.ParameterType)).All (f => f))
+						continue;
+					// Of the overloads that fit, the one with the most parameters typed exactly (not object) wins.
+					int score = ps.Count (p => p.ParameterType != typeof (object));
+					if (score > best) {
+						best = score;
 						m = c;
-						break;
 					}
 				}
 				return found [key] = m;

@@ -92,5 +92,25 @@ namespace BribeTra.Impl
 #pragma warning restore 0169
 
 		static IntPtr id_publish_Ljava_lang_String_Ljava_lang_String_;
+		[Register ("publish", "(Ljava/lang/String;Ljava/lang/String;)V", "GetPublish_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public virtual unsafe void Publish (string p0, string p1)
+		{
+			if (id_publish_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_publish_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "publish", "(Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_publish_Ljava_lang_String_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "publish", "(Ljava/lang/String;Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
 	}
 }

@@ -85,6 +85,21 @@ namespace BribeTra.Impl
 #pragma warning restore 0169
 
 		static IntPtr id_handleResponse_Lcom_bribetra_impl_ServiceResponse_;
+		[Register ("handleResponse", "(Lcom/bribetra/impl/ServiceResponse;)V", "GetHandleResponse_Lcom_bribetra_impl_ServiceResponse_Handler")]
+		public virtual unsafe void HandleResponse (global::BribeTra.Impl.ServiceResponse p0)
+		{
+			if (id_handleResponse_Lcom_bribetra_impl_ServiceResponse_ == IntPtr.Zero)
+				id_handleResponse_Lcom_bribetra_impl_ServiceResponse_ = JNIEnv.GetMethodID (class_ref, "handleResponse", "(Lcom/bribetra/impl/ServiceResponse;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_handleResponse_Lcom_bribetra_impl_ServiceResponse_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "handleResponse", "(Lcom/bribetra/impl/ServiceResponse;)V"), __args);
+			} finally {
+			}
+		}
 	}
 
 	/// <summary>

@@ -2198,6 +2198,22 @@ namespace BribeTra.Impl {
 #pragma warning restore 0169
 
 			static IntPtr id_onReceive_Landroid_content_Context_Landroid_content_Intent_;
+			[Register ("onReceive", "(Landroid/content/Context;Landroid/content/Intent;)V", "GetOnReceive_Landroid_content_Context_Landroid_content_Intent_Handler")]
+			public override unsafe void OnReceive (global::Android.Content.Context p0, global::Android.Content.Intent p1)
+			{
+				if (id_onReceive_Landroid_content_Context_Landroid_content_Intent_ == IntPtr.Zero)
+					id_onReceive_Landroid_content_Context_Landroid_content_Intent_ = JNIEnv.GetMethodID (class_ref, "onReceive", "(Landroid/content/Context;Landroid/content/Intent;)V");
+				try {
+					JValue* __args = stackalloc JValue [2];
+					__args [0] = new JValue (p0);
+					__args [1] = new JValue (p1);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_onReceive_Landroid_content_Context_Landroid_content_Intent_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onReceive", "(Landroid/content/Context;Landroid/content/Intent;)V"), __args);
+				} finally {
+				}
+			}
 
 			/// <summary>
 			/// Java onReceive arrives here. The context and intent are borrowed local references

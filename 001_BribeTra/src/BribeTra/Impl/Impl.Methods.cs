@@ -13,12 +13,9 @@ namespace BribeTra.Impl {
 		{
 			if (id_addServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_ == IntPtr.Zero)
 				id_addServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_ = JNIEnv.GetMethodID (class_ref, "addServiceListener", "(Lcom/addlive/service/listener/AddLiveServiceListener;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_addServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_addServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_, __args);
 		}
 
 		IntPtr id_draw_Lcom_addlive_service_DrawRequest_;
@@ -27,12 +24,9 @@ namespace BribeTra.Impl {
 		{
 			if (id_draw_Lcom_addlive_service_DrawRequest_ == IntPtr.Zero)
 				id_draw_Lcom_addlive_service_DrawRequest_ = JNIEnv.GetMethodID (class_ref, "draw", "(Lcom/addlive/service/DrawRequest;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_draw_Lcom_addlive_service_DrawRequest_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_draw_Lcom_addlive_service_DrawRequest_, __args);
 		}
 
 		IntPtr id_removeServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_;
@@ -41,12 +35,9 @@ namespace BribeTra.Impl {
 		{
 			if (id_removeServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_ == IntPtr.Zero)
 				id_removeServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_ = JNIEnv.GetMethodID (class_ref, "removeServiceListener", "(Lcom/addlive/service/listener/AddLiveServiceListener;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_removeServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_removeServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_, __args);
 		}
 
 		IntPtr id_renderSink_Lcom_addlive_service_RenderRequest_;
@@ -55,12 +46,9 @@ namespace BribeTra.Impl {
 		{
 			if (id_renderSink_Lcom_addlive_service_RenderRequest_ == IntPtr.Zero)
 				id_renderSink_Lcom_addlive_service_RenderRequest_ = JNIEnv.GetMethodID (class_ref, "renderSink", "(Lcom/addlive/service/RenderRequest;)I");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				return JNIEnv.CallIntMethod (((global::Java.Lang.Object) this).Handle, id_renderSink_Lcom_addlive_service_RenderRequest_, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			return JNIEnv.CallIntMethod (((global::Java.Lang.Object) this).Handle, id_renderSink_Lcom_addlive_service_RenderRequest_, __args);
 		}
 
 		public unsafe void ReportDisconnect (string p0)
@@ -96,24 +84,18 @@ namespace BribeTra.Impl {
 		{
 			if (id_setLoudSpeaker_Z == IntPtr.Zero)
 				id_setLoudSpeaker_Z = JNIEnv.GetMethodID (class_ref, "setLoudSpeaker", "(Z)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setLoudSpeaker_Z, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setLoudSpeaker_Z, __args);
 		}
 
 		public unsafe void StopRender (int p0)
 		{
 			if (id_stopRender_I == IntPtr.Zero)
 				id_stopRender_I = JNIEnv.GetMethodID (class_ref, "stopRender", "(I)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stopRender_I, __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stopRender_I, __args);
 		}
 	}
 
@@ -126,15 +108,12 @@ namespace BribeTra.Impl {
 		{
 			if (id_addServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_ == IntPtr.Zero)
 				id_addServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_ = JNIEnv.GetMethodID (class_ref, "addServiceListener", "(Lcom/addlive/service/listener/AddLiveServiceListener;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (Handle, id_addServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_, __args);
-				else
-					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addServiceListener", "(Lcom/addlive/service/listener/AddLiveServiceListener;)V"), __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_addServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addServiceListener", "(Lcom/addlive/service/listener/AddLiveServiceListener;)V"), __args);
 		}
 
 		static IntPtr id_draw_Lcom_addlive_service_DrawRequest_;
@@ -144,15 +123,12 @@ namespace BribeTra.Impl {
 		{
 			if (id_draw_Lcom_addlive_service_DrawRequest_ == IntPtr.Zero)
 				id_draw_Lcom_addlive_service_DrawRequest_ = JNIEnv.GetMethodID (class_ref, "draw", "(Lcom/addlive/service/DrawRequest;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (Handle, id_draw_Lcom_addlive_service_DrawRequest_, __args);
-				else
-					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "draw", "(Lcom/addlive/service/DrawRequest;)V"), __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_draw_Lcom_addlive_service_DrawRequest_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "draw", "(Lcom/addlive/service/DrawRequest;)V"), __args);
 		}
 
 		static IntPtr id_removeServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_;
@@ -162,15 +138,12 @@ namespace BribeTra.Impl {
 		{
 			if (id_removeServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_ == IntPtr.Zero)
 				id_removeServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_ = JNIEnv.GetMethodID (class_ref, "removeServiceListener", "(Lcom/addlive/service/listener/AddLiveServiceListener;)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (Handle, id_removeServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_, __args);
-				else
-					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeServiceListener", "(Lcom/addlive/service/listener/AddLiveServiceListener;)V"), __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_removeServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeServiceListener", "(Lcom/addlive/service/listener/AddLiveServiceListener;)V"), __args);
 		}
 
 		static IntPtr id_renderSink_Lcom_addlive_service_RenderRequest_;
@@ -180,15 +153,12 @@ namespace BribeTra.Impl {
 		{
 			if (id_renderSink_Lcom_addlive_service_RenderRequest_ == IntPtr.Zero)
 				id_renderSink_Lcom_addlive_service_RenderRequest_ = JNIEnv.GetMethodID (class_ref, "renderSink", "(Lcom/addlive/service/RenderRequest;)I");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				if (GetType () == ThresholdType)
-					return JNIEnv.CallIntMethod  (Handle, id_renderSink_Lcom_addlive_service_RenderRequest_, __args);
-				else
-					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "renderSink", "(Lcom/addlive/service/RenderRequest;)I"), __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			if (GetType () == ThresholdType)
+				return JNIEnv.CallIntMethod  (Handle, id_renderSink_Lcom_addlive_service_RenderRequest_, __args);
+			else
+				return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "renderSink", "(Lcom/addlive/service/RenderRequest;)I"), __args);
 		}
 
 		[Register ("reportDisconnect", "(Ljava/lang/String;)V", "GetReportDisconnect_Ljava_lang_String_Handler")]
@@ -233,15 +203,12 @@ namespace BribeTra.Impl {
 		{
 			if (id_setLoudSpeaker_Z == IntPtr.Zero)
 				id_setLoudSpeaker_Z = JNIEnv.GetMethodID (class_ref, "setLoudSpeaker", "(Z)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (Handle, id_setLoudSpeaker_Z, __args);
-				else
-					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLoudSpeaker", "(Z)V"), __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_setLoudSpeaker_Z, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLoudSpeaker", "(Z)V"), __args);
 		}
 
 		[Register ("stopRender", "(I)V", "GetStopRender_IHandler")]
@@ -249,15 +216,12 @@ namespace BribeTra.Impl {
 		{
 			if (id_stopRender_I == IntPtr.Zero)
 				id_stopRender_I = JNIEnv.GetMethodID (class_ref, "stopRender", "(I)V");
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0);
-				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (Handle, id_stopRender_I, __args);
-				else
-					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "stopRender", "(I)V"), __args);
-			} finally {
-			}
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_stopRender_I, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "stopRender", "(I)V"), __args);
 		}
 		[Register ("injectFrame", "([BIIIIIJ)V", "GetInjectFrame_arrayBIIIIIJHandler")]
 		public virtual unsafe void InjectFrame (byte[] p0, int p1, int p2, int p3, int p4, int p5, long p6)

@@ -167,6 +167,22 @@ namespace Com.Bribetra.Impl.Cam
 				} finally {
 				}
 			}
+			[Register ("setDevice", "(Ljava/lang/String;)V", "GetSetDevice_Ljava_lang_String_Handler")]
+			set {
+				if (id_setDevice_Ljava_lang_String_ == IntPtr.Zero)
+					id_setDevice_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setDevice", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setDevice_Ljava_lang_String_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDevice", "(Ljava/lang/String;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate GetGetHeightHandler ()
@@ -558,6 +574,14 @@ namespace Com.Bribetra.Impl.Cam
 				__this.WorkOnCam (p0);
 			}
 
+			public unsafe void WorkOnCam (global::Android.Hardware.Camera p0)
+			{
+				if (id_workOnCam_Landroid_hardware_Camera_ == IntPtr.Zero)
+					id_workOnCam_Landroid_hardware_Camera_ = JNIEnv.GetMethodID (class_ref, "workOnCam", "(Landroid/hardware/Camera;)V");
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_workOnCam_Landroid_hardware_Camera_, __args);
+			}
 		}
 
 
@@ -565,7 +589,7 @@ namespace Com.Bribetra.Impl.Cam
 		/// The third argument names the invoker type used to wrap Java objects that implement
 		/// CamTask when they cross into managed code.
 		/// </summary>
-		[global::Android.Runtime.Register ("com/bribetra/impl/cam/ADLCameraHelper$CamTask", "", "Com.Bribetra.Impl.Cam.ADLCameraHelper/ICamTaskInvoker")]
+		[global::Android.Runtime.Register ("com/bribetra/impl/cam/ADLCameraHelper$CamTask", "", "Com.Bribetra.Impl.Cam.ADLCameraHelper+ICamTaskInvoker")]
 		public interface ICamTask : IJavaObject {
 
 			/// <summary>
@@ -573,7 +597,7 @@ namespace Com.Bribetra.Impl.Cam
 			/// assembly holding that type. Renaming any of them breaks registration of managed
 			/// implementations.
 			/// </summary>
-			[global::Android.Runtime.Register ("workOnCam", "(Landroid/hardware/Camera;)V", "GetWorkOnCam_Landroid_hardware_Camera_Handler:Com.Bribetra.Impl.Cam.ADLCameraHelper/ICamTaskInvoker, Binding.BribeTra.Android")]
+			[global::Android.Runtime.Register ("workOnCam", "(Landroid/hardware/Camera;)V", "GetWorkOnCam_Landroid_hardware_Camera_Handler:Com.Bribetra.Impl.Cam.ADLCameraHelper+ICamTaskInvoker, Binding.AddLive.Android")]
 			void WorkOnCam (global::Android.Hardware.Camera p0);
 
 		}

@@ -146,6 +146,12 @@ namespace Com.Bribetra.Impl.Cam {
 					id_getDevice = JNIEnv.GetMethodID (class_ref, "getDevice", "()Ljava/lang/String;");
 				// The wrapper consumes the returned local ref after reading the string.
 				return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getDevice), JniHandleOwnership.TransferLocalRef);
+			}	set {
+				if (id_setDevice_Ljava_lang_String_ == IntPtr.Zero)
+					id_setDevice_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setDevice", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				JNIEnv.CallVoidMethod  (Handle, id_setDevice_Ljava_lang_String_, new JValue (native_value));
+				JNIEnv.DeleteLocalRef (native_value);
 			}
 		}
 
@@ -197,6 +203,17 @@ namespace Com.Bribetra.Impl.Cam {
 #pragma warning restore 0169
 
 		IntPtr id_processProperty_Ljava_lang_String_Ljava_lang_String_;
+		public int ProcessProperty (string p0, string p1)
+		{
+			if (id_processProperty_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_processProperty_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "processProperty", "(Ljava/lang/String;Ljava/lang/String;)I");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			int __ret = JNIEnv.CallIntMethod  (Handle, id_processProperty_Ljava_lang_String_Ljava_lang_String_, new JValue (native_p0), new JValue (native_p1));
+			JNIEnv.DeleteLocalRef (native_p0);
+			JNIEnv.DeleteLocalRef (native_p1);
+			return __ret;
+		}
 
 		static Delegate cb_start_Ljava_lang_Object_;
 #pragma warning disable 0169
@@ -218,6 +235,12 @@ namespace Com.Bribetra.Impl.Cam {
 #pragma warning restore 0169
 
 		IntPtr id_start_Ljava_lang_Object_;
+		public void Start (global::Java.Lang.Object p0)
+		{
+			if (id_start_Ljava_lang_Object_ == IntPtr.Zero)
+				id_start_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "start", "(Ljava/lang/Object;)V");
+			JNIEnv.CallVoidMethod  (Handle, id_start_Ljava_lang_Object_, new JValue (p0));
+		}
 
 		static Delegate cb_stop;
 #pragma warning disable 0169

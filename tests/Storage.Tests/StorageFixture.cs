@@ -1,0 +1,58 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using Mobile.BLL.Common.BusinessObjects;
+using Xunit;
+
+namespace Storage.Tests
+{
+	/// <summary>
+	/// Gives the databases a fresh Personal folder ($HOME/Documents on .NET for Linux, used only
+	/// when it exists), starts the backend replacement on a free
+	/// port and points 007 at it through MOBILE_SERVER_URL.
+	/// </summary>
+	public sealed class StorageFixture : IDisposable
+	{
+		public const string User = "jane.doe", Password = "Passw0rd!";
+		readonly IDisposable server;
+		readonly string oldHome = Environment.GetEnvironmentVariable("HOME");
+
+		public StorageFixture()
+		{
+			Home = Path.Combine(Path.GetTempPath(), "storage-tests-" + Guid.NewGuid().ToString("N"));
+			Environment.SetEnvironmentVariable("HOME", Home);
+			Personal = Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.DoNotVerify)).FullName;
+			var listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			string url = "http://127.0.0.1:" + port;
+			server = Server.BackendServer.Start(url);
+			Environment.SetEnvironmentVariable("MOBILE_SERVER_URL", url);
+		}
+
+		public string Home { get; }
+		public string Personal { get; }
+
+		public static async Task LogIn()
+		{
+			Mobile.BLL.Common.BusinessObjects.User.Instance.Logout();
+			Assert.True((await new UserAccount().LogIn(User, Password, "2.1.0")).Successful);
+		}
+
+		public void Dispose()
+		{
+			Environment.SetEnvironmentVariable("MOBILE_SERVER_URL", null);
+			Environment.SetEnvironmentVariable("HOME", oldHome);
+			server.Dispose();
+			Directory.Delete(Home, true);
+		}
+	}
+
+	[CollectionDefinition("Storage")]
+	public class StorageCollection : ICollectionFixture<StorageFixture>
+	{
+	}
+}
