@@ -15,7 +15,6 @@ using Mobile.Android.UIUtilities;
 using Mobile.Android.Adapters;
 using Mobile.BLL.Common.Validation;
 using Mobile.VELTALOR.Common;
-using Mobile.VELTALOR.Web;
 using Mobile.Util.Common.Logging;
 using Mobile.Util.Common.Validation;
 

@@ -236,6 +236,12 @@ namespace Mobile.Android
 			// aapt resource value: 0x7f040022
 			public const int yellowhighlight = 2130968610;
 			
+			// aapt resource value: 0x7f040029
+			public const int dark_gray = 2130968617;
+			
+			// aapt resource value: 0x7f04002a
+			public const int mohgrey3 = 2130968618;
+			
 			static Color()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -749,6 +755,18 @@ namespace Mobile.Android
 			
 			// aapt resource value: 0x7f0200a6
 			public const int xmark = 2130837670;
+			
+			// aapt resource value: 0x7f0200a7
+			public const int appointment_list_bg = 2130837671;
+			
+			// aapt resource value: 0x7f0200a8
+			public const int appointment_list_bg_default = 2130837672;
+			
+			// aapt resource value: 0x7f0200a9
+			public const int checkbox_deselected = 2130837673;
+			
+			// aapt resource value: 0x7f0200aa
+			public const int checkbox_selected = 2130837674;
 			
 			static Drawable()
 			{
@@ -2512,6 +2530,96 @@ namespace Mobile.Android
 			// aapt resource value: 0x7f090180
 			public const int wvFrame = 2131296640;
 			
+			// aapt resource value: 0x7f090247
+			public const int ItemName = 2131296839;
+			
+			// aapt resource value: 0x7f090248
+			public const int Text1 = 2131296840;
+			
+			// aapt resource value: 0x7f090249
+			public const int btnInvokeDialog = 2131296841;
+			
+			// aapt resource value: 0x7f09024a
+			public const int btnPharmacySelect = 2131296842;
+			
+			// aapt resource value: 0x7f09024b
+			public const int btnPlayStore = 2131296843;
+			
+			// aapt resource value: 0x7f09024c
+			public const int lblBody1 = 2131296844;
+			
+			// aapt resource value: 0x7f09024d
+			public const int llPharmacy = 2131296845;
+			
+			// aapt resource value: 0x7f09024e
+			public const int llPhotoPreviews = 2131296846;
+			
+			// aapt resource value: 0x7f09024f
+			public const int medicationDescriptionTextView = 2131296847;
+			
+			// aapt resource value: 0x7f090250
+			public const int medicationDetailTextView = 2131296848;
+			
+			// aapt resource value: 0x7f090251
+			public const int medicationRemoveButton = 2131296849;
+			
+			// aapt resource value: 0x7f090252
+			public const int question = 2131296850;
+			
+			// aapt resource value: 0x7f090253
+			public const int radioGroup = 2131296851;
+			
+			// aapt resource value: 0x7f090254
+			public const int rbNo = 2131296852;
+			
+			// aapt resource value: 0x7f090255
+			public const int rbPharmaySelected = 2131296853;
+			
+			// aapt resource value: 0x7f090256
+			public const int rbYes = 2131296854;
+			
+			// aapt resource value: 0x7f090257
+			public const int txtCallbackNumberSaved = 2131296855;
+			
+			// aapt resource value: 0x7f090258
+			public const int txtDoctorName = 2131296856;
+			
+			// aapt resource value: 0x7f090259
+			public const int txtDosageErrorLabel = 2131296857;
+			
+			// aapt resource value: 0x7f09025a
+			public const int txtDosageErrorMessage = 2131296858;
+			
+			// aapt resource value: 0x7f09025b
+			public const int txtFrequency = 2131296859;
+			
+			// aapt resource value: 0x7f09025c
+			public const int txtFrequencyErrorMessage = 2131296860;
+			
+			// aapt resource value: 0x7f09025d
+			public const int txtInstructionalTestVideoAndCarriers = 2131296861;
+			
+			// aapt resource value: 0x7f09025e
+			public const int txtPharmacyCityStateZip = 2131296862;
+			
+			// aapt resource value: 0x7f09025f
+			public const int txtUploadedImagesCount = 2131296863;
+			
+			// aapt resource value: 0x7f090260
+			public const int visitButton = 2131296864;
+			
+			// aapt resource value: 0x7f090261
+			public const int visitDateTextView = 2131296865;
+			
+			// aapt resource value: 0x7f090262
+			public const int visitPatientNameTextView = 2131296866;
+			
+			// aapt resource value: 0x7f090263
+			public const int visitReasonTextView = 2131296867;
+			
+			// aapt resource value: 0x7f090264
+			public const int visitRelativeLayout = 2131296868;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -2720,6 +2828,42 @@ namespace Mobile.Android
 			
 			// aapt resource value: 0x7f03003b
 			public const int Welcome = 2130903099;
+			
+			// aapt resource value: 0x7f03003c
+			public const int MedicationExpandableItem = 2130903100;
+			
+			// aapt resource value: 0x7f03003d
+			public const int PharmacyLayout = 2130903101;
+			
+			// aapt resource value: 0x7f03003e
+			public const int PreSurveyQuestionnairePage = 2130903102;
+			
+			// aapt resource value: 0x7f03003f
+			public const int RecentVisitLayout = 2130903103;
+			
+			// aapt resource value: 0x7f030040
+			public const int SearchResultRow = 2130903104;
+			
+			// aapt resource value: 0x7f030041
+			public const int SimpleListItemFromString = 2130903105;
+			
+			// aapt resource value: 0x7f030042
+			public const int Social_History_Item = 2130903106;
+			
+			// aapt resource value: 0x7f030043
+			public const int account_migrated_layout = 2130903107;
+			
+			// aapt resource value: 0x7f030044
+			public const int list_item_remove = 2130903108;
+			
+			// aapt resource value: 0x7f030045
+			public const int list_item_visit = 2130903109;
+			
+			// aapt resource value: 0x7f030046
+			public const int medication_details_layout = 2130903110;
+			
+			// aapt resource value: 0x7f030047
+			public const int waitingroom = 2130903111;
 			
 			static Layout()
 			{
@@ -5010,6 +5154,78 @@ namespace Mobile.Android
 			
 			// aapt resource value: 0x7f05003d
 			public const int welcome_text3 = 2131034173;
+			
+			// aapt resource value: 0x7f0502f7
+			public const int Cancel = 2131034871;
+			
+			// aapt resource value: 0x7f0502f8
+			public const int Exit = 2131034872;
+			
+			// aapt resource value: 0x7f0502f9
+			public const int ExitMessage = 2131034873;
+			
+			// aapt resource value: 0x7f0502fa
+			public const int Exit_ = 2131034874;
+			
+			// aapt resource value: 0x7f0502fb
+			public const int NoVisitFound = 2131034875;
+			
+			// aapt resource value: 0x7f0502fc
+			public const int Okey = 2131034876;
+			
+			// aapt resource value: 0x7f0502fd
+			public const int PreSurveyQuestionnaireMessage = 2131034877;
+			
+			// aapt resource value: 0x7f0502fe
+			public const int StandBy = 2131034878;
+			
+			// aapt resource value: 0x7f0502ff
+			public const int UploadCameraPhoto = 2131034879;
+			
+			// aapt resource value: 0x7f050300
+			public const int UploadGalleryPhoto = 2131034880;
+			
+			// aapt resource value: 0x7f050301
+			public const int UploadPhotoFailed = 2131034881;
+			
+			// aapt resource value: 0x7f050302
+			public const int UploadPhotoSuccessMessage = 2131034882;
+			
+			// aapt resource value: 0x7f050303
+			public const int UploadPhotoSuccessTitle = 2131034883;
+			
+			// aapt resource value: 0x7f050304
+			public const int UploadPhotoTitle = 2131034884;
+			
+			// aapt resource value: 0x7f050305
+			public const int UploadPhotosCount = 2131034885;
+			
+			// aapt resource value: 0x7f050306
+			public const int UploadingPhotoMessage = 2131034886;
+			
+			// aapt resource value: 0x7f050307
+			public const int UploadingPhotoTitle = 2131034887;
+			
+			// aapt resource value: 0x7f050308
+			public const int VideoUnavailableExitMessage = 2131034888;
+			
+			// aapt resource value: 0x7f050309
+			public const int WaitingRoomPageBottomMessagePrefix = 2131034889;
+			
+			// aapt resource value: 0x7f05030a
+			public const int label_med_button_add_medication = 2131034890;
+			
+			// aapt resource value: 0x7f05030b
+			public const int label_med_button_edit_medication = 2131034891;
+			
+			// aapt resource value: 0x7f05030c
+			public const int label_med_select_freqeuncy = 2131034892;
+			
+			// aapt resource value: 0x7f05030d
+			public const int listPleaseSelectPatient = 2131034893;
+			
+			// aapt resource value: 0x7f05030e
+			public const int listPleaseSelectReason = 2131034894;
 			
 			static String()
 			{

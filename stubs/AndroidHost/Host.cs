@@ -28,6 +28,8 @@ namespace AndroidHost
 		{
 			this.app = app;
 			Platform.App = app;
+			// The app's files folder (Personal), which always exists on a device.
+			Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create);
 		}
 
 		public bool Quit { get; private set; }

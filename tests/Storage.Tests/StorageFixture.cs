@@ -15,7 +15,7 @@ namespace Storage.Tests
 	/// </summary>
 	public sealed class StorageFixture : IDisposable
 	{
-		public const string User = "jane.doe", Password = "Passw0rd!";
+		public const string UserName = "jane.doe", Password = "Passw0rd!";
 		readonly IDisposable server;
 		readonly string oldHome = Environment.GetEnvironmentVariable("HOME");
 
@@ -38,8 +38,8 @@ namespace Storage.Tests
 
 		public static async Task LogIn()
 		{
-			Mobile.BLL.Common.BusinessObjects.User.Instance.Logout();
-			Assert.True((await new UserAccount().LogIn(User, Password, "2.1.0")).Successful);
+			User.Instance.Logout();
+			Assert.True((await new UserAccount().LogIn(UserName, Password, "2.1.0")).Successful);
 		}
 
 		public void Dispose()

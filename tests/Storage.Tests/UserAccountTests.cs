@@ -14,18 +14,18 @@ namespace Storage.Tests
 	{
 		public UserAccountTests(StorageFixture fixture)
 		{
-			Mobile.BLL.Common.BusinessObjects.User.Instance.Logout();
+			User.Instance.Logout();
 		}
 
-		static User Current => Mobile.BLL.Common.BusinessObjects.User.Instance;
+		static User Current => User.Instance;
 
 		[Fact]
 		public async Task LogIn_SignsTheUserIn()
 		{
-			var response = await new UserAccount().LogIn(User, Password, "2.1.0");
+			var response = await new UserAccount().LogIn(UserName, Password, "2.1.0");
 
 			Assert.True(response.Successful);
-			Assert.Equal(User, Current.UserName);
+			Assert.Equal(UserName, Current.UserName);
 			Assert.Equal(Password, Current.Password);
 			Assert.Equal(25f, Current.Copay);
 			Assert.Equal(2, Current.Patients.Count);
@@ -38,7 +38,7 @@ namespace Storage.Tests
 		[Fact]
 		public async Task LogIn_WrongPassword_FailsAndSignsNobodyIn()
 		{
-			var response = await new UserAccount().LogIn(User, "wrong", "2.1.0");
+			var response = await new UserAccount().LogIn(UserName, "wrong", "2.1.0");
 
 			Assert.False(response.Successful);
 			Assert.Equal("auth_invalid", response.Messages.Single().Code);
@@ -61,7 +61,7 @@ namespace Storage.Tests
 			}
 			string temporary = Regex.Match(mail.ToString(), @"temporary password is (\S+)").Groups[1].Value;
 
-			var response = await new UserAccount().LogIn(User, temporary, "2.1.0");
+			var response = await new UserAccount().LogIn(UserName, temporary, "2.1.0");
 
 			Assert.True(response.Successful);
 			Assert.Equal("auth_resetpwd", response.Messages.Single().Code);

@@ -8,7 +8,7 @@ namespace BribeTra {
 	[global::Android.Runtime.Register ("com/addlive/platform/ADL", DoNotGenerateAcw=true)]
 	public sealed partial class ADL : global::Java.Lang.Object {
 		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/addlive/platform/ADL", ref java_class_handle);
 			}
@@ -61,7 +61,7 @@ namespace BribeTra {
 	[global::Android.Runtime.Register ("com/addlive/platform/PlatformInitOptions", DoNotGenerateAcw=true)]
 	public sealed partial class ALInitOptions : global::Java.Lang.Object {
 		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/addlive/platform/PlatformInitOptions", ref java_class_handle);
 			}
@@ -84,12 +84,15 @@ namespace BribeTra {
 			if (Handle != IntPtr.Zero)
 				return;
 
-			if (id_ctor == IntPtr.Zero)
-				id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
-			SetHandle (
-					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
-					JniHandleOwnership.TransferLocalRef);
-			global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
+			try {
+				if (id_ctor == IntPtr.Zero)
+					id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
+						JniHandleOwnership.TransferLocalRef);
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
+			} finally {
+			}
 		}
 
 		static IntPtr id_setStorageDir_Ljava_lang_String_;
@@ -126,7 +129,7 @@ namespace BribeTra {
 	[global::Android.Runtime.Register ("com/addlive/platform/InitState", DoNotGenerateAcw=true)]
 	public sealed partial class ALInitState : global::Java.Lang.Enum {
 		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/addlive/platform/InitState", ref java_class_handle);
 			}
@@ -158,7 +161,7 @@ namespace BribeTra {
 	[global::Android.Runtime.Register ("com/addlive/platform/InitStateChangedEvent", DoNotGenerateAcw=true)]
 	public sealed partial class ALInitStateChangedEvent : global::Java.Lang.Object {
 		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/addlive/platform/InitStateChangedEvent", ref java_class_handle);
 			}
@@ -205,24 +208,8 @@ namespace BribeTra {
 		}
 	}
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.addlive.platform']/class[@name='InitProgressChangedEvent']"
 	[global::Android.Runtime.Register ("com/addlive/platform/InitProgressChangedEvent", DoNotGenerateAcw=true)]
 	public sealed partial class ALInitProgressChangedEvent : global::Java.Lang.Object {
-		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
-			get {
-				return JNIEnv.FindClass ("com/addlive/platform/InitProgressChangedEvent", ref java_class_handle);
-			}
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return class_ref; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return typeof (ALInitProgressChangedEvent); }
-		}
-
 		internal ALInitProgressChangedEvent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
@@ -286,13 +273,11 @@ namespace BribeTra {
 #pragma warning restore 0169
 
 		IntPtr id_onInitProgressChanged_Lcom_addlive_platform_InitProgressChangedEvent_;
-		public unsafe void OnInitProgressChanged (global::BribeTra.ALInitProgressChangedEvent p0)
+		public void OnInitProgressChanged (global::BribeTra.ALInitProgressChangedEvent p0)
 		{
 			if (id_onInitProgressChanged_Lcom_addlive_platform_InitProgressChangedEvent_ == IntPtr.Zero)
 				id_onInitProgressChanged_Lcom_addlive_platform_InitProgressChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onInitProgressChanged", "(Lcom/addlive/platform/InitProgressChangedEvent;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onInitProgressChanged_Lcom_addlive_platform_InitProgressChangedEvent_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onInitProgressChanged_Lcom_addlive_platform_InitProgressChangedEvent_, new JValue (p0));
 		}
 
 		static Delegate cb_onInitStateChanged_Lcom_addlive_platform_InitStateChangedEvent_;
@@ -313,13 +298,11 @@ namespace BribeTra {
 #pragma warning restore 0169
 
 		IntPtr id_onInitStateChanged_Lcom_addlive_platform_InitStateChangedEvent_;
-		public unsafe void OnInitStateChanged (global::BribeTra.ALInitStateChangedEvent p0)
+		public void OnInitStateChanged (global::BribeTra.ALInitStateChangedEvent p0)
 		{
 			if (id_onInitStateChanged_Lcom_addlive_platform_InitStateChangedEvent_ == IntPtr.Zero)
 				id_onInitStateChanged_Lcom_addlive_platform_InitStateChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onInitStateChanged", "(Lcom/addlive/platform/InitStateChangedEvent;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onInitStateChanged_Lcom_addlive_platform_InitStateChangedEvent_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onInitStateChanged_Lcom_addlive_platform_InitStateChangedEvent_, new JValue (p0));
 		}
 	}
 }

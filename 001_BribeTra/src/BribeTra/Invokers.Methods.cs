@@ -7,190 +7,148 @@ namespace BribeTra {
 
 	internal partial class ALServiceInvoker {
 
-		public unsafe void AddServiceListener (BribeTra.IResponder p0, BribeTra.IAddLiveServiceListener p1)
+		public void AddServiceListener (BribeTra.IResponder p0, BribeTra.IAddLiveServiceListener p1)
 		{
 			if (id_addServiceListener_Lcom_addlive_service_Responder_Lcom_addlive_service_listener_AddLiveServiceListener_ == IntPtr.Zero)
 				id_addServiceListener_Lcom_addlive_service_Responder_Lcom_addlive_service_listener_AddLiveServiceListener_ = JNIEnv.GetMethodID (class_ref, "addServiceListener", "(Lcom/addlive/service/Responder;Lcom/addlive/service/listener/AddLiveServiceListener;)V");
-			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (p0);
-			__args [1] = new JValue (p1);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_addServiceListener_Lcom_addlive_service_Responder_Lcom_addlive_service_listener_AddLiveServiceListener_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_addServiceListener_Lcom_addlive_service_Responder_Lcom_addlive_service_listener_AddLiveServiceListener_, new JValue (p0), new JValue (p1));
 		}
 
-		public unsafe void CancelDeferredDisconnect (BribeTra.IResponder p0, string p1)
+		public void CancelDeferredDisconnect (BribeTra.IResponder p0, string p1)
 		{
 			if (id_cancelDeferredDisconnect_Lcom_addlive_service_Responder_Ljava_lang_String_ == IntPtr.Zero)
 				id_cancelDeferredDisconnect_Lcom_addlive_service_Responder_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "cancelDeferredDisconnect", "(Lcom/addlive/service/Responder;Ljava/lang/String;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_cancelDeferredDisconnect_Lcom_addlive_service_Responder_Ljava_lang_String_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_cancelDeferredDisconnect_Lcom_addlive_service_Responder_Ljava_lang_String_, new JValue (p0), new JValue (native_p1));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 			}
 		}
 
-		public unsafe void Connect (BribeTra.IResponder p0, BribeTra.ALConnectionDescriptor p1)
+		public void Connect (BribeTra.IResponder p0, BribeTra.ALConnectionDescriptor p1)
 		{
 			if (id_connect_Lcom_addlive_service_Responder_Lcom_addlive_service_ConnectionDescriptor_ == IntPtr.Zero)
 				id_connect_Lcom_addlive_service_Responder_Lcom_addlive_service_ConnectionDescriptor_ = JNIEnv.GetMethodID (class_ref, "connect", "(Lcom/addlive/service/Responder;Lcom/addlive/service/ConnectionDescriptor;)V");
-			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (p0);
-			__args [1] = new JValue (p1);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_connect_Lcom_addlive_service_Responder_Lcom_addlive_service_ConnectionDescriptor_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_connect_Lcom_addlive_service_Responder_Lcom_addlive_service_ConnectionDescriptor_, new JValue (p0), new JValue (p1));
 		}
 
-		public unsafe void DeferredDisconnect (BribeTra.IResponder p0, string p1, int p2)
+		public void DeferredDisconnect (BribeTra.IResponder p0, string p1, int p2)
 		{
 			if (id_deferredDisconnect_Lcom_addlive_service_Responder_Ljava_lang_String_I == IntPtr.Zero)
 				id_deferredDisconnect_Lcom_addlive_service_Responder_Ljava_lang_String_I = JNIEnv.GetMethodID (class_ref, "deferredDisconnect", "(Lcom/addlive/service/Responder;Ljava/lang/String;I)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {
-				JValue* __args = stackalloc JValue [3];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				__args [2] = new JValue (p2);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_deferredDisconnect_Lcom_addlive_service_Responder_Ljava_lang_String_I, __args);
+				JNIEnv.CallVoidMethod (Handle, id_deferredDisconnect_Lcom_addlive_service_Responder_Ljava_lang_String_I, new JValue (p0), new JValue (native_p1), new JValue (p2));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 			}
 		}
 
-		public unsafe void Disconnect (BribeTra.IResponder p0, string p1)
+		public void Disconnect (BribeTra.IResponder p0, string p1)
 		{
 			if (id_disconnect_Lcom_addlive_service_Responder_Ljava_lang_String_ == IntPtr.Zero)
 				id_disconnect_Lcom_addlive_service_Responder_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "disconnect", "(Lcom/addlive/service/Responder;Ljava/lang/String;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_disconnect_Lcom_addlive_service_Responder_Ljava_lang_String_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_disconnect_Lcom_addlive_service_Responder_Ljava_lang_String_, new JValue (p0), new JValue (native_p1));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 			}
 		}
 
-		public unsafe void Draw (BribeTra.ALDrawRequest p0)
+		public void Draw (BribeTra.ALDrawRequest p0)
 		{
 			if (id_draw_Lcom_addlive_service_DrawRequest_ == IntPtr.Zero)
 				id_draw_Lcom_addlive_service_DrawRequest_ = JNIEnv.GetMethodID (class_ref, "draw", "(Lcom/addlive/service/DrawRequest;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_draw_Lcom_addlive_service_DrawRequest_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_draw_Lcom_addlive_service_DrawRequest_, new JValue (p0));
 		}
 
-		public unsafe void FlushEvents (BribeTra.IResponder p0, string p1, Java.Lang.Long p2)
+		public void FlushEvents (BribeTra.IResponder p0, string p1, Java.Lang.Long p2)
 		{
 			if (id_flushEvents_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_Long_ == IntPtr.Zero)
 				id_flushEvents_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_Long_ = JNIEnv.GetMethodID (class_ref, "flushEvents", "(Lcom/addlive/service/Responder;Ljava/lang/String;Ljava/lang/Long;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {
-				JValue* __args = stackalloc JValue [3];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				__args [2] = new JValue (p2);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_flushEvents_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_Long_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_flushEvents_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_Long_, new JValue (p0), new JValue (native_p1), new JValue (p2));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 			}
 		}
 
-		public unsafe void GetAudioOutputDevice (BribeTra.IResponder p0)
+		public void GetAudioOutputDevice (BribeTra.IResponder p0)
 		{
 			if (id_getAudioOutputDevice_Lcom_addlive_service_Responder_ == IntPtr.Zero)
 				id_getAudioOutputDevice_Lcom_addlive_service_Responder_ = JNIEnv.GetMethodID (class_ref, "getAudioOutputDevice", "(Lcom/addlive/service/Responder;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getAudioOutputDevice_Lcom_addlive_service_Responder_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_getAudioOutputDevice_Lcom_addlive_service_Responder_, new JValue (p0));
 		}
 
-		public unsafe void GetAudioOutputDeviceNames (BribeTra.IResponder p0)
+		public void GetAudioOutputDeviceNames (BribeTra.IResponder p0)
 		{
 			if (id_getAudioOutputDeviceNames_Lcom_addlive_service_Responder_ == IntPtr.Zero)
 				id_getAudioOutputDeviceNames_Lcom_addlive_service_Responder_ = JNIEnv.GetMethodID (class_ref, "getAudioOutputDeviceNames", "(Lcom/addlive/service/Responder;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getAudioOutputDeviceNames_Lcom_addlive_service_Responder_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_getAudioOutputDeviceNames_Lcom_addlive_service_Responder_, new JValue (p0));
 		}
 
-		public unsafe BribeTra.IMediaConnection GetConnectionByScope (string p0)
+		public BribeTra.IMediaConnection GetConnectionByScope (string p0)
 		{
 			if (id_getConnectionByScope_Ljava_lang_String_ == IntPtr.Zero)
 				id_getConnectionByScope_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "getConnectionByScope", "(Ljava/lang/String;)Lcom/addlive/service/MediaConnection;");
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (native_p0);
-				return global::Java.Lang.Object.GetObject<BribeTra.IMediaConnection> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getConnectionByScope_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<BribeTra.IMediaConnection> (JNIEnv.CallObjectMethod (Handle, id_getConnectionByScope_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 			}
 		}
 
-		public unsafe void GetEventsChecksum (BribeTra.IResponder p0)
+		public void GetEventsChecksum (BribeTra.IResponder p0)
 		{
 			if (id_getEventsChecksum_Lcom_addlive_service_Responder_ == IntPtr.Zero)
 				id_getEventsChecksum_Lcom_addlive_service_Responder_ = JNIEnv.GetMethodID (class_ref, "getEventsChecksum", "(Lcom/addlive/service/Responder;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getEventsChecksum_Lcom_addlive_service_Responder_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_getEventsChecksum_Lcom_addlive_service_Responder_, new JValue (p0));
 		}
 
-		public unsafe void GetProperty (BribeTra.IResponder p0, string p1)
+		public void GetProperty (BribeTra.IResponder p0, string p1)
 		{
 			if (id_getProperty_Lcom_addlive_service_Responder_Ljava_lang_String_ == IntPtr.Zero)
 				id_getProperty_Lcom_addlive_service_Responder_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "getProperty", "(Lcom/addlive/service/Responder;Ljava/lang/String;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getProperty_Lcom_addlive_service_Responder_Ljava_lang_String_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_getProperty_Lcom_addlive_service_Responder_Ljava_lang_String_, new JValue (p0), new JValue (native_p1));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 			}
 		}
 
-		public unsafe void GetVersion (BribeTra.IResponder p0)
+		public void GetVersion (BribeTra.IResponder p0)
 		{
 			if (id_getVersion_Lcom_addlive_service_Responder_ == IntPtr.Zero)
 				id_getVersion_Lcom_addlive_service_Responder_ = JNIEnv.GetMethodID (class_ref, "getVersion", "(Lcom/addlive/service/Responder;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getVersion_Lcom_addlive_service_Responder_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_getVersion_Lcom_addlive_service_Responder_, new JValue (p0));
 		}
 
-		public unsafe void GetVideoCaptureDevice (BribeTra.IResponder p0)
+		public void GetVideoCaptureDevice (BribeTra.IResponder p0)
 		{
 			if (id_getVideoCaptureDevice_Lcom_addlive_service_Responder_ == IntPtr.Zero)
 				id_getVideoCaptureDevice_Lcom_addlive_service_Responder_ = JNIEnv.GetMethodID (class_ref, "getVideoCaptureDevice", "(Lcom/addlive/service/Responder;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getVideoCaptureDevice_Lcom_addlive_service_Responder_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_getVideoCaptureDevice_Lcom_addlive_service_Responder_, new JValue (p0));
 		}
 
-		public unsafe void GetVideoCaptureDeviceNames (BribeTra.IResponder p0)
+		public void GetVideoCaptureDeviceNames (BribeTra.IResponder p0)
 		{
 			if (id_getVideoCaptureDeviceNames_Lcom_addlive_service_Responder_ == IntPtr.Zero)
 				id_getVideoCaptureDeviceNames_Lcom_addlive_service_Responder_ = JNIEnv.GetMethodID (class_ref, "getVideoCaptureDeviceNames", "(Lcom/addlive/service/Responder;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getVideoCaptureDeviceNames_Lcom_addlive_service_Responder_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_getVideoCaptureDeviceNames_Lcom_addlive_service_Responder_, new JValue (p0));
 		}
 
-		public unsafe void InjectFrame (byte[] p0, BribeTra.LServiceVideoFrameMetadata p1)
+		public void InjectFrame (byte[] p0, BribeTra.LServiceVideoFrameMetadata p1)
 		{
 			if (id_injectFrame_arrayBLcom_addlive_service_AddLiveService_VideoFrameMetadata_ == IntPtr.Zero)
 				id_injectFrame_arrayBLcom_addlive_service_AddLiveService_VideoFrameMetadata_ = JNIEnv.GetMethodID (class_ref, "injectFrame", "([BLcom/addlive/service/AddLiveService$VideoFrameMetadata;)V");
 			IntPtr native_p0 = JNIEnv.NewArray (p0);
 			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (native_p0);
-				__args [1] = new JValue (p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_injectFrame_arrayBLcom_addlive_service_AddLiveService_VideoFrameMetadata_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_injectFrame_arrayBLcom_addlive_service_AddLiveService_VideoFrameMetadata_, new JValue (native_p0), new JValue (p1));
 			} finally {
 				if (p0 != null) {
 					JNIEnv.CopyArray (native_p0, p0);
@@ -199,95 +157,71 @@ namespace BribeTra {
 			}
 		}
 
-		public unsafe void MonitorSpeechActivity (BribeTra.IResponder p0, string p1, bool p2)
+		public void MonitorSpeechActivity (BribeTra.IResponder p0, string p1, bool p2)
 		{
 			if (id_monitorSpeechActivity_Lcom_addlive_service_Responder_Ljava_lang_String_Z == IntPtr.Zero)
 				id_monitorSpeechActivity_Lcom_addlive_service_Responder_Ljava_lang_String_Z = JNIEnv.GetMethodID (class_ref, "monitorSpeechActivity", "(Lcom/addlive/service/Responder;Ljava/lang/String;Z)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {
-				JValue* __args = stackalloc JValue [3];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				__args [2] = new JValue (p2);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_monitorSpeechActivity_Lcom_addlive_service_Responder_Ljava_lang_String_Z, __args);
+				JNIEnv.CallVoidMethod (Handle, id_monitorSpeechActivity_Lcom_addlive_service_Responder_Ljava_lang_String_Z, new JValue (p0), new JValue (native_p1), new JValue (p2));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 			}
 		}
 
-		public unsafe void NetworkTest (BribeTra.IResponder p0, BribeTra.ALConnectionDescriptor p1)
+		public void NetworkTest (BribeTra.IResponder p0, BribeTra.ALConnectionDescriptor p1)
 		{
 			if (id_networkTest_Lcom_addlive_service_Responder_Lcom_addlive_service_ConnectionDescriptor_ == IntPtr.Zero)
 				id_networkTest_Lcom_addlive_service_Responder_Lcom_addlive_service_ConnectionDescriptor_ = JNIEnv.GetMethodID (class_ref, "networkTest", "(Lcom/addlive/service/Responder;Lcom/addlive/service/ConnectionDescriptor;)V");
-			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (p0);
-			__args [1] = new JValue (p1);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_networkTest_Lcom_addlive_service_Responder_Lcom_addlive_service_ConnectionDescriptor_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_networkTest_Lcom_addlive_service_Responder_Lcom_addlive_service_ConnectionDescriptor_, new JValue (p0), new JValue (p1));
 		}
 
-		public unsafe void Publish (BribeTra.IResponder p0, string p1, BribeTra.MediaType p2)
+		public void Publish (BribeTra.IResponder p0, string p1, BribeTra.MediaType p2)
 		{
 			if (id_publish_Lcom_addlive_service_Responder_Ljava_lang_String_Lcom_addlive_service_MediaType_ == IntPtr.Zero)
 				id_publish_Lcom_addlive_service_Responder_Ljava_lang_String_Lcom_addlive_service_MediaType_ = JNIEnv.GetMethodID (class_ref, "publish", "(Lcom/addlive/service/Responder;Ljava/lang/String;Lcom/addlive/service/MediaType;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {
-				JValue* __args = stackalloc JValue [3];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				__args [2] = new JValue (p2);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_publish_Lcom_addlive_service_Responder_Ljava_lang_String_Lcom_addlive_service_MediaType_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_publish_Lcom_addlive_service_Responder_Ljava_lang_String_Lcom_addlive_service_MediaType_, new JValue (p0), new JValue (native_p1), new JValue (p2));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 			}
 		}
 
-		public unsafe void ReconfigureVideo (BribeTra.IResponder p0, string p1, BribeTra.ALVideoStreamDescriptor p2)
+		public void ReconfigureVideo (BribeTra.IResponder p0, string p1, BribeTra.ALVideoStreamDescriptor p2)
 		{
 			if (id_reconfigureVideo_Lcom_addlive_service_Responder_Ljava_lang_String_Lcom_addlive_service_VideoStreamDescriptor_ == IntPtr.Zero)
 				id_reconfigureVideo_Lcom_addlive_service_Responder_Ljava_lang_String_Lcom_addlive_service_VideoStreamDescriptor_ = JNIEnv.GetMethodID (class_ref, "reconfigureVideo", "(Lcom/addlive/service/Responder;Ljava/lang/String;Lcom/addlive/service/VideoStreamDescriptor;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {
-				JValue* __args = stackalloc JValue [3];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				__args [2] = new JValue (p2);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_reconfigureVideo_Lcom_addlive_service_Responder_Ljava_lang_String_Lcom_addlive_service_VideoStreamDescriptor_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_reconfigureVideo_Lcom_addlive_service_Responder_Ljava_lang_String_Lcom_addlive_service_VideoStreamDescriptor_, new JValue (p0), new JValue (native_p1), new JValue (p2));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 			}
 		}
 
-		public unsafe void RemoveServiceListener (BribeTra.IResponder p0, BribeTra.IAddLiveServiceListener p1)
+		public void RemoveServiceListener (BribeTra.IResponder p0, BribeTra.IAddLiveServiceListener p1)
 		{
 			if (id_removeServiceListener_Lcom_addlive_service_Responder_Lcom_addlive_service_listener_AddLiveServiceListener_ == IntPtr.Zero)
 				id_removeServiceListener_Lcom_addlive_service_Responder_Lcom_addlive_service_listener_AddLiveServiceListener_ = JNIEnv.GetMethodID (class_ref, "removeServiceListener", "(Lcom/addlive/service/Responder;Lcom/addlive/service/listener/AddLiveServiceListener;)V");
-			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (p0);
-			__args [1] = new JValue (p1);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_removeServiceListener_Lcom_addlive_service_Responder_Lcom_addlive_service_listener_AddLiveServiceListener_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_removeServiceListener_Lcom_addlive_service_Responder_Lcom_addlive_service_listener_AddLiveServiceListener_, new JValue (p0), new JValue (p1));
 		}
 
-		public unsafe int RenderSink (BribeTra.ALRenderRequest p0)
+		public int RenderSink (BribeTra.ALRenderRequest p0)
 		{
 			if (id_renderSink_Lcom_addlive_service_RenderRequest_ == IntPtr.Zero)
 				id_renderSink_Lcom_addlive_service_RenderRequest_ = JNIEnv.GetMethodID (class_ref, "renderSink", "(Lcom/addlive/service/RenderRequest;)I");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			return JNIEnv.CallIntMethod (((global::Java.Lang.Object) this).Handle, id_renderSink_Lcom_addlive_service_RenderRequest_, __args);
+			return JNIEnv.CallIntMethod (Handle, id_renderSink_Lcom_addlive_service_RenderRequest_, new JValue (p0));
 		}
 
-		public unsafe void SendMessage (BribeTra.IResponder p0, string p1, byte[] p2)
+		public void SendMessage (BribeTra.IResponder p0, string p1, byte[] p2)
 		{
 			if (id_sendMessage_Lcom_addlive_service_Responder_Ljava_lang_String_arrayB == IntPtr.Zero)
 				id_sendMessage_Lcom_addlive_service_Responder_Ljava_lang_String_arrayB = JNIEnv.GetMethodID (class_ref, "sendMessage", "(Lcom/addlive/service/Responder;Ljava/lang/String;[B)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			IntPtr native_p2 = JNIEnv.NewArray (p2);
 			try {
-				JValue* __args = stackalloc JValue [3];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				__args [2] = new JValue (native_p2);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_sendMessage_Lcom_addlive_service_Responder_Ljava_lang_String_arrayB, __args);
+				JNIEnv.CallVoidMethod (Handle, id_sendMessage_Lcom_addlive_service_Responder_Ljava_lang_String_arrayB, new JValue (p0), new JValue (native_p1), new JValue (native_p2));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 				if (p2 != null) {
@@ -297,19 +231,14 @@ namespace BribeTra {
 			}
 		}
 
-		public unsafe void SendMessage (BribeTra.IResponder p0, string p1, byte[] p2, Java.Lang.Long p3)
+		public void SendMessage (BribeTra.IResponder p0, string p1, byte[] p2, Java.Lang.Long p3)
 		{
 			if (id_sendMessage_Lcom_addlive_service_Responder_Ljava_lang_String_arrayBLjava_lang_Long_ == IntPtr.Zero)
 				id_sendMessage_Lcom_addlive_service_Responder_Ljava_lang_String_arrayBLjava_lang_Long_ = JNIEnv.GetMethodID (class_ref, "sendMessage", "(Lcom/addlive/service/Responder;Ljava/lang/String;[BLjava/lang/Long;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			IntPtr native_p2 = JNIEnv.NewArray (p2);
 			try {
-				JValue* __args = stackalloc JValue [4];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				__args [2] = new JValue (native_p2);
-				__args [3] = new JValue (p3);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_sendMessage_Lcom_addlive_service_Responder_Ljava_lang_String_arrayBLjava_lang_Long_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_sendMessage_Lcom_addlive_service_Responder_Ljava_lang_String_arrayBLjava_lang_Long_, new JValue (p0), new JValue (native_p1), new JValue (native_p2), new JValue (p3));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 				if (p2 != null) {
@@ -319,268 +248,204 @@ namespace BribeTra {
 			}
 		}
 
-		public unsafe void SendMessage (BribeTra.IResponder p0, string p1, string p2)
+		public void SendMessage (BribeTra.IResponder p0, string p1, string p2)
 		{
 			if (id_sendMessage_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
 				id_sendMessage_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "sendMessage", "(Lcom/addlive/service/Responder;Ljava/lang/String;Ljava/lang/String;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			IntPtr native_p2 = JNIEnv.NewString (p2);
 			try {
-				JValue* __args = stackalloc JValue [3];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				__args [2] = new JValue (native_p2);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_sendMessage_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_sendMessage_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_, new JValue (p0), new JValue (native_p1), new JValue (native_p2));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 				JNIEnv.DeleteLocalRef (native_p2);
 			}
 		}
 
-		public unsafe void SendMessage (BribeTra.IResponder p0, string p1, string p2, Java.Lang.Long p3)
+		public void SendMessage (BribeTra.IResponder p0, string p1, string p2, Java.Lang.Long p3)
 		{
 			if (id_sendMessage_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Long_ == IntPtr.Zero)
 				id_sendMessage_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Long_ = JNIEnv.GetMethodID (class_ref, "sendMessage", "(Lcom/addlive/service/Responder;Ljava/lang/String;Ljava/lang/String;Ljava/lang/Long;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			IntPtr native_p2 = JNIEnv.NewString (p2);
 			try {
-				JValue* __args = stackalloc JValue [4];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				__args [2] = new JValue (native_p2);
-				__args [3] = new JValue (p3);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_sendMessage_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Long_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_sendMessage_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Long_, new JValue (p0), new JValue (native_p1), new JValue (native_p2), new JValue (p3));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 				JNIEnv.DeleteLocalRef (native_p2);
 			}
 		}
 
-		public unsafe void SendReportWithCredentials (BribeTra.IResponder p0, string p1, string p2)
+		public void SendReportWithCredentials (BribeTra.IResponder p0, string p1, string p2)
 		{
 			if (id_sendReportWithCredentials_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
 				id_sendReportWithCredentials_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "sendReportWithCredentials", "(Lcom/addlive/service/Responder;Ljava/lang/String;Ljava/lang/String;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			IntPtr native_p2 = JNIEnv.NewString (p2);
 			try {
-				JValue* __args = stackalloc JValue [3];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				__args [2] = new JValue (native_p2);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_sendReportWithCredentials_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_sendReportWithCredentials_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_, new JValue (p0), new JValue (native_p1), new JValue (native_p2));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 				JNIEnv.DeleteLocalRef (native_p2);
 			}
 		}
 
-		public unsafe void SetAllowedSenders (BribeTra.IResponder p0, string p1, BribeTra.MediaType p2, System.Collections.Generic.IList<Java.Lang.Long> p3)
+		public void SetAllowedSenders (BribeTra.IResponder p0, string p1, BribeTra.MediaType p2, System.Collections.Generic.IList<Java.Lang.Long> p3)
 		{
 			if (id_setAllowedSenders_Lcom_addlive_service_Responder_Ljava_lang_String_Lcom_addlive_service_MediaType_Ljava_util_List_ == IntPtr.Zero)
 				id_setAllowedSenders_Lcom_addlive_service_Responder_Ljava_lang_String_Lcom_addlive_service_MediaType_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setAllowedSenders", "(Lcom/addlive/service/Responder;Ljava/lang/String;Lcom/addlive/service/MediaType;Ljava/util/List;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			IntPtr native_p3 = global::Android.Runtime.JavaList<Java.Lang.Long>.ToLocalJniHandle (p3);
 			try {
-				JValue* __args = stackalloc JValue [4];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				__args [2] = new JValue (p2);
-				__args [3] = new JValue (native_p3);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setAllowedSenders_Lcom_addlive_service_Responder_Ljava_lang_String_Lcom_addlive_service_MediaType_Ljava_util_List_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_setAllowedSenders_Lcom_addlive_service_Responder_Ljava_lang_String_Lcom_addlive_service_MediaType_Ljava_util_List_, new JValue (p0), new JValue (native_p1), new JValue (p2), new JValue (native_p3));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 				JNIEnv.DeleteLocalRef (native_p3);
 			}
 		}
 
-		public unsafe void SetAudioOutputDevice (BribeTra.IResponder p0, BribeTra.ALAudioOutputDevice p1)
+		public void SetAudioOutputDevice (BribeTra.IResponder p0, BribeTra.ALAudioOutputDevice p1)
 		{
 			if (id_setAudioOutputDevice_Lcom_addlive_service_Responder_Lcom_addlive_service_AudioOutputDevice_ == IntPtr.Zero)
 				id_setAudioOutputDevice_Lcom_addlive_service_Responder_Lcom_addlive_service_AudioOutputDevice_ = JNIEnv.GetMethodID (class_ref, "setAudioOutputDevice", "(Lcom/addlive/service/Responder;Lcom/addlive/service/AudioOutputDevice;)V");
-			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (p0);
-			__args [1] = new JValue (p1);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setAudioOutputDevice_Lcom_addlive_service_Responder_Lcom_addlive_service_AudioOutputDevice_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_setAudioOutputDevice_Lcom_addlive_service_Responder_Lcom_addlive_service_AudioOutputDevice_, new JValue (p0), new JValue (p1));
 		}
 
-		public unsafe void SetAudioOutputDevice (BribeTra.IResponder p0, string p1)
+		public void SetAudioOutputDevice (BribeTra.IResponder p0, string p1)
 		{
 			if (id_setAudioOutputDevice_Lcom_addlive_service_Responder_Ljava_lang_String_ == IntPtr.Zero)
 				id_setAudioOutputDevice_Lcom_addlive_service_Responder_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setAudioOutputDevice", "(Lcom/addlive/service/Responder;Ljava/lang/String;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setAudioOutputDevice_Lcom_addlive_service_Responder_Ljava_lang_String_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_setAudioOutputDevice_Lcom_addlive_service_Responder_Ljava_lang_String_, new JValue (p0), new JValue (native_p1));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 			}
 		}
 
-		public unsafe void SetProperty (BribeTra.IResponder p0, string p1, string p2)
+		public void SetProperty (BribeTra.IResponder p0, string p1, string p2)
 		{
 			if (id_setProperty_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
 				id_setProperty_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setProperty", "(Lcom/addlive/service/Responder;Ljava/lang/String;Ljava/lang/String;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			IntPtr native_p2 = JNIEnv.NewString (p2);
 			try {
-				JValue* __args = stackalloc JValue [3];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				__args [2] = new JValue (native_p2);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setProperty_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_setProperty_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_, new JValue (p0), new JValue (native_p1), new JValue (native_p2));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 				JNIEnv.DeleteLocalRef (native_p2);
 			}
 		}
 
-		public unsafe void SetProxyServer (BribeTra.IResponder p0, string p1, string p2, int p3)
+		public void SetProxyServer (BribeTra.IResponder p0, string p1, string p2, int p3)
 		{
 			if (id_setProxyServer_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_I == IntPtr.Zero)
 				id_setProxyServer_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_I = JNIEnv.GetMethodID (class_ref, "setProxyServer", "(Lcom/addlive/service/Responder;Ljava/lang/String;Ljava/lang/String;I)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			IntPtr native_p2 = JNIEnv.NewString (p2);
 			try {
-				JValue* __args = stackalloc JValue [4];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				__args [2] = new JValue (native_p2);
-				__args [3] = new JValue (p3);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setProxyServer_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_I, __args);
+				JNIEnv.CallVoidMethod (Handle, id_setProxyServer_Lcom_addlive_service_Responder_Ljava_lang_String_Ljava_lang_String_I, new JValue (p0), new JValue (native_p1), new JValue (native_p2), new JValue (p3));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 				JNIEnv.DeleteLocalRef (native_p2);
 			}
 		}
 
-		public unsafe void SetVideoCaptureDevice (BribeTra.IResponder p0, string p1)
+		public void SetVideoCaptureDevice (BribeTra.IResponder p0, string p1)
 		{
 			if (id_setVideoCaptureDevice_Lcom_addlive_service_Responder_Ljava_lang_String_ == IntPtr.Zero)
 				id_setVideoCaptureDevice_Lcom_addlive_service_Responder_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setVideoCaptureDevice", "(Lcom/addlive/service/Responder;Ljava/lang/String;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setVideoCaptureDevice_Lcom_addlive_service_Responder_Ljava_lang_String_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_setVideoCaptureDevice_Lcom_addlive_service_Responder_Ljava_lang_String_, new JValue (p0), new JValue (native_p1));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 			}
 		}
 
-		public unsafe void SetVideoCaptureDevice (BribeTra.IResponder p0, string p1, Android.Views.SurfaceView p2)
+		public void SetVideoCaptureDevice (BribeTra.IResponder p0, string p1, Android.Views.SurfaceView p2)
 		{
 			if (id_setVideoCaptureDevice_Lcom_addlive_service_Responder_Ljava_lang_String_Landroid_view_SurfaceView_ == IntPtr.Zero)
 				id_setVideoCaptureDevice_Lcom_addlive_service_Responder_Ljava_lang_String_Landroid_view_SurfaceView_ = JNIEnv.GetMethodID (class_ref, "setVideoCaptureDevice", "(Lcom/addlive/service/Responder;Ljava/lang/String;Landroid/view/SurfaceView;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {
-				JValue* __args = stackalloc JValue [3];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				__args [2] = new JValue (p2);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setVideoCaptureDevice_Lcom_addlive_service_Responder_Ljava_lang_String_Landroid_view_SurfaceView_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_setVideoCaptureDevice_Lcom_addlive_service_Responder_Ljava_lang_String_Landroid_view_SurfaceView_, new JValue (p0), new JValue (native_p1), new JValue (p2));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 			}
 		}
 
-		public unsafe void StartEventsTracking (BribeTra.IResponder p0, string p1)
+		public void StartEventsTracking (BribeTra.IResponder p0, string p1)
 		{
 			if (id_startEventsTracking_Lcom_addlive_service_Responder_Ljava_lang_String_ == IntPtr.Zero)
 				id_startEventsTracking_Lcom_addlive_service_Responder_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "startEventsTracking", "(Lcom/addlive/service/Responder;Ljava/lang/String;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_startEventsTracking_Lcom_addlive_service_Responder_Ljava_lang_String_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_startEventsTracking_Lcom_addlive_service_Responder_Ljava_lang_String_, new JValue (p0), new JValue (native_p1));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 			}
 		}
 
-		public unsafe void StartLocalVideo (BribeTra.IResponder p0, Android.Views.SurfaceView p1)
+		public void StartLocalVideo (BribeTra.IResponder p0, Android.Views.SurfaceView p1)
 		{
 			if (id_startLocalVideo_Lcom_addlive_service_Responder_Landroid_view_SurfaceView_ == IntPtr.Zero)
 				id_startLocalVideo_Lcom_addlive_service_Responder_Landroid_view_SurfaceView_ = JNIEnv.GetMethodID (class_ref, "startLocalVideo", "(Lcom/addlive/service/Responder;Landroid/view/SurfaceView;)V");
-			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (p0);
-			__args [1] = new JValue (p1);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_startLocalVideo_Lcom_addlive_service_Responder_Landroid_view_SurfaceView_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_startLocalVideo_Lcom_addlive_service_Responder_Landroid_view_SurfaceView_, new JValue (p0), new JValue (p1));
 		}
 
-		public unsafe void StartLocalVideo (BribeTra.IResponder p0, Android.Views.TextureView p1)
+		public void StartLocalVideo (BribeTra.IResponder p0, Android.Views.TextureView p1)
 		{
 			if (id_startLocalVideo_Lcom_addlive_service_Responder_Landroid_view_TextureView_ == IntPtr.Zero)
 				id_startLocalVideo_Lcom_addlive_service_Responder_Landroid_view_TextureView_ = JNIEnv.GetMethodID (class_ref, "startLocalVideo", "(Lcom/addlive/service/Responder;Landroid/view/TextureView;)V");
-			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (p0);
-			__args [1] = new JValue (p1);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_startLocalVideo_Lcom_addlive_service_Responder_Landroid_view_TextureView_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_startLocalVideo_Lcom_addlive_service_Responder_Landroid_view_TextureView_, new JValue (p0), new JValue (p1));
 		}
 
-		public unsafe void StartMeasuringStats (BribeTra.IResponder p0, string p1, int p2)
+		public void StartMeasuringStats (BribeTra.IResponder p0, string p1, int p2)
 		{
 			if (id_startMeasuringStats_Lcom_addlive_service_Responder_Ljava_lang_String_I == IntPtr.Zero)
 				id_startMeasuringStats_Lcom_addlive_service_Responder_Ljava_lang_String_I = JNIEnv.GetMethodID (class_ref, "startMeasuringStats", "(Lcom/addlive/service/Responder;Ljava/lang/String;I)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {
-				JValue* __args = stackalloc JValue [3];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				__args [2] = new JValue (p2);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_startMeasuringStats_Lcom_addlive_service_Responder_Ljava_lang_String_I, __args);
+				JNIEnv.CallVoidMethod (Handle, id_startMeasuringStats_Lcom_addlive_service_Responder_Ljava_lang_String_I, new JValue (p0), new JValue (native_p1), new JValue (p2));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 			}
 		}
 
-		public unsafe void StopLocalVideo (BribeTra.IResponder p0)
+		public void StopLocalVideo (BribeTra.IResponder p0)
 		{
 			if (id_stopLocalVideo_Lcom_addlive_service_Responder_ == IntPtr.Zero)
 				id_stopLocalVideo_Lcom_addlive_service_Responder_ = JNIEnv.GetMethodID (class_ref, "stopLocalVideo", "(Lcom/addlive/service/Responder;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stopLocalVideo_Lcom_addlive_service_Responder_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_stopLocalVideo_Lcom_addlive_service_Responder_, new JValue (p0));
 		}
 
-		public unsafe void StopMeasuringStats (BribeTra.IResponder p0, string p1)
+		public void StopMeasuringStats (BribeTra.IResponder p0, string p1)
 		{
 			if (id_stopMeasuringStats_Lcom_addlive_service_Responder_Ljava_lang_String_ == IntPtr.Zero)
 				id_stopMeasuringStats_Lcom_addlive_service_Responder_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "stopMeasuringStats", "(Lcom/addlive/service/Responder;Ljava/lang/String;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stopMeasuringStats_Lcom_addlive_service_Responder_Ljava_lang_String_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_stopMeasuringStats_Lcom_addlive_service_Responder_Ljava_lang_String_, new JValue (p0), new JValue (native_p1));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 			}
 		}
 
-		public unsafe void StopRender (int p0)
+		public void StopRender (int p0)
 		{
 			if (id_stopRender_I == IntPtr.Zero)
 				id_stopRender_I = JNIEnv.GetMethodID (class_ref, "stopRender", "(I)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stopRender_I, __args);
+			JNIEnv.CallVoidMethod (Handle, id_stopRender_I, new JValue (p0));
 		}
 
-		public unsafe void Unpublish (BribeTra.IResponder p0, string p1, BribeTra.MediaType p2)
+		public void Unpublish (BribeTra.IResponder p0, string p1, BribeTra.MediaType p2)
 		{
 			if (id_unpublish_Lcom_addlive_service_Responder_Ljava_lang_String_Lcom_addlive_service_MediaType_ == IntPtr.Zero)
 				id_unpublish_Lcom_addlive_service_Responder_Ljava_lang_String_Lcom_addlive_service_MediaType_ = JNIEnv.GetMethodID (class_ref, "unpublish", "(Lcom/addlive/service/Responder;Ljava/lang/String;Lcom/addlive/service/MediaType;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {
-				JValue* __args = stackalloc JValue [3];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				__args [2] = new JValue (p2);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_unpublish_Lcom_addlive_service_Responder_Ljava_lang_String_Lcom_addlive_service_MediaType_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_unpublish_Lcom_addlive_service_Responder_Ljava_lang_String_Lcom_addlive_service_MediaType_, new JValue (p0), new JValue (native_p1), new JValue (p2));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 			}
@@ -589,182 +454,142 @@ namespace BribeTra {
 
 	internal partial class IAddLiveServiceListenerInvoker {
 
-		public unsafe void OnConnectionLost (ALConnectionLostEvent p0)
+		public void OnConnectionLost (ALConnectionLostEvent p0)
 		{
 			if (id_onConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_ == IntPtr.Zero)
 				id_onConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_ = JNIEnv.GetMethodID (class_ref, "onConnectionLost", "(Lcom/addlive/service/listener/ConnectionLostEvent;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onConnectionLost_Lcom_addlive_service_listener_ConnectionLostEvent_, new JValue (p0));
 		}
 
-		public unsafe void OnDeviceListChanged (BribeTra.DeviceListChangedEvent p0)
+		public void OnDeviceListChanged (BribeTra.DeviceListChangedEvent p0)
 		{
 			if (id_onDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_ == IntPtr.Zero)
 				id_onDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onDeviceListChanged", "(Lcom/addlive/service/listener/DeviceListChangedEvent;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onDeviceListChanged_Lcom_addlive_service_listener_DeviceListChangedEvent_, new JValue (p0));
 		}
 
-		public unsafe void OnMediaConnTypeChanged (ALMediaConnTypeChangedEvent p0)
+		public void OnMediaConnTypeChanged (ALMediaConnTypeChangedEvent p0)
 		{
 			if (id_onMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_ == IntPtr.Zero)
 				id_onMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onMediaConnTypeChanged", "(Lcom/addlive/service/listener/MediaConnTypeChangedEvent;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onMediaConnTypeChanged_Lcom_addlive_service_listener_MediaConnTypeChangedEvent_, new JValue (p0));
 		}
 
-		public unsafe void OnMediaIssue (ALMediaIssueEvent p0)
+		public void OnMediaIssue (ALMediaIssueEvent p0)
 		{
 			if (id_onMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_ == IntPtr.Zero)
 				id_onMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_ = JNIEnv.GetMethodID (class_ref, "onMediaIssue", "(Lcom/addlive/service/listener/MediaIssueEvent;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onMediaIssue_Lcom_addlive_service_listener_MediaIssueEvent_, new JValue (p0));
 		}
 
-		public unsafe void OnMediaStats (ALMediaStatsEvent p0)
+		public void OnMediaStats (ALMediaStatsEvent p0)
 		{
 			if (id_onMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_ == IntPtr.Zero)
 				id_onMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_ = JNIEnv.GetMethodID (class_ref, "onMediaStats", "(Lcom/addlive/service/listener/MediaStatsEvent;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onMediaStats_Lcom_addlive_service_listener_MediaStatsEvent_, new JValue (p0));
 		}
 
-		public unsafe void OnMediaStreamEvent (ALUserStateChangedEvent p0)
+		public void OnMediaStreamEvent (ALUserStateChangedEvent p0)
 		{
 			if (id_onMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_ == IntPtr.Zero)
 				id_onMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onMediaStreamEvent", "(Lcom/addlive/service/listener/UserStateChangedEvent;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onMediaStreamEvent_Lcom_addlive_service_listener_UserStateChangedEvent_, new JValue (p0));
 		}
 
-		public unsafe void OnMessage (ALMessageEvent p0)
+		public void OnMessage (ALMessageEvent p0)
 		{
 			if (id_onMessage_Lcom_addlive_service_listener_MessageEvent_ == IntPtr.Zero)
 				id_onMessage_Lcom_addlive_service_listener_MessageEvent_ = JNIEnv.GetMethodID (class_ref, "onMessage", "(Lcom/addlive/service/listener/MessageEvent;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMessage_Lcom_addlive_service_listener_MessageEvent_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onMessage_Lcom_addlive_service_listener_MessageEvent_, new JValue (p0));
 		}
 
-		public unsafe void OnMicActivity (BribeTra.MicActivityEvent p0)
+		public void OnMicActivity (BribeTra.MicActivityEvent p0)
 		{
 			if (id_onMicActivity_Lcom_addlive_service_listener_MicActivityEvent_ == IntPtr.Zero)
 				id_onMicActivity_Lcom_addlive_service_listener_MicActivityEvent_ = JNIEnv.GetMethodID (class_ref, "onMicActivity", "(Lcom/addlive/service/listener/MicActivityEvent;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMicActivity_Lcom_addlive_service_listener_MicActivityEvent_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onMicActivity_Lcom_addlive_service_listener_MicActivityEvent_, new JValue (p0));
 		}
 
-		public unsafe void OnMicGain (BribeTra.MicGainEvent p0)
+		public void OnMicGain (BribeTra.MicGainEvent p0)
 		{
 			if (id_onMicGain_Lcom_addlive_service_listener_MicGainEvent_ == IntPtr.Zero)
 				id_onMicGain_Lcom_addlive_service_listener_MicGainEvent_ = JNIEnv.GetMethodID (class_ref, "onMicGain", "(Lcom/addlive/service/listener/MicGainEvent;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMicGain_Lcom_addlive_service_listener_MicGainEvent_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onMicGain_Lcom_addlive_service_listener_MicGainEvent_, new JValue (p0));
 		}
 
-		public unsafe void OnSessionReconnected (BribeTra.SessionReconnectedEvent p0)
+		public void OnSessionReconnected (BribeTra.SessionReconnectedEvent p0)
 		{
 			if (id_onSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_ == IntPtr.Zero)
 				id_onSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_ = JNIEnv.GetMethodID (class_ref, "onSessionReconnected", "(Lcom/addlive/service/listener/SessionReconnectedEvent;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onSessionReconnected_Lcom_addlive_service_listener_SessionReconnectedEvent_, new JValue (p0));
 		}
 
-		public unsafe void OnSpeechActivity (BribeTra.SpeechActivityEvent p0)
+		public void OnSpeechActivity (BribeTra.SpeechActivityEvent p0)
 		{
 			if (id_onSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_ == IntPtr.Zero)
 				id_onSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_ = JNIEnv.GetMethodID (class_ref, "onSpeechActivity", "(Lcom/addlive/service/listener/SpeechActivityEvent;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onSpeechActivity_Lcom_addlive_service_listener_SpeechActivityEvent_, new JValue (p0));
 		}
 
-		public unsafe void OnUserEvent (ALUserStateChangedEvent p0)
+		public void OnUserEvent (ALUserStateChangedEvent p0)
 		{
 			if (id_onUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_ == IntPtr.Zero)
 				id_onUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onUserEvent", "(Lcom/addlive/service/listener/UserStateChangedEvent;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onUserEvent_Lcom_addlive_service_listener_UserStateChangedEvent_, new JValue (p0));
 		}
 
-		public unsafe void OnVideoFrameSizeChanged (ALVideoFrameSizeChangedEvent p0)
+		public void OnVideoFrameSizeChanged (ALVideoFrameSizeChangedEvent p0)
 		{
 			if (id_onVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_ == IntPtr.Zero)
 				id_onVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_ = JNIEnv.GetMethodID (class_ref, "onVideoFrameSizeChanged", "(Lcom/addlive/service/listener/VideoFrameSizeChangedEvent;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onVideoFrameSizeChanged_Lcom_addlive_service_listener_VideoFrameSizeChangedEvent_, new JValue (p0));
 		}
 	}
 
 	internal partial class IMediaConnectionInvoker {
 
-		public unsafe void AddUser (BribeTra.User p0)
+		public void AddUser (BribeTra.User p0)
 		{
 			if (id_addUser_Lcom_addlive_service_User_ == IntPtr.Zero)
 				id_addUser_Lcom_addlive_service_User_ = JNIEnv.GetMethodID (class_ref, "addUser", "(Lcom/addlive/service/User;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_addUser_Lcom_addlive_service_User_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_addUser_Lcom_addlive_service_User_, new JValue (p0));
 		}
 
-		public unsafe void Disconnect (BribeTra.IResponder p0)
+		public void Disconnect (BribeTra.IResponder p0)
 		{
 			if (id_disconnect_Lcom_addlive_service_Responder_ == IntPtr.Zero)
 				id_disconnect_Lcom_addlive_service_Responder_ = JNIEnv.GetMethodID (class_ref, "disconnect", "(Lcom/addlive/service/Responder;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_disconnect_Lcom_addlive_service_Responder_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_disconnect_Lcom_addlive_service_Responder_, new JValue (p0));
 		}
 
-		public unsafe BribeTra.User GetUser (global::Java.Lang.Long p0)
+		public BribeTra.User GetUser (global::Java.Lang.Long p0)
 		{
 			if (id_getUser_Ljava_lang_Long_ == IntPtr.Zero)
 				id_getUser_Ljava_lang_Long_ = JNIEnv.GetMethodID (class_ref, "getUser", "(Ljava/lang/Long;)Lcom/addlive/service/User;");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<BribeTra.User> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getUser_Ljava_lang_Long_, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<BribeTra.User> (JNIEnv.CallObjectMethod (Handle, id_getUser_Ljava_lang_Long_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 
-		public unsafe void Publish (BribeTra.IResponder p0, BribeTra.MediaType p1)
+		public void Publish (BribeTra.IResponder p0, BribeTra.MediaType p1)
 		{
 			if (id_publish_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_ == IntPtr.Zero)
 				id_publish_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_ = JNIEnv.GetMethodID (class_ref, "publish", "(Lcom/addlive/service/Responder;Lcom/addlive/service/MediaType;)V");
-			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (p0);
-			__args [1] = new JValue (p1);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_publish_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_publish_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_, new JValue (p0), new JValue (p1));
 		}
 
-		public unsafe void RemoveUser (Java.Lang.Long p0)
+		public void RemoveUser (Java.Lang.Long p0)
 		{
 			if (id_removeUser_Ljava_lang_Long_ == IntPtr.Zero)
 				id_removeUser_Ljava_lang_Long_ = JNIEnv.GetMethodID (class_ref, "removeUser", "(Ljava/lang/Long;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_removeUser_Ljava_lang_Long_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_removeUser_Ljava_lang_Long_, new JValue (p0));
 		}
 
-		public unsafe void SendMessage (BribeTra.IResponder p0, byte[] p1)
+		public void SendMessage (BribeTra.IResponder p0, byte[] p1)
 		{
 			if (id_sendMessage_Lcom_addlive_service_Responder_arrayB == IntPtr.Zero)
 				id_sendMessage_Lcom_addlive_service_Responder_arrayB = JNIEnv.GetMethodID (class_ref, "sendMessage", "(Lcom/addlive/service/Responder;[B)V");
 			IntPtr native_p1 = JNIEnv.NewArray (p1);
 			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_sendMessage_Lcom_addlive_service_Responder_arrayB, __args);
+				JNIEnv.CallVoidMethod (Handle, id_sendMessage_Lcom_addlive_service_Responder_arrayB, new JValue (p0), new JValue (native_p1));
 			} finally {
 				if (p1 != null) {
 					JNIEnv.CopyArray (native_p1, p1);
@@ -773,17 +598,13 @@ namespace BribeTra {
 			}
 		}
 
-		public unsafe void SendMessage (BribeTra.IResponder p0, byte[] p1, global::Java.Lang.Long p2)
+		public void SendMessage (BribeTra.IResponder p0, byte[] p1, global::Java.Lang.Long p2)
 		{
 			if (id_sendMessage_Lcom_addlive_service_Responder_arrayBLjava_lang_Long_ == IntPtr.Zero)
 				id_sendMessage_Lcom_addlive_service_Responder_arrayBLjava_lang_Long_ = JNIEnv.GetMethodID (class_ref, "sendMessage", "(Lcom/addlive/service/Responder;[BLjava/lang/Long;)V");
 			IntPtr native_p1 = JNIEnv.NewArray (p1);
 			try {
-				JValue* __args = stackalloc JValue [3];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				__args [2] = new JValue (p2);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_sendMessage_Lcom_addlive_service_Responder_arrayBLjava_lang_Long_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_sendMessage_Lcom_addlive_service_Responder_arrayBLjava_lang_Long_, new JValue (p0), new JValue (native_p1), new JValue (p2));
 			} finally {
 				if (p1 != null) {
 					JNIEnv.CopyArray (native_p1, p1);
@@ -792,58 +613,44 @@ namespace BribeTra {
 			}
 		}
 
-		public unsafe void SetAllowedSenders (BribeTra.IResponder p0, BribeTra.MediaType p1, IList<global::Java.Lang.Long> p2)
+		public void SetAllowedSenders (BribeTra.IResponder p0, BribeTra.MediaType p1, IList<global::Java.Lang.Long> p2)
 		{
 			if (id_setAllowedSenders_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_Ljava_util_List_ == IntPtr.Zero)
 				id_setAllowedSenders_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setAllowedSenders", "(Lcom/addlive/service/Responder;Lcom/addlive/service/MediaType;Ljava/util/List;)V");
 			IntPtr native_p2 = global::Android.Runtime.JavaList<global::Java.Lang.Long>.ToLocalJniHandle (p2);
 			try {
-				JValue* __args = stackalloc JValue [3];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (p1);
-				__args [2] = new JValue (native_p2);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setAllowedSenders_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_Ljava_util_List_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_setAllowedSenders_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_Ljava_util_List_, new JValue (p0), new JValue (p1), new JValue (native_p2));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p2);
 			}
 		}
 
-		public unsafe void SetLocalUserIsPublishingAudio (bool p0)
+		public void SetLocalUserIsPublishingAudio (bool p0)
 		{
 			if (id_setLocalUserIsPublishingAudio_Z == IntPtr.Zero)
 				id_setLocalUserIsPublishingAudio_Z = JNIEnv.GetMethodID (class_ref, "setLocalUserIsPublishingAudio", "(Z)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setLocalUserIsPublishingAudio_Z, __args);
+			JNIEnv.CallVoidMethod (Handle, id_setLocalUserIsPublishingAudio_Z, new JValue (p0));
 		}
 
-		public unsafe void StartMeasuringStats (BribeTra.IResponder p0, int p1)
+		public void StartMeasuringStats (BribeTra.IResponder p0, int p1)
 		{
 			if (id_startMeasuringStats_Lcom_addlive_service_Responder_I == IntPtr.Zero)
 				id_startMeasuringStats_Lcom_addlive_service_Responder_I = JNIEnv.GetMethodID (class_ref, "startMeasuringStats", "(Lcom/addlive/service/Responder;I)V");
-			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (p0);
-			__args [1] = new JValue (p1);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_startMeasuringStats_Lcom_addlive_service_Responder_I, __args);
+			JNIEnv.CallVoidMethod (Handle, id_startMeasuringStats_Lcom_addlive_service_Responder_I, new JValue (p0), new JValue (p1));
 		}
 
-		public unsafe void StopMeasuringStats (BribeTra.IResponder p0)
+		public void StopMeasuringStats (BribeTra.IResponder p0)
 		{
 			if (id_stopMeasuringStats_Lcom_addlive_service_Responder_ == IntPtr.Zero)
 				id_stopMeasuringStats_Lcom_addlive_service_Responder_ = JNIEnv.GetMethodID (class_ref, "stopMeasuringStats", "(Lcom/addlive/service/Responder;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stopMeasuringStats_Lcom_addlive_service_Responder_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_stopMeasuringStats_Lcom_addlive_service_Responder_, new JValue (p0));
 		}
 
-		public unsafe void Unpublish (BribeTra.IResponder p0, BribeTra.MediaType p1)
+		public void Unpublish (BribeTra.IResponder p0, BribeTra.MediaType p1)
 		{
 			if (id_unpublish_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_ == IntPtr.Zero)
 				id_unpublish_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_ = JNIEnv.GetMethodID (class_ref, "unpublish", "(Lcom/addlive/service/Responder;Lcom/addlive/service/MediaType;)V");
-			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (p0);
-			__args [1] = new JValue (p1);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_unpublish_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_unpublish_Lcom_addlive_service_Responder_Lcom_addlive_service_MediaType_, new JValue (p0), new JValue (p1));
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace BribeTra {
 	[global::Android.Runtime.Register ("com/addlive/service/listener/ConnectionLostEvent", DoNotGenerateAcw=true)]
 	public sealed partial class ALConnectionLostEvent : global::Java.Lang.Object {
 		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/addlive/service/listener/ConnectionLostEvent", ref java_class_handle);
 			}
@@ -49,7 +49,7 @@ namespace BribeTra {
 	[global::Android.Runtime.Register ("com/addlive/service/listener/MediaConnTypeChangedEvent", DoNotGenerateAcw=true)]
 	public sealed partial class ALMediaConnTypeChangedEvent : global::Java.Lang.Object {
 		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/addlive/service/listener/MediaConnTypeChangedEvent", ref java_class_handle);
 			}
@@ -71,7 +71,10 @@ namespace BribeTra {
 			get {
 				if (id_getMediaType == IntPtr.Zero)
 					id_getMediaType = JNIEnv.GetMethodID (class_ref, "getMediaType", "()Lcom/addlive/service/MediaType;");
-				return global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (JNIEnv.CallObjectMethod  (Handle, id_getMediaType), JniHandleOwnership.TransferLocalRef);
+				try {
+					return global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (JNIEnv.CallObjectMethod  (Handle, id_getMediaType), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
 			}
 		}
 
@@ -109,7 +112,7 @@ namespace BribeTra {
 	[global::Android.Runtime.Register ("com/addlive/service/listener/MediaIssueEvent", DoNotGenerateAcw=true)]
 	public sealed partial class ALMediaIssueEvent : global::Java.Lang.Object {
 		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/addlive/service/listener/MediaIssueEvent", ref java_class_handle);
 			}
@@ -131,7 +134,10 @@ namespace BribeTra {
 			get {
 				if (id_getMediaType == IntPtr.Zero)
 					id_getMediaType = JNIEnv.GetMethodID (class_ref, "getMediaType", "()Lcom/addlive/service/MediaType;");
-				return global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (JNIEnv.CallObjectMethod  (Handle, id_getMediaType), JniHandleOwnership.TransferLocalRef);
+				try {
+					return global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (JNIEnv.CallObjectMethod  (Handle, id_getMediaType), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
 			}
 		}
 
@@ -199,7 +205,7 @@ namespace BribeTra {
 	[global::Android.Runtime.Register ("com/addlive/service/listener/MediaStatsEvent", DoNotGenerateAcw=true)]
 	public sealed partial class ALMediaStatsEvent : global::Java.Lang.Object {
 		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/addlive/service/listener/MediaStatsEvent", ref java_class_handle);
 			}
@@ -221,7 +227,10 @@ namespace BribeTra {
 			get {
 				if (id_getMediaType == IntPtr.Zero)
 					id_getMediaType = JNIEnv.GetMethodID (class_ref, "getMediaType", "()Lcom/addlive/service/MediaType;");
-				return global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (JNIEnv.CallObjectMethod  (Handle, id_getMediaType), JniHandleOwnership.TransferLocalRef);
+				try {
+					return global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (JNIEnv.CallObjectMethod  (Handle, id_getMediaType), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
 			}
 		}
 
@@ -235,24 +244,8 @@ namespace BribeTra {
 		}
 	}
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.addlive.service.listener']/class[@name='MessageEvent']"
 	[global::Android.Runtime.Register ("com/addlive/service/listener/MessageEvent", DoNotGenerateAcw=true)]
 	public sealed partial class ALMessageEvent : global::Java.Lang.Object {
-		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
-			get {
-				return JNIEnv.FindClass ("com/addlive/service/listener/MessageEvent", ref java_class_handle);
-			}
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return class_ref; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return typeof (ALMessageEvent); }
-		}
-
 		internal ALMessageEvent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
@@ -260,7 +253,7 @@ namespace BribeTra {
 	[global::Android.Runtime.Register ("com/addlive/service/listener/UserStateChangedEvent", DoNotGenerateAcw=true)]
 	public sealed partial class ALUserStateChangedEvent : global::Java.Lang.Object {
 		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/addlive/service/listener/UserStateChangedEvent", ref java_class_handle);
 			}
@@ -282,7 +275,10 @@ namespace BribeTra {
 			get {
 				if (id_getMediaType == IntPtr.Zero)
 					id_getMediaType = JNIEnv.GetMethodID (class_ref, "getMediaType", "()Lcom/addlive/service/MediaType;");
-				return global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (JNIEnv.CallObjectMethod  (Handle, id_getMediaType), JniHandleOwnership.TransferLocalRef);
+				try {
+					return global::Java.Lang.Object.GetObject<global::BribeTra.MediaType> (JNIEnv.CallObjectMethod  (Handle, id_getMediaType), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
 			}
 		}
 
@@ -356,66 +352,18 @@ namespace BribeTra {
 		}
 	}
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.addlive.service.listener']/class[@name='DeviceListChangedEvent']"
 	[global::Android.Runtime.Register ("com/addlive/service/listener/DeviceListChangedEvent", DoNotGenerateAcw=true)]
 	public sealed partial class DeviceListChangedEvent : global::Java.Lang.Object {
-		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
-			get {
-				return JNIEnv.FindClass ("com/addlive/service/listener/DeviceListChangedEvent", ref java_class_handle);
-			}
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return class_ref; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return typeof (DeviceListChangedEvent); }
-		}
-
 		internal DeviceListChangedEvent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.addlive.service.listener']/class[@name='SessionReconnectedEvent']"
 	[global::Android.Runtime.Register ("com/addlive/service/listener/SessionReconnectedEvent", DoNotGenerateAcw=true)]
 	public sealed partial class SessionReconnectedEvent : global::Java.Lang.Object {
-		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
-			get {
-				return JNIEnv.FindClass ("com/addlive/service/listener/SessionReconnectedEvent", ref java_class_handle);
-			}
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return class_ref; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return typeof (SessionReconnectedEvent); }
-		}
-
 		internal SessionReconnectedEvent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.addlive.service.listener']/class[@name='SpeechActivityEvent']"
 	[global::Android.Runtime.Register ("com/addlive/service/listener/SpeechActivityEvent", DoNotGenerateAcw=true)]
 	public sealed partial class SpeechActivityEvent : global::Java.Lang.Object {
-		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
-			get {
-				return JNIEnv.FindClass ("com/addlive/service/listener/SpeechActivityEvent", ref java_class_handle);
-			}
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return class_ref; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return typeof (SpeechActivityEvent); }
-		}
-
 		internal SpeechActivityEvent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

@@ -8,7 +8,7 @@ namespace BribeTra {
 	[global::Android.Runtime.Register ("com/addlive/service/ResponderAdapter", DoNotGenerateAcw=true)]
 	public partial class ResponderAdapter : global::Java.Lang.Object, global::BribeTra.IResponder {
 		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/addlive/service/ResponderAdapter", ref java_class_handle);
 			}
@@ -31,19 +31,22 @@ namespace BribeTra {
 			if (Handle != IntPtr.Zero)
 				return;
 
-			if (GetType () != typeof (ResponderAdapter)) {
+			try {
+				if (GetType () != typeof (ResponderAdapter)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "()V"),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
+					return;
+				}
+				if (id_ctor == IntPtr.Zero)
+					id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
 				SetHandle (
-						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "()V"),
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
 						JniHandleOwnership.TransferLocalRef);
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
-				return;
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
+			} finally {
 			}
-			if (id_ctor == IntPtr.Zero)
-				id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
-			SetHandle (
-					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
-					JniHandleOwnership.TransferLocalRef);
-			global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
 		}
 
 		static Delegate cb_errHandler_ILjava_lang_String_;
@@ -175,16 +178,13 @@ namespace BribeTra {
 #pragma warning restore 0169
 
 		IntPtr id_errHandler_ILjava_lang_String_;
-		public unsafe void ErrHandler (int p0, string p1)
+		public void ErrHandler (int p0, string p1)
 		{
 			if (id_errHandler_ILjava_lang_String_ == IntPtr.Zero)
 				id_errHandler_ILjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "errHandler", "(ILjava/lang/String;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_errHandler_ILjava_lang_String_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_errHandler_ILjava_lang_String_, new JValue (p0), new JValue (native_p1));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 			}
@@ -208,13 +208,11 @@ namespace BribeTra {
 #pragma warning restore 0169
 
 		IntPtr id_resultHandler_Ljava_lang_Object_;
-		public unsafe void ResultHandler (global::Java.Lang.Object p0)
+		public void ResultHandler (global::Java.Lang.Object p0)
 		{
 			if (id_resultHandler_Ljava_lang_Object_ == IntPtr.Zero)
 				id_resultHandler_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "resultHandler", "(Ljava/lang/Object;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_resultHandler_Ljava_lang_Object_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_resultHandler_Ljava_lang_Object_, new JValue (p0));
 		}
 	}
 }

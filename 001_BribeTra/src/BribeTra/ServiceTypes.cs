@@ -8,7 +8,7 @@ namespace BribeTra {
 	[global::Android.Runtime.Register ("com/addlive/service/ConnectionDescriptor", DoNotGenerateAcw=true)]
 	public sealed partial class ALConnectionDescriptor : global::Java.Lang.Object {
 		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/addlive/service/ConnectionDescriptor", ref java_class_handle);
 			}
@@ -31,12 +31,15 @@ namespace BribeTra {
 			if (Handle != IntPtr.Zero)
 				return;
 
-			if (id_ctor == IntPtr.Zero)
-				id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
-			SetHandle (
-					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
-					JniHandleOwnership.TransferLocalRef);
-			global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
+			try {
+				if (id_ctor == IntPtr.Zero)
+					id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
+						JniHandleOwnership.TransferLocalRef);
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
+			} finally {
+			}
 		}
 
 		static IntPtr id_setScopeId_Ljava_lang_String_;
@@ -114,7 +117,7 @@ namespace BribeTra {
 	[global::Android.Runtime.Register ("com/addlive/service/AuthDetails", DoNotGenerateAcw=true)]
 	public sealed partial class ALAuthDetails : global::Java.Lang.Object {
 		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/addlive/service/AuthDetails", ref java_class_handle);
 			}
@@ -137,12 +140,15 @@ namespace BribeTra {
 			if (Handle != IntPtr.Zero)
 				return;
 
-			if (id_ctor == IntPtr.Zero)
-				id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
-			SetHandle (
-					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
-					JniHandleOwnership.TransferLocalRef);
-			global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
+			try {
+				if (id_ctor == IntPtr.Zero)
+					id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
+						JniHandleOwnership.TransferLocalRef);
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
+			} finally {
+			}
 		}
 
 		static IntPtr id_getUserId;
@@ -249,7 +255,7 @@ namespace BribeTra {
 	[global::Android.Runtime.Register ("com/addlive/service/Device", DoNotGenerateAcw=true)]
 	public sealed partial class ALDevice : global::Java.Lang.Object {
 		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/addlive/service/Device", ref java_class_handle);
 			}
@@ -290,7 +296,7 @@ namespace BribeTra {
 	[global::Android.Runtime.Register ("com/addlive/service/AudioOutputDevice", DoNotGenerateAcw=true)]
 	public sealed partial class ALAudioOutputDevice : global::Java.Lang.Enum {
 		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/addlive/service/AudioOutputDevice", ref java_class_handle);
 			}
@@ -318,108 +324,28 @@ namespace BribeTra {
 		}
 	}
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.addlive.service']/class[@name='ConnectionQuality']"
 	[global::Android.Runtime.Register ("com/addlive/service/ConnectionQuality", DoNotGenerateAcw=true)]
 	public sealed partial class NetworkQuality : global::Java.Lang.Enum {
-		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
-			get {
-				return JNIEnv.FindClass ("com/addlive/service/ConnectionQuality", ref java_class_handle);
-			}
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return class_ref; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return typeof (NetworkQuality); }
-		}
-
 		internal NetworkQuality (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.addlive.service']/class[@name='User']"
 	[global::Android.Runtime.Register ("com/addlive/service/User", DoNotGenerateAcw=true)]
 	public sealed partial class User : global::Java.Lang.Object {
-		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
-			get {
-				return JNIEnv.FindClass ("com/addlive/service/User", ref java_class_handle);
-			}
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return class_ref; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return typeof (User); }
-		}
-
 		internal User (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.addlive.service']/class[@name='DrawRequest']"
 	[global::Android.Runtime.Register ("com/addlive/service/DrawRequest", DoNotGenerateAcw=true)]
 	public sealed partial class ALDrawRequest : global::Java.Lang.Object {
-		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
-			get {
-				return JNIEnv.FindClass ("com/addlive/service/DrawRequest", ref java_class_handle);
-			}
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return class_ref; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return typeof (ALDrawRequest); }
-		}
-
 		internal ALDrawRequest (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.addlive.service']/class[@name='RenderRequest']"
 	[global::Android.Runtime.Register ("com/addlive/service/RenderRequest", DoNotGenerateAcw=true)]
 	public sealed partial class ALRenderRequest : global::Java.Lang.Object {
-		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
-			get {
-				return JNIEnv.FindClass ("com/addlive/service/RenderRequest", ref java_class_handle);
-			}
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return class_ref; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return typeof (ALRenderRequest); }
-		}
-
 		internal ALRenderRequest (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.addlive.service']/class[@name='AddLiveService.VideoFrameMetadata']"
 	[global::Android.Runtime.Register ("com/addlive/service/AddLiveService$VideoFrameMetadata", DoNotGenerateAcw=true)]
 	public sealed partial class LServiceVideoFrameMetadata : global::Java.Lang.Object {
-		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
-			get {
-				return JNIEnv.FindClass ("com/addlive/service/AddLiveService$VideoFrameMetadata", ref java_class_handle);
-			}
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return class_ref; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return typeof (LServiceVideoFrameMetadata); }
-		}
-
 		internal LServiceVideoFrameMetadata (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
@@ -427,7 +353,7 @@ namespace BribeTra {
 	[global::Android.Runtime.Register ("com/addlive/view/VideoView", DoNotGenerateAcw=true)]
 	public sealed partial class ALVideoView : global::Android.Views.SurfaceView {
 		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/addlive/view/VideoView", ref java_class_handle);
 			}

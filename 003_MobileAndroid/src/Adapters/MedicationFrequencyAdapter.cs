@@ -6,7 +6,6 @@ using Android.Content;
 using Android.Views;
 using Android.Widget;
 using Mobile.VELTALOR.Common;
-using Mobile.VELTALOR.Web;
 
 namespace Mobile.Android.Adapters
 {

@@ -72,7 +72,7 @@ namespace Android.Runtime
 		// instances, strings, boxed C# primitives for java.lang numbers, lists, JavaPeerObjects) or primitives.
 		public static object Call (object target, string name, string signature, params object[] args)
 		{
-			return Invoke (target, name, signature, args ?? new object [0], false);
+			return Invoke (target, name, signature, args ?? new object [Signature.Parameters (signature).Count], false);
 		}
 
 		// Calls a static method of a stand-in Java class.
@@ -82,7 +82,7 @@ namespace Android.Runtime
 			MethodBase m = type == null ? null : Find (type.GetMethods (BindingFlags.Public | BindingFlags.Static), name, signature);
 			if (m == null)
 				throw new MissingMethodException ("java.lang.NoSuchMethodError: static " + className + "." + name + signature);
-			return m.Invoke (null, Arguments (m, args));
+			return Run (m, null, args);
 		}
 
 		// Creates an object of a Java class with the constructor of that signature.
@@ -100,7 +100,7 @@ namespace Android.Runtime
 			MethodBase m = type == null ? null : Find (type.GetConstructors (), "<init>", signature);
 			if (m == null)
 				throw new MissingMethodException ("java.lang.NoSuchMethodError: " + className + ".<init>" + signature);
-			return ((ConstructorInfo) m).Invoke (Arguments (m, args));
+			return Run (m, null, args);
 		}
 
 		public static object GetStaticField (string className, string name)
@@ -121,9 +121,9 @@ namespace Android.Runtime
 			Type type = GetStandIn (className);
 			MemberInfo f = type == null ? null : type.GetMember (name, BindingFlags.Public | BindingFlags.Static).FirstOrDefault ();
 			if (f is FieldInfo)
-				((FieldInfo) f).SetValue (null, FromJava (value, ((FieldInfo) f).FieldType));
+				((FieldInfo) f).SetValue (null, ToType (value, ((FieldInfo) f).FieldType));
 			else if (f is PropertyInfo)
-				((PropertyInfo) f).SetValue (null, FromJava (value, ((PropertyInfo) f).PropertyType));
+				((PropertyInfo) f).SetValue (null, ToType (value, ((PropertyInfo) f).PropertyType));
 			else
 				throw new MissingFieldException ("java.lang.NoSuchFieldError: " + className + "." + name);
 		}
@@ -143,7 +143,7 @@ namespace Android.Runtime
 			}
 			MethodBase m = Find (target.GetType ().GetMethods (BindingFlags.Public | BindingFlags.Instance), name, signature);
 			if (m != null)
-				return m.Invoke (target, Arguments (m, args));
+				return Run (m, target, args);
 			return ObjectMethod (target, name, signature, args, false);
 		}
 
@@ -196,6 +196,17 @@ namespace Android.Runtime
 					}
 				}
 				return found [key] = m;
+			}
+		}
+
+		// Runs a stand-in member; what it throws reaches the caller as it was thrown.
+		static object Run (MethodBase m, object target, object[] args)
+		{
+			try {
+				return m is ConstructorInfo ? ((ConstructorInfo) m).Invoke (Arguments (m, args)) : m.Invoke (target, Arguments (m, args));
+			} catch (TargetInvocationException e) {
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture (e.InnerException).Throw ();
+				throw;
 			}
 		}
 
@@ -308,7 +319,8 @@ namespace Android.Runtime
 			try {
 				result = d.DynamicInvoke (call);
 			} catch (TargetInvocationException e) {
-				throw e.InnerException;
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture (e.InnerException).Throw ();
+				throw;
 			} finally {
 				for (int i = 0; i < types.Count; i++)
 					if (call [offset + i] is IntPtr)
@@ -403,22 +415,34 @@ namespace Android.Runtime
 		static readonly HashSet<Assembly> scanned = new HashSet<Assembly> ();
 		static readonly List<KeyValuePair<string, Converter<string, Type>>> packages = new List<KeyValuePair<string, Converter<string, Type>>> ();
 
+		static bool javaLibsLoaded;
+
+		// Scans the assemblies loaded since the last scan.
 		static void Scan ()
 		{
-			try {
-				Assembly.Load ("JavaLibs");
-			} catch (System.IO.IOException) {
+			if (!javaLibsLoaded) {
+				javaLibsLoaded = true;
+				try {
+					Assembly.Load ("JavaLibs");
+				} catch (System.IO.IOException) {
+				}
 			}
-			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies ()) {
-				if (scanned.Contains (a) || a.IsDynamic)
+			Assembly[] all = AppDomain.CurrentDomain.GetAssemblies ();
+			if (all.Length == scanned.Count)
+				return;
+			foreach (Assembly a in all) {
+				if (!scanned.Add (a) || a.IsDynamic)
 					continue;
-				scanned.Add (a);
 				Type[] types;
 				try {
 					types = a.GetTypes ();
 				} catch (ReflectionTypeLoadException e) {
 					types = e.Types.Where (t => t != null).ToArray ();
 				}
+				// A binding's Java-to-managed type map is registered as the runtime does when it loads the binding.
+				Type map = a.GetType ("Java.Interop.__TypeRegistrations");
+				if (map != null)
+					map.GetMethod ("RegisterPackages", BindingFlags.Public | BindingFlags.Static).Invoke (null, null);
 				foreach (Type t in types) {
 					var c = t.GetCustomAttribute<JavaClassAttribute> (false);
 					if (c != null && !standIns.ContainsKey (c.Name))

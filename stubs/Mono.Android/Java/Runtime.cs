@@ -36,7 +36,7 @@ namespace Android.Runtime
 
 	// Marks a plain C# class as the stand-in of a Java class: its JNI name, then the JNI names of the
 	// Java interfaces (or super classes without a stand-in) that it also is an instance of.
-	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface, AllowMultiple = false, Inherited = false)]
+	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Enum, AllowMultiple = false, Inherited = false)]
 	public sealed class JavaClassAttribute : Attribute
 	{
 		public JavaClassAttribute (string name, params string[] implements)

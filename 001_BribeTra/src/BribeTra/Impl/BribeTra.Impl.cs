@@ -15,12 +15,12 @@ using Java.Interop;
 namespace BribeTra.Impl
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.bribetra.impl']/interface[@name='ADLNativeWrapper']"
-	[Register ("com/bribetra/impl/ADLNativeWrapper", DoNotGenerateAcw=true)]
+	[Register ("com/addlive/impl/ADLNativeWrapper", DoNotGenerateAcw=true)]
 	internal partial class IADLNativeWrapperInvoker : Java.Lang.Object, global::BribeTra.Impl.IADLNativeWrapper {
 		/// <summary>
 		/// Looked up once per process and used only to check the Java type of incoming handles.
 		/// </summary>
-		static IntPtr java_class_ref = JNIEnv.FindClass ("com/bribetra/impl/ADLNativeWrapper");
+		static IntPtr java_class_ref = JNIEnv.FindClass ("com/addlive/impl/ADLNativeWrapper");
 
 		/// <summary>
 		/// Global reference owned by this invoker. It is created in the constructor, released in
@@ -43,7 +43,7 @@ namespace BribeTra.Impl
 		{
 			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
 				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
-						JNIEnv.GetClassNameFromInstance (handle), "com.bribetra.impl.ADLNativeWrapper"));
+						JNIEnv.GetClassNameFromInstance (handle), "com.addlive.impl.ADLNativeWrapper"));
 			return handle;
 		}
 

@@ -9,93 +9,76 @@ namespace BribeTra.Impl {
 
 		IntPtr id_addServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_;
 
-		public unsafe void AddServiceListener (IAddLiveServiceListener p0)
+		public void AddServiceListener (IAddLiveServiceListener p0)
 		{
 			if (id_addServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_ == IntPtr.Zero)
 				id_addServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_ = JNIEnv.GetMethodID (class_ref, "addServiceListener", "(Lcom/addlive/service/listener/AddLiveServiceListener;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_addServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_addServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_, new JValue (p0));
 		}
 
 		IntPtr id_draw_Lcom_addlive_service_DrawRequest_;
 
-		public unsafe void Draw (ALDrawRequest p0)
+		public void Draw (ALDrawRequest p0)
 		{
 			if (id_draw_Lcom_addlive_service_DrawRequest_ == IntPtr.Zero)
 				id_draw_Lcom_addlive_service_DrawRequest_ = JNIEnv.GetMethodID (class_ref, "draw", "(Lcom/addlive/service/DrawRequest;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_draw_Lcom_addlive_service_DrawRequest_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_draw_Lcom_addlive_service_DrawRequest_, new JValue (p0));
 		}
 
 		IntPtr id_removeServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_;
 
-		public unsafe void RemoveServiceListener (IAddLiveServiceListener p0)
+		public void RemoveServiceListener (IAddLiveServiceListener p0)
 		{
 			if (id_removeServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_ == IntPtr.Zero)
 				id_removeServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_ = JNIEnv.GetMethodID (class_ref, "removeServiceListener", "(Lcom/addlive/service/listener/AddLiveServiceListener;)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_removeServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_removeServiceListener_Lcom_addlive_service_listener_AddLiveServiceListener_, new JValue (p0));
 		}
 
 		IntPtr id_renderSink_Lcom_addlive_service_RenderRequest_;
 
-		public unsafe int RenderSink (ALRenderRequest p0)
+		public int RenderSink (ALRenderRequest p0)
 		{
 			if (id_renderSink_Lcom_addlive_service_RenderRequest_ == IntPtr.Zero)
 				id_renderSink_Lcom_addlive_service_RenderRequest_ = JNIEnv.GetMethodID (class_ref, "renderSink", "(Lcom/addlive/service/RenderRequest;)I");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			return JNIEnv.CallIntMethod (((global::Java.Lang.Object) this).Handle, id_renderSink_Lcom_addlive_service_RenderRequest_, __args);
+			return JNIEnv.CallIntMethod (Handle, id_renderSink_Lcom_addlive_service_RenderRequest_, new JValue (p0));
 		}
 
-		public unsafe void ReportDisconnect (string p0)
+		public void ReportDisconnect (string p0)
 		{
 			if (id_reportDisconnect_Ljava_lang_String_ == IntPtr.Zero)
 				id_reportDisconnect_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "reportDisconnect", "(Ljava/lang/String;)V");
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (native_p0);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_reportDisconnect_Ljava_lang_String_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_reportDisconnect_Ljava_lang_String_, new JValue (native_p0));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 			}
 		}
 
-		public unsafe void SetAudioPublishingState (bool p0, string p1)
+		public void SetAudioPublishingState (bool p0, string p1)
 		{
 			if (id_setAudioPublishingState_ZLjava_lang_String_ == IntPtr.Zero)
 				id_setAudioPublishingState_ZLjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setAudioPublishingState", "(ZLjava/lang/String;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (p0);
-				__args [1] = new JValue (native_p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setAudioPublishingState_ZLjava_lang_String_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_setAudioPublishingState_ZLjava_lang_String_, new JValue (p0), new JValue (native_p1));
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 			}
 		}
 
-		public unsafe void SetLoudSpeaker (bool p0)
+		public void SetLoudSpeaker (bool p0)
 		{
 			if (id_setLoudSpeaker_Z == IntPtr.Zero)
 				id_setLoudSpeaker_Z = JNIEnv.GetMethodID (class_ref, "setLoudSpeaker", "(Z)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setLoudSpeaker_Z, __args);
+			JNIEnv.CallVoidMethod (Handle, id_setLoudSpeaker_Z, new JValue (p0));
 		}
 
-		public unsafe void StopRender (int p0)
+		public void StopRender (int p0)
 		{
 			if (id_stopRender_I == IntPtr.Zero)
 				id_stopRender_I = JNIEnv.GetMethodID (class_ref, "stopRender", "(I)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stopRender_I, __args);
+			JNIEnv.CallVoidMethod (Handle, id_stopRender_I, new JValue (p0));
 		}
 	}
 
@@ -256,21 +239,13 @@ namespace BribeTra.Impl.CB {
 
 	internal partial class IADLInjectFrameCbInvoker {
 
-		public unsafe void InjectFrame (byte[] p0, int p1, int p2, int p3, int p4, int p5, long p6)
+		public void InjectFrame (byte[] p0, int p1, int p2, int p3, int p4, int p5, long p6)
 		{
 			if (id_injectFrame_arrayBIIIIIJ == IntPtr.Zero)
 				id_injectFrame_arrayBIIIIIJ = JNIEnv.GetMethodID (class_ref, "injectFrame", "([BIIIIIJ)V");
 			IntPtr native_p0 = JNIEnv.NewArray (p0);
 			try {
-				JValue* __args = stackalloc JValue [7];
-				__args [0] = new JValue (native_p0);
-				__args [1] = new JValue (p1);
-				__args [2] = new JValue (p2);
-				__args [3] = new JValue (p3);
-				__args [4] = new JValue (p4);
-				__args [5] = new JValue (p5);
-				__args [6] = new JValue (p6);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_injectFrame_arrayBIIIIIJ, __args);
+				JNIEnv.CallVoidMethod (Handle, id_injectFrame_arrayBIIIIIJ, new JValue (native_p0), new JValue (p1), new JValue (p2), new JValue (p3), new JValue (p4), new JValue (p5), new JValue (p6));
 			} finally {
 				if (p0 != null) {
 					JNIEnv.CopyArray (native_p0, p0);

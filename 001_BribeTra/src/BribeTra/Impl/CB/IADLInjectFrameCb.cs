@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace BribeTra.Impl.CB
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.bribetra.impl.cb']/interface[@name='ADLInjectFrameCb']"
-	[Register ("com/bribetra/impl/cb/ADLInjectFrameCb", DoNotGenerateAcw=true)]
+	[Register ("com/addlive/impl/cb/ADLInjectFrameCb", DoNotGenerateAcw=true)]
 	internal partial class IADLInjectFrameCbInvoker : global::Java.Lang.Object, IADLInjectFrameCb {
 
 		IntPtr class_ref;
@@ -13,7 +13,7 @@ namespace BribeTra.Impl.CB
 		/// Resolved once when the type is initialized. Validate checks every incoming handle
 		/// against it.
 		/// </summary>
-		static IntPtr java_class_ref = JNIEnv.FindClass ("com/bribetra/impl/cb/ADLInjectFrameCb");
+		static IntPtr java_class_ref = JNIEnv.FindClass ("com/addlive/impl/cb/ADLInjectFrameCb");
 
 		protected override IntPtr ThresholdClass {
 			get { return class_ref; }
@@ -44,7 +44,7 @@ namespace BribeTra.Impl.CB
 			// an object that is not an ADLInjectFrameCb.
 			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
 				throw new InvalidCastException (String.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
-				                                               JNIEnv.GetClassNameFromInstance (handle), "com.bribetra.impl.cb.ADLInjectFrameCb"));
+				                                               JNIEnv.GetClassNameFromInstance (handle), "com.addlive.impl.cb.ADLInjectFrameCb"));
 			return handle;
 		}
 
