@@ -67,6 +67,7 @@ namespace Mobile.Android
                 _txtUploadedImages = FindViewById<TextView>(Resource.Id.txtUploadedImagesCount);
 
                 SetDoctor();
+                FindViewById<LinearLayout>(Resource.Id.llDrBio).Click += OnDoctorBioClicked;
 
                 _messageAlert = new MessageAlert(this);
 
@@ -76,6 +77,8 @@ namespace Mobile.Android
                 // every lifecycle override below keeps up to date.
                 ApplicationSession.Instance.WaitingRoomActivity = this;
                 ApplicationSession.Instance.WaitingRoomState = HomeState.Created;
+
+                StartVideoSession();
             }
             catch (Exception ex)
             {
@@ -104,8 +107,9 @@ namespace Mobile.Android
                     _txtCallbackNumber.Text = visit.PatientVisit.VisitPhoneNumber;
                 }
 
-                // The callback number is shown read only on this screen.
-                _txtCallbackNumber.Enabled = false;
+                // Attached after the stored number is shown, so only the patient's changes are saved.
+                _txtCallbackNumberSaved = FindViewById<TextView>(Resource.Id.txtCallbackNumberSaved);
+                _txtCallbackNumber.AfterTextChanged += async (sender, e) => await OnCallbackNumberChanged(sender, e);
             }
             catch (Exception ex)
             {
@@ -230,6 +234,12 @@ namespace Mobile.Android
 
         public void NotifyDoctorIsReady()
         {
+            RunOnUiThread(() =>
+            {
+                var readyAlert = new Alert(this, GetString(Resource.String.evisit_wiating_room_doctor_ready_title), GetString(Resource.String.evisit_wiating_room_doctor_ready_desc));
+                readyAlert.SetPositiveButton(GetString(Resource.String.Okey), null);
+                readyAlert.Show();
+            });
         }
 
         #region Video Session
@@ -430,8 +440,8 @@ namespace Mobile.Android
                 var cancelText = GetString(Resource.String.Cancel);
 
                 var exitAlert = new Alert(this, titleText, messageText);
-                // Confirming starts the questionnaire screen without finishing this one, so the
-                // waiting room stays on the back stack.
+                // Confirming ends the video session and starts the questionnaire screen without
+                // finishing this one, so the waiting room stays on the back stack.
                 exitAlert.SetPositiveButton(exitText, async () => await OnExitConfirmed());
                 exitAlert.SetNegativeButton(cancelText, null);
                 exitAlert.Show();
@@ -445,6 +455,7 @@ namespace Mobile.Android
 
         private async Task OnExitConfirmed()
         {
+                ApplicationSession.Instance.TeardownVideo();
                 StartActivity(typeof(PreSurveyQuestionnairePageActivity));
         }
 
@@ -461,7 +472,7 @@ namespace Mobile.Android
                 {
                     if (!string.IsNullOrEmpty(visit.Doctor.DisplayName))
                     {
-                        doctorName.Text = "Waiting Room";
+                        doctorName.Text = visit.Doctor.DisplayName;
                     }
                 }
                 else
@@ -507,10 +518,10 @@ namespace Mobile.Android
 
                 var picker = new global::Xamarin.Media.MediaPicker(this);
 
-                // Item 0 is the gallery and item 1 the camera, which matches the order of the
+                // Item 0 is the camera and item 1 the gallery, which matches the order of the
                 // choices array built in OnUploadPhotoClicked. Reordering that array would swap
                 // these branches.
-                if (e.Which == 0)
+                if (e.Which == 1)
                 {
                     var intent = picker.GetPickPhotoUI();
                     // Both the gallery and camera flows use request code 1, so OnActivityResult
@@ -582,6 +593,7 @@ namespace Mobile.Android
 
                 imagePreview.LayoutParameters = preview_layout_params;
                 imagePreview.SetImageBitmap(bitmap);
+                FindViewById<LinearLayout>(Resource.Id.llPhotoPreviews).AddView(imagePreview);
 
                 var uploadedImageCountText = GetString(Resource.String.UploadPhotosCount);
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BribeTra;
-using Android.Hardware.Usb;
 using Java.Util;
 using Mobile.Util.Common.Logging;
 

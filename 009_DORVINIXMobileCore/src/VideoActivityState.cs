@@ -5,7 +5,6 @@ using Android.Content;
 using Android.Widget;
 using Android.Hardware;
 using Android.Graphics;
-using Android.Preferences;
 
 using BribeTra;
 using Java.Nio;

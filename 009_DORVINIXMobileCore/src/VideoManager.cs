@@ -10,7 +10,7 @@ using BribeTra;
 
 using Mobile.Util.Common.Logging;
 
-using PlatformError = AddLive.ALError;
+using PlatformError = BribeTra.ALError;
 
 namespace DORVINIX.Mobile.Core
 {

@@ -43,10 +43,11 @@ namespace DORVINIX.Mobile.Core
                 FireOnVideoPlatformReady(new ALInitResult(true, true, true));
             };
 
-            // Init errors are only logged. No failure event is raised from this path.
+            // Init errors are logged and reported through onInitPlatform, which raises the failure event.
             initListener.OnPlatformInitError += (sender, e) =>
             {
                 Logger.Instance.Error("Failed to initialize platform: error={0}, msg={1}", e.ErrCode, e.ErrMessage);
+                onInitPlatform(new ALError(e.ErrCode, e.ErrMessage), null);
             };
 
             var initOptions = new ALInitOptions();

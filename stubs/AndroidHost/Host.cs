@@ -70,7 +70,7 @@ namespace AndroidHost
 			case "help":
 				return Help + "\n";
 			case "type":
-				return Act(() => TypeText(args));
+				return Act(() => TypeText(args, Rest(command, 2)));
 			case "click":
 				return Act(() => Click(args));
 			case "item":
@@ -125,7 +125,7 @@ namespace AndroidHost
 			foreach (var c in line ?? "") {
 				if (quote != '\0') {
 					if (c == quote) quote = '\0'; else word.Append(c);
-				} else if (c == '"' || c == '\'') {
+				} else if ((c == '"' || c == '\'') && (word.Length == 0 || word[word.Length - 1] == '=')) {
 					quote = c;
 					any = true;
 				} else if (char.IsWhiteSpace(c)) {
@@ -176,7 +176,20 @@ namespace AndroidHost
 			return name;
 		}
 
-		string TypeText(string[] args)
+		/// <summary>The line after its first n words, as typed (quotes around it dropped).</summary>
+		static string Rest(string line, int n)
+		{
+			var rest = line.Trim();
+			for (int i = 0; i < n; i++) {
+				int space = rest.IndexOf(' ');
+				rest = space < 0 ? "" : rest.Substring(space + 1).TrimStart();
+			}
+			if (rest.Length > 1 && (rest[0] == '"' || rest[0] == '\'') && rest[rest.Length - 1] == rest[0])
+				rest = rest.Substring(1, rest.Length - 2);
+			return rest;
+		}
+
+		string TypeText(string[] args, string text)
 		{
 			if (args.Length < 1)
 				throw new ArgumentException("type <id> <text>");
@@ -185,7 +198,7 @@ namespace AndroidHost
 				throw new ArgumentException(args[0] + " takes no text");
 			if (!view.Enabled)
 				return args[0] + " is disabled";
-			view.Text = string.Join(" ", args.Skip(1));
+			view.Text = text;
 			return null;
 		}
 
@@ -248,15 +261,13 @@ namespace AndroidHost
 			return null;
 		}
 
+		/// <summary>The far end of the video call (the video SDK stand-in) joins or leaves.</summary>
 		static string Video(string[] args)
 		{
-			var far = Assembly.Load("JavaLibs").GetTypes().FirstOrDefault(t => t.Name == "FarEnd");
-			if (far == null)
-				throw new InvalidOperationException("the video SDK stand-in has no far end");
 			if (args.Length == 2 && args[0] == "join")
-				far.GetMethod("Join").Invoke(null, new object[] { long.Parse(args[1]) });
+				JavaLibs.AddLive.AddLiveService.FarEndJoin(long.Parse(args[1]));
 			else if (args.Length == 1 && args[0] == "leave")
-				far.GetMethod("Leave").Invoke(null, null);
+				JavaLibs.AddLive.AddLiveService.FarEndLeave();
 			else
 				throw new ArgumentException("video join <user id> | video leave");
 			return null;
@@ -265,6 +276,8 @@ namespace AndroidHost
 		View Find(string name, int n)
 		{
 			var matches = Views().Where(v => v.Id != 0 && string.Equals(IdName(v.Id), name, StringComparison.OrdinalIgnoreCase)).ToList();
+			if (matches.Count == 0 && Platform.TopDialog != null)
+				throw new ArgumentException("a dialog is open: answer it (dialog <button text>, or back) first");
 			if (matches.Count == 0)
 				throw new ArgumentException("no view " + name + " on the screen");
 			if (n < 0 || n >= matches.Count)
@@ -316,6 +329,10 @@ namespace AndroidHost
 					s.Append("toast: ").Append(t).Append('\n');
 				Platform.Toasts.Clear();
 			}
+			foreach (var result in Platform.Results)
+				s.Append("result of ").Append(result.Key.GetType().Name).Append(": ").Append(result.Key.ResultCode)
+					.Append(result.Value == null || result.Value.Extras == null ? "" : " " + result.Value.Extras).Append('\n');
+			Platform.Results.Clear();
 			foreach (var crash in Platform.TakeCrashes())
 				s.Append("crash: ").Append(crash.GetType().Name).Append(": ").Append(crash.Message).Append('\n');
 			var top = Platform.Top;

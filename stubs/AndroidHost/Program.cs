@@ -1,4 +1,6 @@
 // The console host's start: runs the app on the stand-in device, reading commands from standard input.
+// The screen goes to standard output; what the app writes to the console goes, as on a device, to the log
+// (standard error).
 using System;
 
 namespace AndroidHost
@@ -7,8 +9,10 @@ namespace AndroidHost
 	{
 		public static int Main(string[] args)
 		{
-			Console.WriteLine(Host.Help);
-			new Host().Run(Console.In, Console.Out);
+			var screen = Console.Out;
+			Console.SetOut(Console.Error);
+			screen.WriteLine(Host.Help);
+			new Host().Run(Console.In, screen);
 			return 0;
 		}
 	}

@@ -98,10 +98,5 @@ namespace JavaLibs.AddLive
 		public InitState getState () { return state; }
 		public int getErrCode () { return errCode; }
 		public string getErrMessage () { return errMessage; }
-
-		public override string ToString ()
-		{
-			return "InitStateChangedEvent{state=" + state + ", errCode=" + errCode + ", errMessage=" + errMessage + "}";
-		}
 	}
 }

@@ -127,7 +127,8 @@ namespace JavaLibs.AddLive
 			if (descriptor.AutopublishVideo)
 				media.Add (MediaType.VIDEO);
 			scopes [scopeId] = media;
-			Log.Info (Tag, "user " + auth.getUserId () + " connected to scope " + scopeId + ", publishing " + Published (scopeId));
+			VideoStreamDescriptor stream = descriptor.getVideoStream ();
+			Log.Info (Tag, "user " + auth.getUserId () + " connected to scope " + scopeId + " (video up to " + stream.getMaxWidth () + "x" + stream.getMaxHeight () + "), publishing " + Published (scopeId));
 			Result (responder, new MediaConnection (scopeId));
 			if (farEndUserId != 0)
 				FarEndJoined (scopeId);

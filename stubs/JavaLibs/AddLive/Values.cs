@@ -21,30 +21,25 @@ namespace JavaLibs.AddLive
 
 		public string getId () { return id; }
 		public string getLabel () { return label; }
-		public override string ToString () { return label + " (" + id + ")"; }
 	}
 
 	// A Java enum whose constants carry their string value.
 	[JavaClass ("com/addlive/service/MediaType")]
 	public sealed class MediaType
 	{
-		public static readonly MediaType AUDIO = new MediaType ("AUDIO", 0, "audio");
-		public static readonly MediaType VIDEO = new MediaType ("VIDEO", 1, "video");
-		public static readonly MediaType SCREEN = new MediaType ("SCREEN", 2, "screen");
+		public static readonly MediaType AUDIO = new MediaType ("AUDIO", "audio");
+		public static readonly MediaType VIDEO = new MediaType ("VIDEO", "video");
+		public static readonly MediaType SCREEN = new MediaType ("SCREEN", "screen");
 
 		readonly string constant, value;
-		readonly int index;
 
-		MediaType (string constant, int index, string value)
+		MediaType (string constant, string value)
 		{
 			this.constant = constant;
-			this.index = index;
 			this.value = value;
 		}
 
 		public string getStrValue () { return value; }
-		public string name () { return constant; }
-		public int ordinal () { return index; }
 		public override string ToString () { return constant; }
 	}
 
@@ -124,7 +119,6 @@ namespace JavaLibs.AddLive
 
 		public MediaConnection (string scopeId) { this.scopeId = scopeId; }
 
-		public string getScopeId () { return scopeId; }
 		public override string ToString () { return "MediaConnection{scopeId=" + scopeId + "}"; }
 	}
 

@@ -36,7 +36,6 @@ namespace Android.Runtime
 		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return (bool) Convert.ChangeType (Run (jclass, jmethod, parms, false), typeof (bool)); }
 		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (bool) Convert.ChangeType (Run (jclass, jmethod, p, false), typeof (bool)); } }
 		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod) { return (bool) Convert.ChangeType (Run (jclass, jmethod, null, false), typeof (bool)); }
-		public static bool GetStaticBooleanField (IntPtr jclass, IntPtr jfieldID) { return (bool) Convert.ChangeType (GetStaticField (jfieldID), typeof (bool)); }
 		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return (int) Convert.ChangeType (Run (jobject, jmethod, parms, false), typeof (int)); }
 		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (int) Convert.ChangeType (Run (jobject, jmethod, p, false), typeof (int)); } }
 		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod) { return (int) Convert.ChangeType (Run (jobject, jmethod, null, false), typeof (int)); }
@@ -50,13 +49,6 @@ namespace Android.Runtime
 		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return (long) Convert.ChangeType (Run (jobject, jmethod, parms, false), typeof (long)); }
 		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (long) Convert.ChangeType (Run (jobject, jmethod, p, false), typeof (long)); } }
 		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod) { return (long) Convert.ChangeType (Run (jobject, jmethod, null, false), typeof (long)); }
-		public static unsafe long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return (long) Convert.ChangeType (Run (jobject, jmethod, parms, true), typeof (long)); }
-		public static unsafe long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (long) Convert.ChangeType (Run (jobject, jmethod, p, true), typeof (long)); } }
-		public static unsafe long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return (long) Convert.ChangeType (Run (jobject, jmethod, null, true), typeof (long)); }
-		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return (long) Convert.ChangeType (Run (jclass, jmethod, parms, false), typeof (long)); }
-		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (long) Convert.ChangeType (Run (jclass, jmethod, p, false), typeof (long)); } }
-		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod) { return (long) Convert.ChangeType (Run (jclass, jmethod, null, false), typeof (long)); }
-		public static long GetStaticLongField (IntPtr jclass, IntPtr jfieldID) { return (long) Convert.ChangeType (GetStaticField (jfieldID), typeof (long)); }
 
 		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, int val) { SetStaticField (jfieldID, val); }
 

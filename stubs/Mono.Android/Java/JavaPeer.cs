@@ -79,7 +79,7 @@ namespace Android.Runtime
 		public static object CallStatic (string className, string name, string signature, params object[] args)
 		{
 			Type type = GetStandIn (className);
-			MethodBase m = type == null ? null : Find (type.GetMethods (BindingFlags.Public | BindingFlags.Static), name, signature);
+			MethodBase m = type == null ? null : Find (type, true, type.GetMethods (BindingFlags.Public | BindingFlags.Static), name, signature);
 			if (m == null)
 				throw new MissingMethodException ("java.lang.NoSuchMethodError: static " + className + "." + name + signature);
 			return Run (m, null, args);
@@ -97,7 +97,7 @@ namespace Android.Runtime
 			case "java/lang/String": return args.Length == 0 ? "" : args [0] as string;
 			}
 			Type type = GetStandIn (className);
-			MethodBase m = type == null ? null : Find (type.GetConstructors (), "<init>", signature);
+			MethodBase m = type == null ? null : Find (type, false, type.GetConstructors (), "<init>", signature);
 			if (m == null)
 				throw new MissingMethodException ("java.lang.NoSuchMethodError: " + className + ".<init>" + signature);
 			return Run (m, null, args);
@@ -141,7 +141,7 @@ namespace Android.Runtime
 					return ObjectMethod (target, name, signature, args, true);
 				target = peer.Super;
 			}
-			MethodBase m = Find (target.GetType ().GetMethods (BindingFlags.Public | BindingFlags.Instance), name, signature);
+			MethodBase m = Find (target.GetType (), false, target.GetType ().GetMethods (BindingFlags.Public | BindingFlags.Instance), name, signature);
 			if (m != null)
 				return Run (m, target, args);
 			return ObjectMethod (target, name, signature, args, false);
@@ -171,11 +171,9 @@ namespace Android.Runtime
 		static readonly Dictionary<string, MethodBase> found = new Dictionary<string, MethodBase> ();
 
 		// The stand-in member with the Java name whose parameters carry the signature's types.
-		static MethodBase Find (MethodBase[] candidates, string name, string signature)
+		static MethodBase Find (Type type, bool isStatic, MethodBase[] candidates, string name, string signature)
 		{
-			if (candidates.Length == 0)
-				return null;
-			string key = candidates [0].DeclaringType.AssemblyQualifiedName + " " + candidates [0].IsStatic + name + signature;
+			string key = type.AssemblyQualifiedName + (isStatic ? " static " : " ") + name + signature;
 			lock (found) {
 				MethodBase m;
 				if (found.TryGetValue (key, out m))
@@ -473,8 +471,9 @@ namespace Android.Runtime
 					registered.TryGetValue (name, out list);
 				}
 				if (list == null) {
+					string package = name.Substring (0, Math.Max (0, name.LastIndexOf ('/')));
 					foreach (var p in packages) {
-						Type t = name.StartsWith (p.Key + "/") ? p.Value (name) : null;
+						Type t = p.Key == package ? p.Value (name) : null;
 						if (t != null)
 							registered [name] = list = new List<Type> { t };
 					}

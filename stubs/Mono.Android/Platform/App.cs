@@ -80,8 +80,9 @@ namespace Android.App
 		public bool IsDestroyed { get { return State == ActivityState.Destroyed; } }
 		internal Activity ResultTo { get; private set; }
 		internal int RequestCode { get; private set; }
-		internal Result ResultCode { get; private set; }
-		internal Intent ResultData { get; private set; }
+		/// <summary>The result that SetResult set (Android keeps it for the activity that waits for it).</summary>
+		public Result ResultCode { get; private set; }
+		public Intent ResultData { get; private set; }
 
 		/// <summary>The root of the views that SetContentView set.</summary>
 		public View ContentView { get { return content; } }
@@ -245,7 +246,7 @@ namespace Android.App
 			itemsHandler = handler;
 		}
 
-		/// <summary>The texts of the buttons, positive first.</summary>
+		/// <summary>The texts of the buttons, as the screen orders them (neutral, negative, positive).</summary>
 		public IEnumerable<string> ButtonTexts
 		{
 			get { foreach (var b in Buttons.Values) yield return b.Key; }

@@ -27,6 +27,8 @@ namespace Android.App
 		public static readonly List<Dialog> Dialogs = new List<Dialog>();
 		/// <summary>The toasts shown since the host last read them.</summary>
 		public static readonly List<string> Toasts = new List<string>();
+		/// <summary>Results set by activities that no activity waits for (started from outside the app), in order.</summary>
+		public static readonly List<KeyValuePair<Activity, Intent>> Results = new List<KeyValuePair<Activity, Intent>>();
 		/// <summary>Intents that went to another app (browser, dialer, ...), in order.</summary>
 		public static readonly List<Intent> ExternalIntents = new List<Intent>();
 		/// <summary>The intent started for a result that an app outside this one must answer (a photo picker).</summary>
@@ -129,9 +131,11 @@ namespace Android.App
 			BackStack.Clear();
 			Dialogs.Clear();
 			Toasts.Clear();
+			Results.Clear();
 			ExternalIntents.Clear();
 			PendingExternal = null;
 			pendingCaller = null;
+			Volatile.Write(ref pendingOperations, 0);
 		}
 
 		internal static Type ActivityType(Intent intent)
@@ -231,6 +235,8 @@ namespace Android.App
 			} else if (activity.ResultTo != null && BackStack.Contains(activity.ResultTo)) {
 				activity.ResultTo.DispatchResult(activity.RequestCode, activity.ResultCode, activity.ResultData);
 			}
+			if (activity.ResultTo == null && (activity.ResultCode != Result.Canceled || activity.ResultData != null))
+				Results.Add(new KeyValuePair<Activity, Intent>(activity, activity.ResultData));
 			if (activity.State == ActivityState.Started || activity.State == ActivityState.Paused)
 				activity.PerformStop();
 			activity.PerformDestroy();

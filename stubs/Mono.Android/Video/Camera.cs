@@ -8,7 +8,6 @@ namespace Android.Hardware
 	[Register ("android/hardware/Camera", DoNotGenerateAcw = true)]
 	public class Camera : Java.Lang.Object
 	{
-		static int opened;
 		readonly int id;
 		Parameters parameters = new Parameters ();
 
@@ -24,8 +23,7 @@ namespace Android.Hardware
 		// Opens the first rear camera (id 0), as Android does.
 		public static Camera Open ()
 		{
-			opened++;
-			Android.Util.Log.Info ("Camera", "open camera 0 (" + opened + " opened)");
+			Android.Util.Log.Info ("Camera", "open camera 0");
 			return new Camera (0);
 		}
 
@@ -38,12 +36,6 @@ namespace Android.Hardware
 		{
 			parameters = new Parameters { FlashMode = value.FlashMode };
 			Android.Util.Log.Info ("Camera", "camera " + id + " flash mode " + value.FlashMode);
-		}
-
-		public void Release ()
-		{
-			opened--;
-			Android.Util.Log.Info ("Camera", "release camera " + id);
 		}
 
 		public class Parameters : Java.Lang.Object

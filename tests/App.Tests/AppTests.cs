@@ -1,0 +1,267 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using Android.App;
+using Android.Content;
+using Android.Widget;
+using AndroidHost;
+using Mobile.Android;
+using Mobile.BLL.Common.BusinessObjects;
+using Mobile.VELTALOR.Common;
+using Newtonsoft.Json;
+using Xunit;
+using Resource = Mobile.Android.Resource;
+
+namespace App.Tests
+{
+	/// <summary>
+	/// The app's screens through the console host, against the backend replacement (seeded account
+	/// jane.doe with the active visit V900 and the discharged visit V899).
+	/// </summary>
+	[Collection("Android")]
+	public class AppTests : IDisposable
+	{
+		const string LogInCommands = "type txtUserName jane.doe|type txtPassword Passw0rd!|click btnLogIn";
+		readonly IDisposable server;
+		readonly Host host;
+
+		public AppTests()
+		{
+			var listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			var url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			server = Server.BackendServer.Start(url);
+			Environment.SetEnvironmentVariable("MOBILE_SERVER_URL", url);
+
+			// A fresh app process: no activities, no user, a new session.
+			Platform.Reset();
+			User.Instance.Logout();
+			typeof(ApplicationSession).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			host = new Host();
+		}
+
+		public void Dispose()
+		{
+			Platform.Reset();
+			Environment.SetEnvironmentVariable("MOBILE_SERVER_URL", null);
+			server.Dispose();
+		}
+
+		string Run(string commands)
+		{
+			string screen = null;
+			foreach (var command in commands.Split('|'))
+				screen = host.Execute(command);
+			return screen;
+		}
+
+		string LogInToWaitingRoom()
+		{
+			host.Start();
+			var screen = Run(LogInCommands);
+			Assert.Contains("== WaitingRoomActivity", screen);
+			return screen;
+		}
+
+		static T Eventually<T>(Func<T> read, Func<T, bool> done)
+		{
+			var value = read();
+			for (int i = 0; i < 100 && !done(value); i++) {
+				Thread.Sleep(50);
+				value = read();
+			}
+			return value;
+		}
+
+		static PatientVisit ServerVisit(string id)
+		{
+			var response = new UserAccount().LogIn("jane.doe", "Passw0rd!", "1.0").Result;
+			Assert.True(response.Successful);
+			return User.Instance.ActiveVisitById(id);
+		}
+
+		[Fact]
+		public void LauncherIsLogInAndEmptyUserNameShowsItsMessageWithoutCallingTheServer()
+		{
+			Environment.SetEnvironmentVariable("MOBILE_SERVER_URL", "http://127.0.0.1:9");
+			Assert.Contains("== LoginActivity", host.Start());
+
+			var screen = Run("type txtPassword Passw0rd!|click btnLogIn");
+
+			Assert.Contains("txtUserNameError  TextView  \"Please enter your user name and password.\"", screen);
+			Assert.DoesNotContain("txtPasswordError", screen);
+			Assert.DoesNotContain("-- dialog", screen);
+			Assert.Null(User.Instance.UserName);
+		}
+
+		[Fact]
+		public void WrongPasswordShowsTheServersMessage()
+		{
+			host.Start();
+
+			var screen = Run("type txtUserName jane.doe|type txtPassword wrong|click btnLogIn");
+
+			Assert.Contains("== LoginActivity", screen);
+			Assert.Contains("The user name or password is incorrect.", screen);
+			Assert.False(ApplicationSession.Instance.LoggedIn);
+		}
+
+		[Fact]
+		public void GoodLogInOpensTheActiveVisitsWaitingRoomAndSavesTheSession()
+		{
+			var storage = Mobile.DAL.Common.AndroidSessionStorage.Instance;
+			storage.SetConfiguration("user.UserName", new byte[0]);
+
+			var screen = LogInToWaitingRoom();
+
+			Assert.True(ApplicationSession.Instance.LoggedIn);
+			Assert.Equal("V900", ApplicationSession.Instance.Visit.PatientVisit.PatientVisitIdEncrypted);
+			Assert.Contains("txtCallbackNumber  EditText  \"512-555-0112\"", screen);
+			var saved = Eventually(() => Mobile.Util.Common.SerializeUtil<string>.Deserialize(storage.GetConfiguration("user.UserName")), n => n != null);
+			Assert.Equal("jane.doe", saved);
+
+			// The app comes back in a new process: the session is restored from storage.
+			Thread.Sleep(300);
+			User.Instance.Logout();
+			typeof(ApplicationSession).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			ApplicationSession.Instance.RestoreState();
+
+			Assert.Equal("jane.doe", User.Instance.UserName);
+			Assert.Equal("V900", User.Instance.ActiveVisits.Single().PatientVisitIdEncrypted);
+			Assert.Equal("S900", ApplicationSession.Instance.Visit.VideoProvider.SessionId);
+		}
+
+		[Fact]
+		public void DischargeNotificationLeadsToThatVisitsInstructions()
+		{
+			LogInToWaitingRoom();
+
+			var screen = host.Execute("start AppDialogActivity EXTRA_NOTIF_TYPE=DISCHARGE_READY EXTRA_NOTIF_ENCRYPTED_VISIT_ID=V899");
+			Assert.Contains("txtMessage  TextView  \"Your discharge instructions are ready. View them now?\"", screen);
+			screen = host.Execute("click btnOk");
+
+			Assert.Contains("== DischargeActivity", screen);
+			Assert.Contains("txtInstructions  TextView  \"Rest, fluids, antihistamine daily.\"", screen);
+			Assert.Contains("ItemName  TextView  \"Allergy care\"", screen);
+			host.Execute("click ItemName");
+			Assert.Equal("https://clinic-app.example/docs/allergy", Platform.ExternalIntents.Last().Data.ToString());
+		}
+
+		[Fact]
+		public void WaitingRoomShowsTheDoctorAndSavesOnlyAValidCallbackNumber()
+		{
+			var screen = LogInToWaitingRoom();
+			var doctor = ApplicationSession.Instance.Visit.Doctor;
+			Assert.Contains("txtDoctorName  TextView  \"" + doctor.DisplayName + "\"", screen);
+
+			screen = host.Execute("click llDrBio");
+			Assert.Contains("-- dialog: " + doctor.DisplayName + " --\n" + doctor.Description.Replace("\"", ""), screen);
+			host.Execute("dialog OK");
+
+			screen = host.Execute("type txtCallbackNumber 12345");
+			Assert.DoesNotContain("txtCallbackNumberSaved", screen);
+			Assert.Equal("5125550112", ServerVisit("V900").VisitPhoneNumber);
+
+			screen = host.Execute("type txtCallbackNumber 5125550199");
+			Assert.Contains("txtCallbackNumberSaved  TextView  \"Callback number saved\"", screen);
+			Assert.Equal("5125550199", ServerVisit("V900").VisitPhoneNumber);
+		}
+
+		[Fact]
+		public void PickedPhotoIsScaledUploadedAndCounted()
+		{
+			var photo = Path.Combine(Path.GetTempPath(), "h7-photo-" + Guid.NewGuid().ToString("N") + ".png");
+			using (var bitmap = new SkiaSharp.SKBitmap(800, 600))
+			using (var data = bitmap.Encode(SkiaSharp.SKEncodedImageFormat.Png, 100))
+			using (var file = File.Create(photo))
+				data.SaveTo(file);
+			LogInToWaitingRoom();
+
+			var screen = host.Execute("click btnUploadPhoto");
+			Assert.Contains("[0] Take a photo", screen);
+			host.Execute("dialog Choose from gallery");
+			Assert.Equal(Intent.ActionPick, Platform.PendingExternal.Action);
+			var output = new StringWriter();
+			Console.SetOut(output);
+			try {
+				screen = host.Execute("pick " + photo);
+			} finally {
+				Console.SetOut(new StreamWriter(Console.OpenStandardOutput()) { AutoFlush = true });
+				File.Delete(photo);
+			}
+
+			Assert.Contains("txtUploadedImagesCount  TextView  \"Photos uploaded: 1\"", screen);
+			Assert.Contains("ImageView  [image 250x187]", screen);
+			Assert.Contains("-- dialog: Photo Uploaded --", screen);
+			Assert.Contains("PatientVisitImageAdd", output.ToString());
+		}
+
+		[Fact]
+		public void FarEndJoiningRaisesLoggedSessionEventsAndExitOpensTheQuestionnaire()
+		{
+			LogInToWaitingRoom();
+
+			var screen = host.Execute("video join 1");
+			Assert.Contains("-- dialog: Your Doctor Is Ready --", screen);
+			host.Execute("dialog OK");
+			Assert.Equal("S900", Eventually(() => ServerVisit("V900").VisitVideoSessionId, s => s != null));
+
+			screen = host.Execute("click btnExit");
+			Assert.Contains("-- dialog: Exit Waiting Room --", screen);
+			screen = host.Execute("dialog Exit");
+			Assert.Contains("== PreSurveyQuestionnairePageActivity", screen);
+		}
+
+		/// <summary>Stands for the screen that asks for a medication's details and waits for the result.</summary>
+		public class MedicationCallerActivity : Activity
+		{
+			public static Result ResultCode;
+			public static Intent ResultData;
+
+			protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+			{
+				ResultCode = resultCode;
+				ResultData = data;
+			}
+		}
+
+		[Fact]
+		public void MedicationDetailsValidatesAndReturnsTheMedication()
+		{
+			MedicationCallerActivity.ResultData = null;
+			Platform.Run(() => Application.Context.StartActivity(new Intent(Application.Context, typeof(MedicationCallerActivity)).AddFlags(ActivityFlags.NewTask)));
+			var medication = new Medication { MedicationId = 2, Description = "Ibuprofen 200 mg tablet" };
+			var frequencies = new List<MedicationFrequency> { new MedicationFrequency { Id = 1, Name = "Once a day" }, new MedicationFrequency { Id = 3, Name = "As needed" } };
+			Platform.Run(() => Platform.Top.StartActivityForResult(new Intent(Platform.Top, typeof(MedicationDetailsActivity))
+				.PutExtra(ApplicationSession.EXTRA_SELECTED_MEDICATION, JsonConvert.SerializeObject(medication))
+				.PutExtra(ApplicationSession.EXTRA_MEDICATION_FREQUENCIES, JsonConvert.SerializeObject(frequencies)), 7));
+
+			var screen = host.Execute("screen");
+			Assert.Contains("txtName  TextView  \"Ibuprofen 200 mg tablet\"", screen);
+			Assert.Contains("btnAddMedication  Button  \"Add Medication\" (disabled)", screen);
+			screen = Run("item txtFrequency 2|type txtDosage 200 mg");
+			Assert.Contains("btnAddMedication  Button  \"Add Medication\"\n", screen);
+
+			// The button is disabled while the dosage is empty; the validation behind it still refuses.
+			screen = host.Execute("type txtDosage  ");
+			Assert.Contains("(disabled)", screen);
+			Platform.Run(() => Platform.Top.FindViewById<Button>(Resource.Id.btnAddMedication).PerformClick());
+			screen = host.Execute("screen");
+			Assert.Contains("txtDosageErrorMessage  TextView  \"Please enter a dosage.\"", screen);
+
+			screen = Run("type txtDosage 200 mg|click btnAddMedication");
+			Assert.Contains("== MedicationCallerActivity", screen);
+			Assert.Equal(Result.Ok, MedicationCallerActivity.ResultCode);
+			var returned = JsonConvert.DeserializeObject<Medication>(MedicationCallerActivity.ResultData.GetStringExtra(ApplicationSession.EXTRA_SELECTED_MEDICATION));
+			Assert.Equal("200 mg", returned.Dosage);
+			Assert.Equal(3, returned.MedicationFrequencyDirectionsId);
+			Assert.True(returned.IsCurrent);
+		}
+	}
+}
