@@ -76,13 +76,13 @@ namespace AndroidHost
 			case "item":
 				return Act(() => Item(args));
 			case "dialog":
-				return Act(() => DialogButton(string.Join(" ", args)));
+				return Act(() => DialogButton(Rest(command, 1)));
 			case "back":
 				return Act(() => { Platform.Back(); return null; });
 			case "start":
 				return Act(() => Launch(FindActivity(args.FirstOrDefault()), args.Skip(1)));
 			case "pick":
-				return Act(() => Pick(string.Join(" ", args)));
+				return Act(() => Pick(Rest(command, 1)));
 			case "video":
 				return Act(() => Video(args));
 			default:
@@ -226,7 +226,7 @@ namespace AndroidHost
 				throw new ArgumentException(args[0] + " has no item " + n);
 			if (list is Spinner)
 				list.SetSelection(n);
-			else if (!list.PerformItemClick(list.Rows[n], n, n))
+			else if (!list.PerformItemClick(list.Rows[n], n, list.GetItemIdAtPosition(n)))
 				return args[0] + ": nothing happened";
 			return null;
 		}
@@ -285,11 +285,10 @@ namespace AndroidHost
 			return matches[n];
 		}
 
-		/// <summary>The views shown: those of the open dialog, else of the top activity.</summary>
+		/// <summary>The views that take a touch: none while a dialog is open, else those of the top activity.</summary>
 		IEnumerable<View> Views()
 		{
-			var dialog = Platform.TopDialog;
-			var root = dialog != null ? dialog.ContentView : Platform.Top == null ? null : Platform.Top.ContentView;
+			var root = Platform.TopDialog != null || Platform.Top == null ? null : Platform.Top.ContentView;
 			return root == null ? Enumerable.Empty<View>() : Walk(root);
 		}
 
@@ -356,8 +355,6 @@ namespace AndroidHost
 			var alert = dialog as AlertDialog;
 			if (alert != null && !string.IsNullOrEmpty(alert.Message))
 				s.Append(alert.Message).Append('\n');
-			if (dialog.ContentView != null)
-				Print(dialog.ContentView, s, "");
 			if (alert != null && alert.Items != null)
 				for (int i = 0; i < alert.Items.Length; i++)
 					s.Append("  [").Append(i).Append("] ").Append(alert.Items[i]).Append('\n');
@@ -415,7 +412,7 @@ namespace AndroidHost
 				if (check != null)
 					what = (check.Checked ? "[x] " : "[ ] ") + what;
 			} else if (image != null) {
-				what = image.Bitmap != null ? "[image " + image.Bitmap.Width + "x" + image.Bitmap.Height + "]" : image.Drawable != null ? "[" + image.Drawable + "]" : "[no image]";
+				what = image.Bitmap != null ? "[image " + image.Bitmap.Width + "x" + image.Bitmap.Height + "]" : "[no image]";
 			} else {
 				if (id == null)
 					return null;

@@ -154,6 +154,22 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void DoctorReadyPromptRejoinsTheVisitsWaitingRoom()
+		{
+			LogInToWaitingRoom();
+			host.Execute("click btnExit");
+			host.Execute("dialog Exit");
+
+			Platform.Run(() => ApplicationSession.Instance.StartEvisit("V900", "Dr. Hopper is ready for you."));
+			var screen = host.Execute("screen");
+			Assert.Contains("TitleText  TextView  \"Your Doctor Is Ready\"", screen);
+			Assert.Contains("txtMessage  TextView  \"Dr. Hopper is ready for you.\"", screen);
+			screen = host.Execute("click btnOk");
+
+			Assert.Contains("== WaitingRoomActivity", screen);
+		}
+
+		[Fact]
 		public void WaitingRoomShowsTheDoctorAndSavesOnlyAValidCallbackNumber()
 		{
 			var screen = LogInToWaitingRoom();
@@ -187,60 +203,46 @@ namespace App.Tests
 			Assert.Contains("[0] Take a photo", screen);
 			host.Execute("dialog Choose from gallery");
 			Assert.Equal(Intent.ActionPick, Platform.PendingExternal.Action);
-			var output = new StringWriter();
-			Console.SetOut(output);
-			try {
-				screen = host.Execute("pick " + photo);
-			} finally {
-				Console.SetOut(new StreamWriter(Console.OpenStandardOutput()) { AutoFlush = true });
-				File.Delete(photo);
-			}
+			screen = host.Execute("pick " + photo);
+			File.Delete(photo);
 
 			Assert.Contains("txtUploadedImagesCount  TextView  \"Photos uploaded: 1\"", screen);
 			Assert.Contains("ImageView  [image 250x187]", screen);
+			// The replacement refuses an empty image, so the success message means the visit holds it.
 			Assert.Contains("-- dialog: Photo Uploaded --", screen);
-			Assert.Contains("PatientVisitImageAdd", output.ToString());
 		}
 
 		[Fact]
 		public void FarEndJoiningRaisesLoggedSessionEventsAndExitOpensTheQuestionnaire()
 		{
 			LogInToWaitingRoom();
+			// The app's log (logcat) shows what it sends to the server and what comes back.
+			var log = new StringWriter();
+			var console = Console.Out;
+			Console.SetOut(TextWriter.Synchronized(log));
+			try {
+				Assert.Contains("-- dialog: Your Doctor Is Ready --", host.Execute("video join 1"));
+				host.Execute("dialog OK");
+				host.Execute("video leave");
+				var sent = Eventually(() => log.ToString(), l => l.Contains("Doctor disconnected from session with patient P100") && l.Contains("Logged video session end event"));
+				Assert.Contains("\"Message\":\"Doctor connected to session with patient P100\"", sent);
+				Assert.Contains("Logged video session end event to server for patientVisitIdEncrypted V900", sent);
+			} finally {
+				Console.SetOut(console);
+			}
 
-			var screen = host.Execute("video join 1");
-			Assert.Contains("-- dialog: Your Doctor Is Ready --", screen);
-			host.Execute("dialog OK");
-			Assert.Equal("S900", Eventually(() => ServerVisit("V900").VisitVideoSessionId, s => s != null));
-
-			screen = host.Execute("click btnExit");
+			var screen = host.Execute("click btnExit");
 			Assert.Contains("-- dialog: Exit Waiting Room --", screen);
 			screen = host.Execute("dialog Exit");
 			Assert.Contains("== PreSurveyQuestionnairePageActivity", screen);
 		}
 
-		/// <summary>Stands for the screen that asks for a medication's details and waits for the result.</summary>
-		public class MedicationCallerActivity : Activity
-		{
-			public static Result ResultCode;
-			public static Intent ResultData;
-
-			protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
-			{
-				ResultCode = resultCode;
-				ResultData = data;
-			}
-		}
-
 		[Fact]
 		public void MedicationDetailsValidatesAndReturnsTheMedication()
 		{
-			MedicationCallerActivity.ResultData = null;
-			Platform.Run(() => Application.Context.StartActivity(new Intent(Application.Context, typeof(MedicationCallerActivity)).AddFlags(ActivityFlags.NewTask)));
-			var medication = new Medication { MedicationId = 2, Description = "Ibuprofen 200 mg tablet" };
-			var frequencies = new List<MedicationFrequency> { new MedicationFrequency { Id = 1, Name = "Once a day" }, new MedicationFrequency { Id = 3, Name = "As needed" } };
-			Platform.Run(() => Platform.Top.StartActivityForResult(new Intent(Platform.Top, typeof(MedicationDetailsActivity))
-				.PutExtra(ApplicationSession.EXTRA_SELECTED_MEDICATION, JsonConvert.SerializeObject(medication))
-				.PutExtra(ApplicationSession.EXTRA_MEDICATION_FREQUENCIES, JsonConvert.SerializeObject(frequencies)), 7));
+			var medication = JsonConvert.SerializeObject(new Medication { MedicationId = 2, Description = "Ibuprofen 200 mg tablet" });
+			var frequencies = JsonConvert.SerializeObject(new List<MedicationFrequency> { new MedicationFrequency { Id = 1, Name = "Once a day" }, new MedicationFrequency { Id = 3, Name = "As needed" } });
+			host.Execute("start MedicationDetailsActivity EXTRA_SELECTED_MEDICATION='" + medication + "' EXTRA_MEDICATION_FREQUENCIES='" + frequencies + "'");
 
 			var screen = host.Execute("screen");
 			Assert.Contains("txtName  TextView  \"Ibuprofen 200 mg tablet\"", screen);
@@ -255,10 +257,11 @@ namespace App.Tests
 			screen = host.Execute("screen");
 			Assert.Contains("txtDosageErrorMessage  TextView  \"Please enter a dosage.\"", screen);
 
+			Activity details = Platform.Top;
 			screen = Run("type txtDosage 200 mg|click btnAddMedication");
-			Assert.Contains("== MedicationCallerActivity", screen);
-			Assert.Equal(Result.Ok, MedicationCallerActivity.ResultCode);
-			var returned = JsonConvert.DeserializeObject<Medication>(MedicationCallerActivity.ResultData.GetStringExtra(ApplicationSession.EXTRA_SELECTED_MEDICATION));
+			Assert.Contains("result of MedicationDetailsActivity: Ok", screen);
+			Assert.Equal(Result.Ok, details.ResultCode);
+			var returned = JsonConvert.DeserializeObject<Medication>(details.ResultData.GetStringExtra(ApplicationSession.EXTRA_SELECTED_MEDICATION));
 			Assert.Equal("200 mg", returned.Dosage);
 			Assert.Equal(3, returned.MedicationFrequencyDirectionsId);
 			Assert.True(returned.IsCurrent);

@@ -26,7 +26,7 @@ namespace App.Tests
 		public ControlTests()
 		{
 			Platform.Reset();
-			new AndroidHost.Host();
+			Platform.App = typeof(ApplicationSession).Assembly;
 			context = new Activity();
 		}
 

@@ -18,14 +18,6 @@ namespace Android.App
 		Ok = -1,
 	}
 
-	public enum LaunchMode
-	{
-		Multiple = 0,
-		SingleTop = 1,
-		SingleTask = 2,
-		SingleInstance = 3,
-	}
-
 	public enum ActivityState
 	{
 		Initialized,
@@ -40,25 +32,15 @@ namespace Android.App
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
 	public sealed class ActivityAttribute : Attribute
 	{
-		public string Name { get; set; }
 		public string Label { get; set; }
-		public string Icon { get; set; }
 		public string Theme { get; set; }
 		public bool MainLauncher { get; set; }
-		public bool NoHistory { get; set; }
-		public bool Exported { get; set; }
-		public LaunchMode LaunchMode { get; set; }
 		public ScreenOrientation ScreenOrientation { get; set; }
-		public ConfigChanges ConfigurationChanges { get; set; }
 	}
 
 	public class Application : Context
 	{
 		internal static readonly Application Instance = new Application();
-
-		public Application() { }
-
-		protected Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		/// <summary>The context of the running app.</summary>
 		public static Context Context { get { return Instance; } }
@@ -72,8 +54,6 @@ namespace Android.App
 		Intent intent;
 
 		public Activity() { }
-
-		protected Activity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public ActivityState State { get; private set; }
 		public bool IsFinishing { get; private set; }
@@ -165,11 +145,6 @@ namespace Android.App
 			Platform.StartActivity(this, intent, requestCode);
 		}
 
-		public void StartActivityForResult(Type activityType, int requestCode)
-		{
-			StartActivityForResult(new Intent(this, activityType), requestCode);
-		}
-
 		public void RunOnUiThread(Action action) { Platform.RunOnUiThread(action); }
 
 		public override string ToString() { return GetType().Name; }
@@ -184,42 +159,26 @@ namespace Android.App
 		public string Title { get; private set; }
 		public bool Cancelable { get; private set; }
 		public bool IsShowing { get { return Platform.Dialogs.Contains(this); } }
-		public View ContentView { get; private set; }
 
-		public event EventHandler DismissEvent;
-		public event EventHandler CancelEvent;
-
-		public virtual void SetTitle(string title) { Title = title; }
-		public void SetTitle(int titleId) { SetTitle(Context.GetString(titleId)); }
+		public void SetTitle(string title) { Title = title; }
 		public void SetCancelable(bool flag) { Cancelable = flag; }
-		public void SetContentView(View view) { ContentView = view; }
-		public void SetContentView(int layoutResId) { ContentView = new LayoutInflater(Context).Inflate(layoutResId, null); }
-
-		public T FindViewById<T>(int id) where T : View { return ContentView == null ? null : (T)ContentView.FindViewById(id); }
 
 		internal DateTime ShownAt { get; private set; }
 
+		/// <summary>Shows the dialog; as on a device, a dialog of an activity that is gone has no window to show in.</summary>
 		public virtual void Show()
 		{
+			var activity = Context as Activity;
+			if (activity != null && activity.IsDestroyed)
+				throw new WindowManagerBadTokenException("Unable to add window -- token for " + activity + " is not valid; is your activity running?");
 			ShownAt = DateTime.UtcNow;
 			if (!IsShowing)
 				Platform.Dialogs.Add(this);
 		}
 
-		public void Dismiss()
-		{
-			if (Platform.Dialogs.Remove(this) && DismissEvent != null)
-				DismissEvent(this, EventArgs.Empty);
-		}
+		public void Dismiss() { Platform.Dialogs.Remove(this); }
 
-		public void Hide() { Platform.Dialogs.Remove(this); }
-
-		public void Cancel()
-		{
-			if (CancelEvent != null)
-				CancelEvent(this, EventArgs.Empty);
-			Dismiss();
-		}
+		public void Cancel() { Dismiss(); }
 	}
 
 	public class AlertDialog : Dialog
@@ -235,7 +194,7 @@ namespace Android.App
 
 		public void SetMessage(string message) { Message = message; }
 
-		public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler)
+		internal void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler)
 		{
 			Buttons[whichButton] = new KeyValuePair<string, EventHandler<DialogClickEventArgs>>(text, handler);
 		}
@@ -282,18 +241,11 @@ namespace Android.App
 			public Builder(Context context) { dialog = new AlertDialog(context); }
 
 			public Builder SetTitle(string title) { dialog.SetTitle(title); return this; }
-			public Builder SetTitle(int titleId) { dialog.SetTitle(titleId); return this; }
 			public Builder SetMessage(string message) { dialog.SetMessage(message); return this; }
-			public Builder SetMessage(int messageId) { dialog.SetMessage(dialog.Context.GetString(messageId)); return this; }
 			public Builder SetCancelable(bool cancelable) { dialog.SetCancelable(cancelable); return this; }
-			public Builder SetIcon(int iconId) { return this; }
-			public Builder SetView(View view) { dialog.SetContentView(view); return this; }
 			public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler) { dialog.SetItems(items, handler); return this; }
 			public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton((int)DialogButtonType.Positive, text, handler); return this; }
 			public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton((int)DialogButtonType.Negative, text, handler); return this; }
-			public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton((int)DialogButtonType.Neutral, text, handler); return this; }
-			public Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) { return SetPositiveButton(dialog.Context.GetString(textId), handler); }
-			public Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) { return SetNegativeButton(dialog.Context.GetString(textId), handler); }
 
 			public AlertDialog Create() { return dialog; }
 
@@ -310,16 +262,9 @@ namespace Android.App
 	{
 		public ProgressDialog(Context context) : base(context) { }
 
-		public bool Indeterminate { get; set; }
-
-		public static ProgressDialog Show(Context context, string title, string message)
-		{
-			return Show(context, title, message, true, false);
-		}
-
 		public static ProgressDialog Show(Context context, string title, string message, bool indeterminate, bool cancelable)
 		{
-			var dialog = new ProgressDialog(context) { Indeterminate = indeterminate };
+			var dialog = new ProgressDialog(context);
 			dialog.SetTitle(title);
 			dialog.SetMessage(message);
 			dialog.SetCancelable(cancelable);
@@ -344,8 +289,6 @@ namespace Android.Widget
 		Toast(string text) { this.text = text; }
 
 		public static Toast MakeText(Context context, string text, ToastLength duration) { return new Toast(text); }
-
-		public static Toast MakeText(Context context, int resId, ToastLength duration) { return new Toast(context.GetString(resId)); }
 
 		public void Show()
 		{

@@ -11,6 +11,7 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Runtime;
+using Android.Util;
 using Android.Views;
 
 namespace Android.Content
@@ -33,8 +34,6 @@ namespace Android.Content
 
 		public string GetString(int resId) { return Resources.GetString(resId); }
 
-		public string GetString(int resId, params object[] formatArgs) { return Resources.GetString(resId, formatArgs); }
-
 		public virtual Java.Lang.Object GetSystemService(string name)
 		{
 			if (name == LayoutInflaterService)
@@ -54,15 +53,6 @@ namespace Android.Content
 			StartActivity(new Intent(this, type));
 		}
 
-		public virtual void SendBroadcast(Intent intent)
-		{
-			Platform.Post(() => BroadcastReceiver.Deliver(this, intent));
-		}
-	}
-
-	public class AndroidRuntimeException : Exception
-	{
-		public AndroidRuntimeException(string message) : base(message) { }
 	}
 
 	public class ActivityNotFoundException : AndroidRuntimeException
@@ -70,49 +60,20 @@ namespace Android.Content
 		public ActivityNotFoundException(string message) : base(message) { }
 	}
 
+	/// <summary>The base of the SDKs' receivers; nothing on this device sends them broadcasts.</summary>
 	public abstract class BroadcastReceiver : Java.Lang.Object
 	{
-		static readonly List<KeyValuePair<BroadcastReceiver, IntentFilter>> registered = new List<KeyValuePair<BroadcastReceiver, IntentFilter>>();
-
 		protected BroadcastReceiver() { }
 
 		protected BroadcastReceiver(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public abstract void OnReceive(Context context, Intent intent);
-
-		internal static void Register(BroadcastReceiver receiver, IntentFilter filter)
-		{
-			lock (registered)
-				registered.Add(new KeyValuePair<BroadcastReceiver, IntentFilter>(receiver, filter));
-		}
-
-		internal static void Deliver(Context context, Intent intent)
-		{
-			KeyValuePair<BroadcastReceiver, IntentFilter>[] all;
-			lock (registered)
-				all = registered.ToArray();
-			foreach (var r in all.Where(r => r.Value.Actions.Contains(intent.Action)))
-				r.Key.OnReceive(context, intent);
-		}
-	}
-
-	public class IntentFilter : Java.Lang.Object
-	{
-		internal readonly List<string> Actions = new List<string>();
-
-		public IntentFilter(string action) { Actions.Add(action); }
-
-		public void AddAction(string action) { Actions.Add(action); }
 	}
 
 	[Flags]
 	public enum ActivityFlags
 	{
-		ClearTop = 0x04000000,
 		NewTask = 0x10000000,
-		ClearTask = 0x00008000,
-		NoHistory = 0x40000000,
-		SingleTop = 0x20000000,
 	}
 
 	public class ComponentName : Java.Lang.Object
@@ -140,8 +101,6 @@ namespace Android.Content
 		public const string ActionView = "android.intent.action.VIEW";
 		public const string ActionDial = "android.intent.action.DIAL";
 		public const string ActionPick = "android.intent.action.PICK";
-		public const string ActionGetContent = "android.intent.action.GET_CONTENT";
-		public const string ActionMain = "android.intent.action.MAIN";
 
 		Bundle extras;
 
@@ -153,17 +112,6 @@ namespace Android.Content
 
 		public Intent(Context packageContext, Type type) { Component = new ComponentName(packageContext, type); }
 
-		public Intent(Intent other)
-		{
-			Action = other.Action;
-			Data = other.Data;
-			Type = other.Type;
-			Flags = other.Flags;
-			Component = other.Component;
-			if (other.extras != null)
-				extras = new Bundle(other.extras);
-		}
-
 		public string Action { get; set; }
 		public Android.Net.Uri Data { get; set; }
 		public string Type { get; set; }
@@ -174,32 +122,17 @@ namespace Android.Content
 
 		Bundle Ex { get { return extras ?? (extras = new Bundle()); } }
 
-		public Intent SetAction(string action) { Action = action; return this; }
 		public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
 		public Intent SetType(string type) { Type = type; return this; }
-		public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
 		public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
-		public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
-		public Intent SetClass(Context context, Type type) { Component = new ComponentName(context, type); return this; }
 
 		public Intent PutExtra(string name, string value) { Ex.PutString(name, value); return this; }
 		public Intent PutExtra(string name, int value) { Ex.PutInt(name, value); return this; }
-		public Intent PutExtra(string name, long value) { Ex.PutLong(name, value); return this; }
 		public Intent PutExtra(string name, bool value) { Ex.PutBoolean(name, value); return this; }
-		public Intent PutExtra(string name, double value) { Ex.PutDouble(name, value); return this; }
-		public Intent PutExtra(string name, string[] value) { Ex.Put(name, value); return this; }
-		public Intent PutExtra(string name, Bundle value) { Ex.PutBundle(name, value); return this; }
-		public Intent PutExtras(Bundle values) { Ex.PutAll(values); return this; }
 
-		public bool HasExtra(string name) { return extras != null && extras.ContainsKey(name); }
 		public string GetStringExtra(string name) { return extras == null ? null : extras.GetString(name); }
 		public int GetIntExtra(string name, int defaultValue) { return extras == null ? defaultValue : extras.GetInt(name, defaultValue); }
-		public long GetLongExtra(string name, long defaultValue) { return extras == null ? defaultValue : extras.GetLong(name, defaultValue); }
 		public bool GetBooleanExtra(string name, bool defaultValue) { return extras == null ? defaultValue : extras.GetBoolean(name, defaultValue); }
-		public double GetDoubleExtra(string name, double defaultValue) { return extras == null ? defaultValue : extras.GetDouble(name, defaultValue); }
-		public string[] GetStringArrayExtra(string name) { return extras == null ? null : extras.Get(name) as string[]; }
-		public Bundle GetBundleExtra(string name) { return extras == null ? null : extras.GetBundle(name); }
-		public void RemoveExtra(string name) { if (extras != null) extras.Remove(name); }
 
 		/// <summary>The activity that would handle this intent, or null when no app on the device does.</summary>
 		public ComponentName ResolveActivity(PackageManager pm)
@@ -257,27 +190,14 @@ namespace Android.OS
 
 		public void PutAll(Bundle other) { foreach (var kv in other.map) map[kv.Key] = kv.Value; }
 		public int Size() { return map.Count; }
-		public bool IsEmpty { get { return map.Count == 0; } }
-		public ICollection<string> KeySet() { return map.Keys.ToList(); }
-		public bool ContainsKey(string key) { return map.ContainsKey(key); }
-		public void Remove(string key) { map.Remove(key); }
-		public void Clear() { map.Clear(); }
 		public object Get(string key) { object v; return map.TryGetValue(key, out v) ? v : null; }
-		internal void Put(string key, object value) { map[key] = value; }
 
 		public void PutString(string key, string value) { map[key] = value; }
 		public void PutInt(string key, int value) { map[key] = value; }
-		public void PutLong(string key, long value) { map[key] = value; }
 		public void PutBoolean(string key, bool value) { map[key] = value; }
-		public void PutDouble(string key, double value) { map[key] = value; }
-		public void PutBundle(string key, Bundle value) { map[key] = value; }
 
 		public string GetString(string key) { return Get(key) as string; }
-		public string GetString(string key, string defaultValue) { return GetString(key) ?? defaultValue; }
-		public Bundle GetBundle(string key) { return Get(key) as Bundle; }
 		public int GetInt(string key, int defaultValue = 0) { return Read(key, defaultValue, s => int.Parse(s, CultureInfo.InvariantCulture)); }
-		public long GetLong(string key, long defaultValue = 0) { return Read(key, defaultValue, s => long.Parse(s, CultureInfo.InvariantCulture)); }
-		public double GetDouble(string key, double defaultValue = 0) { return Read(key, defaultValue, s => double.Parse(s, CultureInfo.InvariantCulture)); }
 		public bool GetBoolean(string key, bool defaultValue = false) { return Read(key, defaultValue, bool.Parse); }
 
 		T Read<T>(string key, T defaultValue, Func<string, T> parse)
@@ -288,8 +208,6 @@ namespace Android.OS
 			if (value is string) {
 				try { return parse((string)value); } catch (FormatException) { }
 			}
-			if (value is int && typeof(T) == typeof(long))
-				return (T)(object)(long)(int)value;
 			return defaultValue;
 		}
 
@@ -308,19 +226,9 @@ namespace Android.Content.PM
 	}
 
 	[Flags]
-	public enum ConfigChanges
-	{
-		Keyboard = 16,
-		KeyboardHidden = 32,
-		Orientation = 128,
-		ScreenSize = 1024,
-	}
-
-	[Flags]
 	public enum PackageInfoFlags
 	{
 		Activities = 1,
-		MetaData = 128,
 	}
 
 	public class PackageInfo : Java.Lang.Object
@@ -333,7 +241,6 @@ namespace Android.Content.PM
 	public class PackageManager : Java.Lang.Object
 	{
 		public const string FeatureCamera = "android.hardware.camera";
-		public const string FeatureCameraFront = "android.hardware.camera.front";
 
 		internal static readonly PackageManager Instance = new PackageManager();
 
@@ -370,13 +277,6 @@ namespace Android.Content.Res
 				throw new NotFoundException("String resource ID #0x" + id.ToString("x") + " (" + name + ") has no value");
 			return value;
 		}
-
-		public string GetString(int id, params object[] formatArgs)
-		{
-			return ResourceTable.Format(GetString(id), formatArgs);
-		}
-
-		public string GetText(int id) { return GetString(id); }
 
 		public string[] GetStringArray(int id)
 		{

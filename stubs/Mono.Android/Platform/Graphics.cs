@@ -27,13 +27,7 @@ namespace Android.Graphics
 		public static Color Black { get { return new Color(unchecked((int)0xFF000000)); } }
 		public static Color White { get { return new Color(unchecked((int)0xFFFFFFFF)); } }
 		public static Color Red { get { return new Color(unchecked((int)0xFFFF0000)); } }
-		public static Color Green { get { return new Color(unchecked((int)0xFF008000)); } }
-		public static Color Blue { get { return new Color(unchecked((int)0xFF0000FF)); } }
-		public static Color Gray { get { return new Color(unchecked((int)0xFF808080)); } }
 		public static Color Orange { get { return new Color(unchecked((int)0xFFFFA500)); } }
-		public static Color Transparent { get { return new Color(0); } }
-
-		public static Color Argb(int alpha, int red, int green, int blue) { return new Color(red, green, blue, alpha); }
 
 		/// <summary>"#RRGGBB", "#AARRGGBB", "#RGB" or "#ARGB".</summary>
 		public static Color ParseColor(string colorString)
@@ -63,17 +57,10 @@ namespace Android.Graphics
 		BoldItalic = 3,
 	}
 
+	/// <summary>A font family; the app passes none (null), so only the style counts here.</summary>
 	public class Typeface : Java.Lang.Object
 	{
-		Typeface(string family, TypefaceStyle style) { Family = family; Style = style; }
-
-		public string Family { get; private set; }
-		public TypefaceStyle Style { get; private set; }
-
-		public static Typeface Default { get { return new Typeface("sans-serif", TypefaceStyle.Normal); } }
-		public static Typeface DefaultBold { get { return new Typeface("sans-serif", TypefaceStyle.Bold); } }
-
-		public static Typeface Create(string familyName, TypefaceStyle style) { return new Typeface(familyName, style); }
+		Typeface() { }
 	}
 
 	public sealed class Bitmap : Java.Lang.Object
@@ -84,7 +71,6 @@ namespace Android.Graphics
 
 		public int Width { get { return Image.Width; } }
 		public int Height { get { return Image.Height; } }
-		public bool IsRecycled { get { return Image == null; } }
 
 		public enum CompressFormat
 		{
@@ -110,13 +96,6 @@ namespace Android.Graphics
 				return true;
 			}
 		}
-
-		public void Recycle()
-		{
-			if (Image != null)
-				Image.Dispose();
-			Image = null;
-		}
 	}
 
 	public static class BitmapFactory
@@ -137,22 +116,12 @@ namespace Android.Graphics
 			if (!File.Exists(pathName))
 				return null;
 			using (var stream = File.OpenRead(pathName))
-				return DecodeStream(stream, null, opts);
+				return DecodeStream(stream, opts);
 		}
-
-		public static Bitmap DecodeByteArray(byte[] data, int offset, int length) { return DecodeByteArray(data, offset, length, null); }
-
-		public static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options opts)
-		{
-			using (var stream = new MemoryStream(data, offset, length))
-				return DecodeStream(stream, null, opts);
-		}
-
-		public static Bitmap DecodeStream(Stream stream) { return DecodeStream(stream, null, null); }
 
 		/// <summary>Decodes an image; with InJustDecodeBounds only its size, with InSampleSize (rounded down
 		/// to a power of two) at that fraction of its size. Null when the data is no image.</summary>
-		public static Bitmap DecodeStream(Stream stream, Rect outPadding, Options opts)
+		static Bitmap DecodeStream(Stream stream, Options opts)
 		{
 			var buffer = new MemoryStream();
 			stream.CopyTo(buffer);
@@ -185,17 +154,6 @@ namespace Android.Graphics
 				return new Bitmap(decoded);
 			}
 		}
-	}
-
-	public class Rect : Java.Lang.Object
-	{
-		public Rect() { }
-		public Rect(int left, int top, int right, int bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
-
-		public int Left { get; set; }
-		public int Top { get; set; }
-		public int Right { get; set; }
-		public int Bottom { get; set; }
 	}
 }
 

@@ -1,5 +1,5 @@
-// Stand-in for Android.OS.Environment and Android.OS.HandlerThread (Mono.Android). The device's shared
-// storage is a folder under this machine's temporary directory.
+// Stand-in for Android.OS.Environment, Android.OS.HandlerThread and Android.Util.AndroidRuntimeException (Mono.Android).
+// The device's shared storage is a folder under this machine's temporary directory.
 using System;
 using Android.Runtime;
 
@@ -20,5 +20,14 @@ namespace Android.OS
 		protected HandlerThread(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public string Name { get; private set; }
+	}
+}
+
+namespace Android.Util
+{
+	public class AndroidRuntimeException : Exception
+	{
+		public AndroidRuntimeException(string message) : base(message) { }
+		public AndroidRuntimeException(string message, Exception inner) : base(message, inner) { }
 	}
 }

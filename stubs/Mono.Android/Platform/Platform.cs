@@ -38,7 +38,7 @@ namespace Android.App
 
 		/// <summary>Actions (intent actions) that this device has an app for.</summary>
 		public static readonly HashSet<string> ExternalActions = new HashSet<string> {
-			Intent.ActionView, Intent.ActionDial, Intent.ActionPick, Intent.ActionGetContent, Android.Provider.MediaStore.ActionImageCapture
+			Intent.ActionView, Intent.ActionDial, Intent.ActionPick, Android.Provider.MediaStore.ActionImageCapture
 		};
 
 		static Assembly app;

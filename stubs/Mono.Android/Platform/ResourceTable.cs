@@ -212,18 +212,6 @@ namespace Android.Content.Res
 			}
 		}
 
-		/// <summary>Fills a Java format string ("%s", "%1$s", "%d").</summary>
-		public static string Format(string format, object[] args)
-		{
-			int next = 0;
-			return System.Text.RegularExpressions.Regex.Replace(format, @"%(?:(\d+)\$)?([sdf%])", m => {
-				if (m.Groups[2].Value == "%")
-					return "%";
-				int index = m.Groups[1].Success ? int.Parse(m.Groups[1].Value) - 1 : next++;
-				return Convert.ToString(args[index], System.Globalization.CultureInfo.InvariantCulture);
-			});
-		}
-
 		/// <summary>The text an attribute stands for: a literal, or "@string/name".</summary>
 		public static string Text(string attribute)
 		{

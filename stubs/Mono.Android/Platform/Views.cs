@@ -69,15 +69,10 @@ namespace Android
 		public static class Id
 		{
 			public const int Text1 = 16908308;
-			public const int Text2 = 16908309;
-			public const int List = 16908298;
-			public const int Empty = 16908292;
 		}
 
 		public static class Layout
 		{
-			public const int SimpleListItem1 = 17367043;
-			public const int SimpleListItem2 = 17367044;
 			public const int SimpleSpinnerItem = 17367048;
 			public const int SimpleSpinnerDropDownItem = 17367049;
 		}
@@ -103,14 +98,9 @@ namespace Android.Views
 
 	public sealed class MotionEvent : Java.Lang.Object
 	{
-		MotionEvent(MotionEventActions action) { Action = action; }
+		internal MotionEvent(MotionEventActions action) { Action = action; }
 
 		public MotionEventActions Action { get; private set; }
-
-		public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState)
-		{
-			return new MotionEvent(action);
-		}
 	}
 
 	public interface IViewParent : IJavaObject
@@ -136,9 +126,6 @@ namespace Android.Views
 			visibility = v == "gone" ? ViewStates.Gone : v == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
 			Enabled = XmlAttributeSet.Get(attrs, "enabled") != "false";
 			Clickable = XmlAttributeSet.Get(attrs, "clickable") == "true";
-			var background = XmlAttributeSet.Get(attrs, "background");
-			if (background != null && background.StartsWith("@drawable/"))
-				Background = new Drawable(background.Substring(10));
 		}
 
 		protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
@@ -151,9 +138,6 @@ namespace Android.Views
 		public int Id { get; set; }
 		public virtual bool Enabled { get; set; }
 		public bool Clickable { get; set; }
-		public bool LongClickable { get; set; }
-		public bool Focusable { get; set; }
-		public Java.Lang.Object Tag { get; set; }
 		public ViewGroup.LayoutParams LayoutParameters { get; set; }
 		public IViewParent Parent { get; internal set; }
 		public Drawable Background { get; set; }
@@ -164,15 +148,8 @@ namespace Android.Views
 			set { visibility = value; }
 		}
 
-		/// <summary>Whether this view and all its parents are visible.</summary>
-		public bool IsShown
-		{
-			get { return visibility == ViewStates.Visible && (!(Parent is View) || ((View)Parent).IsShown); }
-		}
-
 		public void SetBackgroundDrawable(Drawable background) { Background = background; }
 		public void SetBackgroundColor(Color color) { Background = new ColorDrawable(color); }
-		public void SetBackgroundResource(int resid) { Background = resid == 0 ? null : Resources.GetDrawable(resid); }
 
 		public event EventHandler Click;
 		public event EventHandler<LongClickEventArgs> LongClick;
@@ -203,7 +180,7 @@ namespace Android.Views
 			if (Touch != null) {
 				bool handled = false;
 				foreach (var action in new[] { MotionEventActions.Down, MotionEventActions.Up }) {
-					var e = new TouchEventArgs(true, MotionEvent.Obtain(0, 0, action, 0, 0, 0));
+					var e = new TouchEventArgs(true, new MotionEvent(action));
 					Touch(this, e);
 					handled |= e.Handled;
 				}
@@ -227,10 +204,6 @@ namespace Android.Views
 		{
 			return id == Id ? this : null;
 		}
-
-		public void Invalidate() { }
-		public bool RequestFocus() { return Focusable; }
-		public bool Post(Action action) { Android.App.Platform.Post(action); return true; }
 
 		public class LongClickEventArgs : EventArgs
 		{
@@ -266,33 +239,14 @@ namespace Android.Views
 
 		public View GetChildAt(int index) { return index >= 0 && index < children.Count ? children[index] : null; }
 
-		public int IndexOfChild(View child) { return children.IndexOf(child); }
-
-		public void AddView(View child) { AddView(child, -1); }
-
-		public void AddView(View child, int index)
+		public void AddView(View child)
 		{
 			if (child.Parent != null)
 				throw new InvalidOperationException("The specified child already has a parent. You must call removeView() on the child's parent first.");
 			if (child.LayoutParameters == null)
 				child.LayoutParameters = GenerateDefaultLayoutParams();
 			child.Parent = this;
-			if (index < 0)
-				children.Add(child);
-			else
-				children.Insert(index, child);
-		}
-
-		public void AddView(View child, LayoutParams lp)
-		{
-			child.LayoutParameters = lp;
-			AddView(child);
-		}
-
-		public void RemoveView(View view)
-		{
-			if (children.Remove(view))
-				view.Parent = null;
+			children.Add(child);
 		}
 
 		public void RemoveViewAt(int index)
@@ -395,8 +349,7 @@ namespace Android.Views
 		public View Inflate(int resource, ViewGroup root, bool attachToRoot)
 		{
 			View view;
-			if (resource == Android.Resource.Layout.SimpleSpinnerItem || resource == Android.Resource.Layout.SimpleSpinnerDropDownItem
-				|| resource == Android.Resource.Layout.SimpleListItem1) {
+			if (resource == Android.Resource.Layout.SimpleSpinnerItem || resource == Android.Resource.Layout.SimpleSpinnerDropDownItem) {
 				view = new TextView(context) { Id = Android.Resource.Id.Text1 };
 			} else {
 				var xml = ResourceTable.Layout(ResourceTable.Require(resource, "layout"));
@@ -476,9 +429,14 @@ namespace Android.Views
 		}
 	}
 
+	public class WindowManagerBadTokenException : AndroidRuntimeException
+	{
+		public WindowManagerBadTokenException(string message) : base(message) { }
+	}
+
 	public class InflateException : AndroidRuntimeException
 	{
 		public InflateException(string message) : base(message) { }
-		public InflateException(string message, Exception inner) : base(message) { }
+		public InflateException(string message, Exception inner) : base(message, inner) { }
 	}
 }

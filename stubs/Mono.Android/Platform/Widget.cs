@@ -64,15 +64,12 @@ namespace Android.Widget
 		}
 
 		public void SetText(ICharSequence text, BufferType type) { Text = text == null ? null : text.ToString(); }
-		public void SetText(string text, BufferType type) { Text = text; }
-		public void SetText(int resid) { Text = Resources.GetString(resid); }
 
 		public void SetTextColor(Color color) { CurrentTextColor = color; }
 		public void SetTypeface(Typeface tf, TypefaceStyle style) { Typeface = tf; TypefaceStyle = style; }
 		public void SetTextSize(ComplexUnitType unit, float size) { TextSize = size; }
 
 		public void AddTextChangedListener(ITextWatcher watcher) { watchers.Add(watcher); }
-		public void RemoveTextChangedListener(ITextWatcher watcher) { watchers.Remove(watcher); }
 
 		public enum BufferType
 		{
@@ -88,8 +85,6 @@ namespace Android.Widget
 		public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
 		public EditText(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
 		protected EditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-		public string Error { get; set; }
 	}
 
 	public class Button : TextView
@@ -145,12 +140,6 @@ namespace Android.Widget
 		}
 	}
 
-	public class CheckBox : CompoundButton
-	{
-		public CheckBox(Context context) : base(context) { }
-		public CheckBox(Context context, IAttributeSet attrs) : base(context, attrs) { }
-	}
-
 	public class RadioButton : CompoundButton
 	{
 		public RadioButton(Context context) : base(context) { }
@@ -167,13 +156,7 @@ namespace Android.Widget
 	public class LinearLayout : ViewGroup
 	{
 		public LinearLayout(Context context) : base(context) { }
-
-		public LinearLayout(Context context, IAttributeSet attrs) : base(context, attrs)
-		{
-			Orientation = XmlAttributeSet.Get(attrs, "orientation") == "vertical" ? Orientation.Vertical : Orientation.Horizontal;
-		}
-
-		public Orientation Orientation { get; set; }
+		public LinearLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
 		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() { return new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent); }
 
@@ -182,17 +165,8 @@ namespace Android.Widget
 		public new class LayoutParams : MarginLayoutParams
 		{
 			public LayoutParams(int width, int height) : base(width, height) { }
-			public LayoutParams(int width, int height, float weight) : base(width, height) { Weight = weight; }
 			public LayoutParams(IAttributeSet attrs) : base(attrs) { }
-
-			public float Weight { get; set; }
 		}
-	}
-
-	public enum Orientation
-	{
-		Horizontal = 0,
-		Vertical = 1,
 	}
 
 	public class RadioGroup : LinearLayout
@@ -322,41 +296,14 @@ namespace Android.Widget
 		}
 	}
 
-	public class ScrollView : FrameLayout
-	{
-		public ScrollView(Context context) : base(context) { }
-		public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-	}
-
 	public class ImageView : View
 	{
 		public ImageView(Context context) : base(context) { }
-
-		public ImageView(Context context, IAttributeSet attrs) : base(context, attrs)
-		{
-			var src = XmlAttributeSet.Get(attrs, "src");
-			if (src != null && src.StartsWith("@drawable/"))
-				Drawable = new Drawable(src.Substring(10));
-		}
+		public ImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
 		public Bitmap Bitmap { get; private set; }
-		public Drawable Drawable { get; private set; }
 
-		public void SetImageBitmap(Bitmap bm) { Bitmap = bm; Drawable = null; }
-		public void SetImageDrawable(Drawable drawable) { Drawable = drawable; Bitmap = null; }
-		public void SetImageResource(int resId) { SetImageDrawable(Resources.GetDrawable(resId)); }
-	}
-
-	public class ImageButton : ImageView
-	{
-		public ImageButton(Context context) : base(context) { }
-		public ImageButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
-	}
-
-	public class ProgressBar : View
-	{
-		public ProgressBar(Context context) : base(context) { }
-		public ProgressBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
+		public void SetImageBitmap(Bitmap bm) { Bitmap = bm; }
 	}
 
 	public interface IAdapter : IJavaObject
@@ -424,9 +371,9 @@ namespace Android.Widget
 
 		public event EventHandler<ItemClickEventArgs> ItemClick;
 		public event EventHandler<ItemSelectedEventArgs> ItemSelected;
-		public event EventHandler<NothingSelectedEventArgs> NothingSelected;
 
 		public int Count { get { return RawAdapter == null ? 0 : RawAdapter.Count; } }
+		public long GetItemIdAtPosition(int position) { return RawAdapter.GetItemId(position); }
 		public int SelectedItemPosition { get { return selected; } }
 
 		internal void AdapterChanged(BaseAdapter previous, IAdapter adapter)
@@ -479,12 +426,8 @@ namespace Android.Widget
 			if (selected == notified)
 				return;
 			notified = selected;
-			if (selected < 0 || selected >= Count) {
-				if (NothingSelected != null)
-					NothingSelected(this, new NothingSelectedEventArgs(this));
-			} else if (ItemSelected != null) {
+			if (selected >= 0 && selected < Count && ItemSelected != null)
 				ItemSelected(this, new ItemSelectedEventArgs(this, Rows[selected], selected, RawAdapter.GetItemId(selected)));
-			}
 		}
 
 		public bool PerformItemClick(View view, int position, long id)
@@ -518,12 +461,6 @@ namespace Android.Widget
 			public View View { get; private set; }
 			public int Position { get; private set; }
 			public long Id { get; private set; }
-		}
-
-		public class NothingSelectedEventArgs : EventArgs
-		{
-			public NothingSelectedEventArgs(AdapterView parent) { Parent = parent; }
-			public AdapterView Parent { get; private set; }
 		}
 	}
 
