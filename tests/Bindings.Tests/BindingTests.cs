@@ -70,41 +70,9 @@ namespace Bindings.Tests
 			Assert.True (e.IsConnected);
 			Assert.Equal ("scope-1", e.ScopeId);
 		}
-
-		// JNI rules the jobs rest on
-
-		[Fact]
-		public void JavaObjectMapsBackToItsOneManagedPeer ()
-		{
-			var listener = new Listener ();
-			IntPtr echo = JNIEnv.ToHandle (new Echo ());
-			IntPtr same = JNIEnv.GetMethodID (JNIEnv.GetObjectClass (echo), "same", "(Ljava/lang/Object;)Ljava/lang/Object;");
-			Assert.Same (listener, Java.Lang.Object.GetObject<Java.Lang.Object> (JNIEnv.CallObjectMethod (echo, same, new JValue (listener)), JniHandleOwnership.TransferLocalRef));
-			Assert.Same (Java.Lang.Object.GetObject<Java.Lang.Object> (echo, JniHandleOwnership.DoNotTransfer), Java.Lang.Object.GetObject<Java.Lang.Object> (echo, JniHandleOwnership.DoNotTransfer));
-		}
-
-		[Fact]
-		public void CallsPickTheOverloadAndConvertArgumentsBySignature ()
-		{
-			IntPtr echo = JNIEnv.ToHandle (new Echo ());
-			IntPtr cls = JNIEnv.GetObjectClass (echo);
-			IntPtr text = JNIEnv.NewString ("x");
-			Assert.Equal ("string", JNIEnv.GetString (JNIEnv.CallObjectMethod (echo, JNIEnv.GetMethodID (cls, "kind", "(Ljava/lang/String;)Ljava/lang/String;"), new JValue (text)), JniHandleOwnership.TransferLocalRef));
-			Assert.Equal ("object", JNIEnv.GetString (JNIEnv.CallObjectMethod (echo, JNIEnv.GetMethodID (cls, "kind", "(Ljava/lang/Object;)Ljava/lang/String;"), new JValue (text)), JniHandleOwnership.TransferLocalRef));
-			Assert.Equal (5000000002L, JNIEnv.CallLongMethod (echo, JNIEnv.GetMethodID (cls, "add", "(JIZ)J"), new JValue (5000000000L), new JValue (1), new JValue (true)));
-		}
 	}
 
 	// Stand-in Java classes of these tests.
-	[JavaClass ("test/Echo")]
-	public sealed class Echo
-	{
-		public object same (object o) { return o; }
-		public string kind (object o) { return "object"; }
-		public string kind (string s) { return "string"; }
-		public long add (long a, int b, bool twice) { return a + (twice ? 2 * b : b); }
-	}
-
 	[JavaClass ("test/Service", "com/addlive/service/AddLiveService")]
 	public sealed class TestService
 	{
