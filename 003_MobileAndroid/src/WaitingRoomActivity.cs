@@ -188,15 +188,6 @@ namespace Mobile.Android
                 // base call throws.
                 ApplicationSession.Instance.WaitingRoomState = HomeState.Destroyed;
 
-                // The video manager outlives this screen, so its events are let go with it.
-                var videomanager = VideoManager.Instance;
-                videomanager.OnPlatformReady -= OnVideoPlatformReady;
-                videomanager.OnRemoteUserConnected -= OnRemoteUserConnected;
-                videomanager.OnRemoteUserDisconnected -= OnRemoteUserDisconnected;
-                videomanager.OnRemoteVideoStarted -= OnRemoteVideoStarted;
-                videomanager.OnSessionConnected -= OnVideoSessionConnected;
-                videomanager.OnSessionDisconnected -= OnVideoSessionDisconnected;
-
                 base.OnDestroy();
             }
             catch (Exception ex)

@@ -1,6 +1,6 @@
 // Stand-in for an Android device's screen and touch: the console host of the app. It loads the app,
 // starts its MainLauncher activity, prints what the screen shows (each shown view: id name, type, text;
-// list rows; an open dialog; toasts) and acts on one command a line. Tests drive it in-process with
+// list rows; an open dialog) and acts on one command a line. Tests drive it in-process with
 // Execute(command) and Screen().
 using System;
 using System.Collections.Generic;
@@ -62,13 +62,10 @@ namespace AndroidHost
 			var args = words.Skip(1).ToArray();
 			switch (words[0].ToLowerInvariant()) {
 			case "quit":
-			case "exit":
 				Quit = true;
 				return "";
 			case "screen":
 				return Act(() => null);
-			case "help":
-				return Help + "\n";
 			case "type":
 				return Act(() => TypeText(args, Rest(command, 2)));
 			case "click":
@@ -323,11 +320,6 @@ namespace AndroidHost
 		public string Screen()
 		{
 			var s = new StringBuilder();
-			lock (Platform.Toasts) {
-				foreach (var t in Platform.Toasts)
-					s.Append("toast: ").Append(t).Append('\n');
-				Platform.Toasts.Clear();
-			}
 			foreach (var result in Platform.Results)
 				s.Append("result of ").Append(result.Key.GetType().Name).Append(": ").Append(result.Key.ResultCode)
 					.Append(result.Value == null || result.Value.Extras == null ? "" : " " + result.Value.Extras).Append('\n');

@@ -22,8 +22,6 @@ namespace Xamarin.Media
 
 		public string Path { get; private set; }
 
-		public Stream GetStream() { return File.OpenRead(Path); }
-
 		public void Dispose() { }
 	}
 
@@ -34,8 +32,6 @@ namespace Xamarin.Media
 		public MediaPicker(Context context) { this.context = context; }
 
 		public bool IsCameraAvailable { get { return context.PackageManager.HasSystemFeature(PackageManager.FeatureCamera); } }
-
-		public bool PhotosSupported { get { return true; } }
 
 		/// <summary>An intent that lets the user choose a photo from the gallery.</summary>
 		public Intent GetPickPhotoUI()

@@ -88,7 +88,7 @@ namespace Storage.Tests
 		public void SessionStore_RoundTripsSerializedState()
 		{
 			var store = AndroidSessionStorage.Instance;
-			var visit = new Visit { PatientVisit = new PatientVisit { PatientVisitIdEncrypted = "V900" }, CurrentStep = eVisitStep.VISIT_PHARMACY };
+			var visit = new Visit { PatientVisit = new PatientVisit { PatientVisitIdEncrypted = "V900" } };
 			store.SetConfiguration("Visit", SerializeUtil<Visit>.Serialize(visit));
 			store.SetConfiguration("user.UserName", SerializeUtil<string>.Serialize("jane.doe"));
 			store.SetConfiguration("user.UserName", SerializeUtil<string>.Serialize("john.roe"));
@@ -96,7 +96,6 @@ namespace Storage.Tests
 
 			var back = SerializeUtil<Visit>.Deserialize(store.GetConfiguration("Visit"));
 			Assert.Equal("V900", back.PatientVisit.PatientVisitIdEncrypted);
-			Assert.Equal(eVisitStep.VISIT_PHARMACY, back.CurrentStep);
 			Assert.Equal("john.roe", SerializeUtil<string>.Deserialize(store.GetConfiguration("user.UserName")));
 			Assert.Empty(store.GetConfiguration("user.BenefitsStartDate"));
 			Assert.Null(SerializeUtil<DateTime?>.Deserialize(store.GetConfiguration("user.BenefitsStartDate")));

@@ -1,16 +1,11 @@
 namespace Mobile.BLL.Common.BusinessObjects
 {
 	/// <summary>
-	/// The steps of an e-visit, one per step screen: location, who and why, patient file, pharmacy,
-	/// payment.
+	/// The steps of an e-visit; a new visit starts at its location.
 	/// </summary>
 	public enum eVisitStep
 	{
-		VISIT_LOCATION,
-		VISIT_WHO_WHY,
-		VISIT_PATIENT_FILE,
-		VISIT_PHARMACY,
-		VISIT_PAYMENT
+		VISIT_LOCATION
 	}
 
 	public delegate void eVisitStepListener(object sender, eVisitStepChangedEventArgs e);

@@ -29,7 +29,6 @@ namespace JavaLibs.AddLive
 	{
 		public static readonly MediaType AUDIO = new MediaType ("AUDIO", "audio");
 		public static readonly MediaType VIDEO = new MediaType ("VIDEO", "video");
-		public static readonly MediaType SCREEN = new MediaType ("SCREEN", "screen");
 
 		readonly string constant, value;
 

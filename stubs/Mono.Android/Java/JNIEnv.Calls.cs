@@ -10,45 +10,32 @@ namespace Android.Runtime
 	{
 		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { Run (jobject, jmethod, parms, false); }
 		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { Run (jobject, jmethod, p, false); } }
-		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod) { Run (jobject, jmethod, null, false); }
 		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Run (jobject, jmethod, parms, true); }
 		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { Run (jobject, jmethod, p, true); } }
-		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { Run (jobject, jmethod, null, true); }
 		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { Run (jclass, jmethod, parms, false); }
 		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { Run (jclass, jmethod, p, false); } }
-		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod) { Run (jclass, jmethod, null, false); }
 		public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return ToReturnHandle (Run (jobject, jmethod, parms, false)); }
 		public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return ToReturnHandle (Run (jobject, jmethod, p, false)); } }
-		public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod) { return ToReturnHandle (Run (jobject, jmethod, null, false)); }
 		public static unsafe IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return ToReturnHandle (Run (jobject, jmethod, parms, true)); }
 		public static unsafe IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return ToReturnHandle (Run (jobject, jmethod, p, true)); } }
-		public static unsafe IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return ToReturnHandle (Run (jobject, jmethod, null, true)); }
 		public static unsafe IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return ToReturnHandle (Run (jclass, jmethod, parms, false)); }
 		public static unsafe IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return ToReturnHandle (Run (jclass, jmethod, p, false)); } }
-		public static unsafe IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod) { return ToReturnHandle (Run (jclass, jmethod, null, false)); }
 		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr jfieldID) { return ToReturnHandle (GetStaticField (jfieldID)); }
 		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return (bool) Convert.ChangeType (Run (jobject, jmethod, parms, false), typeof (bool)); }
 		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (bool) Convert.ChangeType (Run (jobject, jmethod, p, false), typeof (bool)); } }
-		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod) { return (bool) Convert.ChangeType (Run (jobject, jmethod, null, false), typeof (bool)); }
 		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return (bool) Convert.ChangeType (Run (jobject, jmethod, parms, true), typeof (bool)); }
 		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (bool) Convert.ChangeType (Run (jobject, jmethod, p, true), typeof (bool)); } }
-		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return (bool) Convert.ChangeType (Run (jobject, jmethod, null, true), typeof (bool)); }
 		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return (bool) Convert.ChangeType (Run (jclass, jmethod, parms, false), typeof (bool)); }
 		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (bool) Convert.ChangeType (Run (jclass, jmethod, p, false), typeof (bool)); } }
-		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod) { return (bool) Convert.ChangeType (Run (jclass, jmethod, null, false), typeof (bool)); }
 		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return (int) Convert.ChangeType (Run (jobject, jmethod, parms, false), typeof (int)); }
 		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (int) Convert.ChangeType (Run (jobject, jmethod, p, false), typeof (int)); } }
-		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod) { return (int) Convert.ChangeType (Run (jobject, jmethod, null, false), typeof (int)); }
 		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return (int) Convert.ChangeType (Run (jobject, jmethod, parms, true), typeof (int)); }
 		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (int) Convert.ChangeType (Run (jobject, jmethod, p, true), typeof (int)); } }
-		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return (int) Convert.ChangeType (Run (jobject, jmethod, null, true), typeof (int)); }
 		public static unsafe int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return (int) Convert.ChangeType (Run (jclass, jmethod, parms, false), typeof (int)); }
 		public static unsafe int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (int) Convert.ChangeType (Run (jclass, jmethod, p, false), typeof (int)); } }
-		public static unsafe int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod) { return (int) Convert.ChangeType (Run (jclass, jmethod, null, false), typeof (int)); }
 		public static int GetStaticIntField (IntPtr jclass, IntPtr jfieldID) { return (int) Convert.ChangeType (GetStaticField (jfieldID), typeof (int)); }
 		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return (long) Convert.ChangeType (Run (jobject, jmethod, parms, false), typeof (long)); }
 		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) { return (long) Convert.ChangeType (Run (jobject, jmethod, p, false), typeof (long)); } }
-		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod) { return (long) Convert.ChangeType (Run (jobject, jmethod, null, false), typeof (long)); }
 
 		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, int val) { SetStaticField (jfieldID, val); }
 
@@ -154,7 +141,6 @@ namespace Android.Runtime
 
 		public static IntPtr NewArray (byte[] array) { return array == null ? IntPtr.Zero : ToHandle (array.Clone ()); }
 		public static IntPtr NewArray (int[] array) { return array == null ? IntPtr.Zero : ToHandle (array.Clone ()); }
-		public static IntPtr NewArray (long[] array) { return array == null ? IntPtr.Zero : ToHandle (array.Clone ()); }
 
 		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type)
 		{

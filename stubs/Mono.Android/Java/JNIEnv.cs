@@ -150,7 +150,6 @@ namespace Android.Runtime
 
 		public static IntPtr NewGlobalRef (IntPtr handle) { return handle; }
 		public static void DeleteGlobalRef (IntPtr handle) { }
-		public static IntPtr NewLocalRef (IntPtr handle) { return handle; }
 
 		public static void DeleteLocalRef (IntPtr handle)
 		{
@@ -211,7 +210,6 @@ namespace Android.Runtime
 
 		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) { return GetMember (kls, name, signature, false); }
 		public static IntPtr GetStaticMethodID (IntPtr kls, string name, string signature) { return GetMember (kls, name, signature, true); }
-		public static IntPtr GetFieldID (IntPtr kls, string name, string signature) { return GetMember (kls, name, signature, false); }
 		public static IntPtr GetStaticFieldID (IntPtr kls, string name, string signature) { return GetMember (kls, name, signature, true); }
 
 		public static IntPtr GetObjectClass (IntPtr jobject)

@@ -13,13 +13,9 @@ namespace Android.Runtime
 	[JavaClass ("java/util/LinkedList", "java/util/List", "java/util/Collection")]
 	public class JavaLinkedList : List<object>
 	{
-		public JavaLinkedList () { }
 		public JavaLinkedList (IEnumerable<object> items) : base (items) { }
 
 		public object iterator () { return new JavaIterator (this); }
-		public int size () { return Count; }
-		public object get (int index) { return this [index]; }
-		public bool add (object item) { Add (item); return true; }
 	}
 
 	[JavaClass ("java/util/Iterator")]
@@ -52,9 +48,6 @@ namespace Android.Runtime
 	[JavaClass ("java/util/HashMap", "java/util/Map")]
 	public class JavaHashMap : Dictionary<object, object>
 	{
-		public object get (object key) { object v; return key != null && TryGetValue (key, out v) ? v : null; }
-		public object put (object key, object value) { object old = get (key); this [key] = value; return old; }
-		public int size () { return Count; }
 	}
 
 	public class JavaList<T>

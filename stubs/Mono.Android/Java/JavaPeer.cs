@@ -88,14 +88,8 @@ namespace Android.Runtime
 		// Creates an object of a Java class with the constructor of that signature.
 		public static object New (string className, string signature, params object[] args)
 		{
-			switch (className) {
-			case "java/lang/Object": return new object ();
-			case "java/lang/Long": return Convert.ToInt64 (args [0]);
-			case "java/lang/Integer": return Convert.ToInt32 (args [0]);
-			case "java/lang/Boolean": return Convert.ToBoolean (args [0]);
-			case "java/lang/Double": return Convert.ToDouble (args [0]);
-			case "java/lang/String": return args.Length == 0 ? "" : args [0] as string;
-			}
+			if (className == "java/lang/Long")
+				return Convert.ToInt64 (args [0]);
 			Type type = GetStandIn (className);
 			MethodBase m = type == null ? null : Find (type, false, type.GetConstructors (), "<init>", signature);
 			if (m == null)
@@ -154,14 +148,8 @@ namespace Android.Runtime
 			switch (name + signature) {
 			case "toString()Ljava/lang/String;":
 				return target is bool ? target.ToString ().ToLowerInvariant () : target.ToString ();
-			case "hashCode()I": return target is JavaPeerObject ? RuntimeHelpers.GetHashCode (target) : target.GetHashCode ();
-			case "equals(Ljava/lang/Object;)Z": return target is JavaPeerObject ? target == args [0] : target.Equals (args [0]);
 			case "name()Ljava/lang/String;": if (target is Enum) return target.ToString (); break;
-			case "ordinal()I": if (target is Enum) return Convert.ToInt32 (target); break;
 			case "longValue()J": return Convert.ToInt64 (target);
-			case "intValue()I": return Convert.ToInt32 (target);
-			case "doubleValue()D": return Convert.ToDouble (target);
-			case "booleanValue()Z": return Convert.ToBoolean (target);
 			}
 			if (inherited)
 				return Signature.Default (Signature.Return (signature));

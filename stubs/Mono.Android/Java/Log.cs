@@ -7,12 +7,9 @@ namespace Android.Util
 {
 	public enum LogPriority
 	{
-		Verbose = 2,
-		Debug = 3,
 		Info = 4,
 		Warn = 5,
 		Error = 6,
-		Assert = 7,
 	}
 
 	public static class Log
@@ -28,11 +25,8 @@ namespace Android.Util
 			return line.Length;
 		}
 
-		public static int Verbose (string tag, string msg) { return WriteLine (LogPriority.Verbose, tag, msg); }
-		public static int Debug (string tag, string msg) { return WriteLine (LogPriority.Debug, tag, msg); }
 		public static int Info (string tag, string msg) { return WriteLine (LogPriority.Info, tag, msg); }
 		public static int Warn (string tag, string msg) { return WriteLine (LogPriority.Warn, tag, msg); }
 		public static int Error (string tag, string msg) { return WriteLine (LogPriority.Error, tag, msg); }
-		public static int Wtf (string tag, string msg) { return WriteLine (LogPriority.Assert, tag, msg); }
 	}
 }

@@ -1,5 +1,5 @@
 // Stand-in for Android.App (Mono.Android): activities and their lifecycle on the back stack that
-// Platform keeps, the application, dialogs, alert and progress dialogs, toasts.
+// Platform keeps, the application, dialogs, alert and progress dialogs.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -14,7 +14,6 @@ namespace Android.App
 	public enum Result
 	{
 		Canceled = 0,
-		FirstUser = 1,
 		Ok = -1,
 	}
 
@@ -247,8 +246,6 @@ namespace Android.App
 			public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton((int)DialogButtonType.Positive, text, handler); return this; }
 			public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton((int)DialogButtonType.Negative, text, handler); return this; }
 
-			public AlertDialog Create() { return dialog; }
-
 			public AlertDialog Show()
 			{
 				dialog.Show();
@@ -270,29 +267,6 @@ namespace Android.App
 			dialog.SetCancelable(cancelable);
 			dialog.Show();
 			return dialog;
-		}
-	}
-}
-
-namespace Android.Widget
-{
-	public enum ToastLength
-	{
-		Short = 0,
-		Long = 1,
-	}
-
-	public class Toast : Java.Lang.Object
-	{
-		readonly string text;
-
-		Toast(string text) { this.text = text; }
-
-		public static Toast MakeText(Context context, string text, ToastLength duration) { return new Toast(text); }
-
-		public void Show()
-		{
-			Android.App.Platform.RunOnUiThread(() => Android.App.Platform.Toasts.Add(text));
 		}
 	}
 }

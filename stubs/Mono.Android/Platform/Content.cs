@@ -22,8 +22,6 @@ namespace Android.Content
 
 		protected Context() { }
 
-		protected Context(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
 		public virtual Resources Resources { get { return Resources.Instance; } }
 
 		public virtual Context ApplicationContext { get { return Application.Instance; } }
@@ -64,8 +62,6 @@ namespace Android.Content
 	public abstract class BroadcastReceiver : Java.Lang.Object
 	{
 		protected BroadcastReceiver() { }
-
-		protected BroadcastReceiver(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public abstract void OnReceive(Context context, Intent intent);
 	}
@@ -127,11 +123,8 @@ namespace Android.Content
 		public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
 
 		public Intent PutExtra(string name, string value) { Ex.PutString(name, value); return this; }
-		public Intent PutExtra(string name, int value) { Ex.PutInt(name, value); return this; }
-		public Intent PutExtra(string name, bool value) { Ex.PutBoolean(name, value); return this; }
 
 		public string GetStringExtra(string name) { return extras == null ? null : extras.GetString(name); }
-		public int GetIntExtra(string name, int defaultValue) { return extras == null ? defaultValue : extras.GetInt(name, defaultValue); }
 		public bool GetBooleanExtra(string name, bool defaultValue) { return extras == null ? defaultValue : extras.GetBoolean(name, defaultValue); }
 
 		/// <summary>The activity that would handle this intent, or null when no app on the device does.</summary>
@@ -178,11 +171,11 @@ namespace Android.Content
 
 namespace Android.OS
 {
-	/// <summary>Key-value store of an intent's extras and of saved state. A value put as text (as the host does
-	/// with extras typed on its command line) is read back as the number or flag it spells.</summary>
+	/// <summary>Key-value store of an intent's extras. A flag is read back from the text that spells it (as the
+	/// host puts extras typed on its command line).</summary>
 	public class Bundle : Java.Lang.Object
 	{
-		readonly Dictionary<string, object> map = new Dictionary<string, object>();
+		readonly Dictionary<string, string> map = new Dictionary<string, string>();
 
 		public Bundle() { }
 
@@ -190,26 +183,11 @@ namespace Android.OS
 
 		public void PutAll(Bundle other) { foreach (var kv in other.map) map[kv.Key] = kv.Value; }
 		public int Size() { return map.Count; }
-		public object Get(string key) { object v; return map.TryGetValue(key, out v) ? v : null; }
 
 		public void PutString(string key, string value) { map[key] = value; }
-		public void PutInt(string key, int value) { map[key] = value; }
-		public void PutBoolean(string key, bool value) { map[key] = value; }
 
-		public string GetString(string key) { return Get(key) as string; }
-		public int GetInt(string key, int defaultValue = 0) { return Read(key, defaultValue, s => int.Parse(s, CultureInfo.InvariantCulture)); }
-		public bool GetBoolean(string key, bool defaultValue = false) { return Read(key, defaultValue, bool.Parse); }
-
-		T Read<T>(string key, T defaultValue, Func<string, T> parse)
-		{
-			var value = Get(key);
-			if (value is T)
-				return (T)value;
-			if (value is string) {
-				try { return parse((string)value); } catch (FormatException) { }
-			}
-			return defaultValue;
-		}
+		public string GetString(string key) { string v; return map.TryGetValue(key, out v) ? v : null; }
+		public bool GetBoolean(string key, bool defaultValue = false) { bool b; return bool.TryParse(GetString(key), out b) ? b : defaultValue; }
 
 		public override string ToString() { return "Bundle[" + string.Join(", ", map.Select(kv => kv.Key + "=" + kv.Value)) + "]"; }
 	}
@@ -219,23 +197,16 @@ namespace Android.Content.PM
 {
 	public enum ScreenOrientation
 	{
-		Unspecified = -1,
-		Landscape = 0,
 		Portrait = 1,
-		Sensor = 4,
 	}
 
-	[Flags]
 	public enum PackageInfoFlags
 	{
-		Activities = 1,
 	}
 
 	public class PackageInfo : Java.Lang.Object
 	{
-		public string PackageName { get; set; }
 		public string VersionName { get; set; }
-		public int VersionCode { get; set; }
 	}
 
 	public class PackageManager : Java.Lang.Object
@@ -253,7 +224,7 @@ namespace Android.Content.PM
 		public virtual PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
 		{
 			var version = Platform.App == null ? new Version(1, 0) : Platform.App.GetName().Version;
-			return new PackageInfo { PackageName = packageName, VersionName = version.Major + "." + version.Minor, VersionCode = version.Major };
+			return new PackageInfo { VersionName = version.Major + "." + version.Minor };
 		}
 	}
 }
@@ -276,14 +247,6 @@ namespace Android.Content.Res
 			if (value == null)
 				throw new NotFoundException("String resource ID #0x" + id.ToString("x") + " (" + name + ") has no value");
 			return value;
-		}
-
-		public string[] GetStringArray(int id)
-		{
-			var items = ResourceTable.Array(ResourceTable.Require(id, "array"));
-			if (items == null)
-				throw new NotFoundException("Array resource ID #0x" + id.ToString("x"));
-			return items;
 		}
 
 		public Color GetColor(int id)

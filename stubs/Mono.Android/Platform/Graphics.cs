@@ -14,16 +14,6 @@ namespace Android.Graphics
 
 		public Color(int argb) { this.argb = argb; }
 
-		public Color(int r, int g, int b) : this(r, g, b, 255) { }
-
-		public Color(int r, int g, int b, int a) { argb = (a << 24) | (r << 16) | (g << 8) | b; }
-
-		public byte A { get { return (byte)(argb >> 24); } }
-		public byte R { get { return (byte)(argb >> 16); } }
-		public byte G { get { return (byte)(argb >> 8); } }
-		public byte B { get { return (byte)argb; } }
-		public int ToArgb() { return argb; }
-
 		public static Color Black { get { return new Color(unchecked((int)0xFF000000)); } }
 		public static Color White { get { return new Color(unchecked((int)0xFFFFFFFF)); } }
 		public static Color Red { get { return new Color(unchecked((int)0xFFFF0000)); } }
@@ -54,7 +44,6 @@ namespace Android.Graphics
 		Normal = 0,
 		Bold = 1,
 		Italic = 2,
-		BoldItalic = 3,
 	}
 
 	/// <summary>A font family; the app passes none (null), so only the style counts here.</summary>
@@ -74,9 +63,7 @@ namespace Android.Graphics
 
 		public enum CompressFormat
 		{
-			Jpeg = 0,
 			Png = 1,
-			Webp = 2,
 		}
 
 		public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter)
@@ -85,11 +72,10 @@ namespace Android.Graphics
 			return new Bitmap(scaled);
 		}
 
-		/// <summary>Writes the image in the given format; quality counts for JPEG and WEBP.</summary>
+		/// <summary>Writes the image as PNG (the one format the app asks for).</summary>
 		public bool Compress(CompressFormat format, int quality, Stream stream)
 		{
-			var f = format == CompressFormat.Png ? SKEncodedImageFormat.Png : format == CompressFormat.Jpeg ? SKEncodedImageFormat.Jpeg : SKEncodedImageFormat.Webp;
-			using (var data = Image.Encode(f, quality)) {
+			using (var data = Image.Encode(SKEncodedImageFormat.Png, quality)) {
 				if (data == null)
 					return false;
 				data.SaveTo(stream);
@@ -106,10 +92,7 @@ namespace Android.Graphics
 			public int InSampleSize { get; set; }
 			public int OutWidth { get; set; }
 			public int OutHeight { get; set; }
-			public string OutMimeType { get; set; }
 		}
-
-		public static Bitmap DecodeFile(string pathName) { return DecodeFile(pathName, null); }
 
 		public static Bitmap DecodeFile(string pathName, Options opts)
 		{
@@ -132,7 +115,6 @@ namespace Android.Graphics
 				if (opts != null) {
 					opts.OutWidth = codec.Info.Width;
 					opts.OutHeight = codec.Info.Height;
-					opts.OutMimeType = "image/" + codec.EncodedFormat.ToString().ToLowerInvariant();
 					if (opts.InJustDecodeBounds)
 						return null;
 				}

@@ -17,8 +17,6 @@ namespace Android.OS
 	{
 		public HandlerThread(string name) { Name = name; }
 
-		protected HandlerThread(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
 		public string Name { get; private set; }
 	}
 }

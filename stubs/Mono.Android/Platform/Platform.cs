@@ -1,5 +1,5 @@
 // Stand-in for the Android system that hosts an app (activity manager, window manager, main looper).
-// There is no device here: this class keeps the back stack of activities, the dialogs, toasts and the
+// There is no device here: this class keeps the back stack of activities, the dialogs and the
 // intent that waits for an answer from outside the app, and runs the app's main ("UI") thread as a queue
 // that the console host (stubs/AndroidHost) pumps after each command.
 using System;
@@ -25,8 +25,6 @@ namespace Android.App
 		public static readonly List<Activity> BackStack = new List<Activity>();
 		/// <summary>The dialogs shown, oldest first.</summary>
 		public static readonly List<Dialog> Dialogs = new List<Dialog>();
-		/// <summary>The toasts shown since the host last read them.</summary>
-		public static readonly List<string> Toasts = new List<string>();
 		/// <summary>Results set by activities that no activity waits for (started from outside the app), in order.</summary>
 		public static readonly List<KeyValuePair<Activity, Intent>> Results = new List<KeyValuePair<Activity, Intent>>();
 		/// <summary>Intents that went to another app (browser, dialer, ...), in order.</summary>
@@ -122,7 +120,7 @@ namespace Android.App
 			Pump();
 		}
 
-		/// <summary>Finishes every activity and forgets dialogs, toasts and pending intents.</summary>
+		/// <summary>Finishes every activity and forgets dialogs and pending intents.</summary>
 		public static void Reset()
 		{
 			foreach (var a in BackStack.ToArray())
@@ -130,7 +128,6 @@ namespace Android.App
 			Pump(0);
 			BackStack.Clear();
 			Dialogs.Clear();
-			Toasts.Clear();
 			Results.Clear();
 			ExternalIntents.Clear();
 			PendingExternal = null;
@@ -266,20 +263,6 @@ namespace Android.App
 		sealed class UiContext : SynchronizationContext
 		{
 			public override void Post(SendOrPostCallback d, object state) { Platform.Post(() => d(state)); }
-
-			public override void Send(SendOrPostCallback d, object state)
-			{
-				if (IsUiThread) {
-					d(state);
-					return;
-				}
-				using (var done = new ManualResetEventSlim()) {
-					Platform.Post(() => { try { d(state); } finally { done.Set(); } });
-					done.Wait();
-				}
-			}
-
-			public override SynchronizationContext CreateCopy() { return this; }
 			public override void OperationStarted() { Platform.OperationStarted(); }
 			public override void OperationCompleted() { Platform.OperationCompleted(); }
 		}

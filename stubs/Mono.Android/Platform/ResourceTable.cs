@@ -13,17 +13,12 @@ namespace Android.Content.Res
 {
 	internal static class ResourceTable
 	{
-		public static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
-
 		static Dictionary<int, KeyValuePair<string, string>> names;
 		static Dictionary<string, int> ids;
 		static Dictionary<string, string> values;
-		static Dictionary<string, string[]> arrays;
 		static bool complete;
 		static int nextId = 0x7f300000;
 		static readonly object gate = new object();
-
-		public static string Directory { get; set; }
 
 		public static Type FindResourceClass(Assembly assembly)
 		{
@@ -138,8 +133,6 @@ namespace Android.Content.Res
 
 		public static string ResourcesDirectory()
 		{
-			if (Directory != null)
-				return Directory;
 			var dir = Path.Combine(AppContext.BaseDirectory, "Resources");
 			if (System.IO.Directory.Exists(Path.Combine(dir, "layout")))
 				return dir;
@@ -156,7 +149,6 @@ namespace Android.Content.Res
 			if (values != null)
 				return;
 			var v = new Dictionary<string, string>();
-			var a = new Dictionary<string, string[]>();
 			var dir = Path.Combine(ResourcesDirectory(), "values");
 			if (System.IO.Directory.Exists(dir)) {
 				foreach (var file in System.IO.Directory.GetFiles(dir, "*.xml")) {
@@ -167,14 +159,10 @@ namespace Android.Content.Res
 						var kind = e.Name.LocalName;
 						if (kind == "item")
 							kind = (string)e.Attribute("type") ?? kind;
-						if (kind.EndsWith("-array"))
-							a["array/" + name] = e.Elements("item").Select(x => Unescape(x.Value)).ToArray();
-						else
-							v[kind + "/" + name] = kind == "string" ? Unescape(e.Value) : e.Value.Trim();
+						v[kind + "/" + name] = kind == "string" ? Unescape(e.Value) : e.Value.Trim();
 					}
 				}
 			}
-			arrays = a;
 			values = v;
 		}
 
@@ -200,15 +188,6 @@ namespace Android.Content.Res
 					name = body.Substring(body.IndexOf('/') + 1);
 				}
 				return null;
-			}
-		}
-
-		public static string[] Array(string name)
-		{
-			lock (gate) {
-				LoadValues();
-				string[] items;
-				return arrays.TryGetValue("array/" + name, out items) ? items : null;
 			}
 		}
 

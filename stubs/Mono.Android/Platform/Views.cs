@@ -19,18 +19,12 @@ namespace Android.Util
 {
 	public interface IAttributeSet : IJavaObject
 	{
-		int AttributeCount { get; }
-		string GetAttributeName(int index);
-		string GetAttributeValue(int index);
 		string GetAttributeValue(string namespaceUri, string name);
 	}
 
 	public enum ComplexUnitType
 	{
-		Px = 0,
-		Dip = 1,
 		Sp = 2,
-		Pt = 3,
 	}
 
 	/// <summary>The attributes of one element of a layout file.</summary>
@@ -42,10 +36,6 @@ namespace Android.Util
 		{
 			attributes = element.Attributes().Where(a => !a.IsNamespaceDeclaration).ToArray();
 		}
-
-		public int AttributeCount { get { return attributes.Length; } }
-		public string GetAttributeName(int index) { return attributes[index].Name.LocalName; }
-		public string GetAttributeValue(int index) { return attributes[index].Value; }
 
 		public string GetAttributeValue(string namespaceUri, string name)
 		{
@@ -92,8 +82,6 @@ namespace Android.Views
 	{
 		Down = 0,
 		Up = 1,
-		Move = 2,
-		Cancel = 3,
 	}
 
 	public sealed class MotionEvent : Java.Lang.Object
@@ -221,8 +209,6 @@ namespace Android.Views
 
 	public class TextureView : View
 	{
-		public TextureView(Context context) : base(context) { }
-		public TextureView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 		protected TextureView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
@@ -232,8 +218,6 @@ namespace Android.Views
 
 		public ViewGroup(Context context) : base(context) { }
 		public ViewGroup(Context context, IAttributeSet attrs) : base(context, attrs) { }
-		public ViewGroup(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
-		protected ViewGroup(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public int ChildCount { get { return children.Count; } }
 
@@ -287,7 +271,6 @@ namespace Android.Views
 		public class LayoutParams : Java.Lang.Object
 		{
 			public const int MatchParent = -1;
-			public const int FillParent = -1;
 			public const int WrapContent = -2;
 
 			public LayoutParams(int width, int height) { Width = width; Height = height; }
@@ -352,15 +335,7 @@ namespace Android.Views
 			if (resource == Android.Resource.Layout.SimpleSpinnerItem || resource == Android.Resource.Layout.SimpleSpinnerDropDownItem) {
 				view = new TextView(context) { Id = Android.Resource.Id.Text1 };
 			} else {
-				var xml = ResourceTable.Layout(ResourceTable.Require(resource, "layout"));
-				if (xml.Name.LocalName == "merge") {
-					if (root == null || !attachToRoot)
-						throw new InflateException("<merge /> can be used only with a valid ViewGroup root and attachToRoot=true");
-					foreach (var child in xml.Elements())
-						root.AddView(Create(child, root));
-					return root;
-				}
-				view = Create(xml, root);
+				view = Create(ResourceTable.Layout(ResourceTable.Require(resource, "layout")), root);
 			}
 			if (root != null && attachToRoot) {
 				root.AddView(view);
@@ -372,18 +347,6 @@ namespace Android.Views
 		View Create(XElement element, ViewGroup parent)
 		{
 			var tag = element.Name.LocalName;
-			if (tag == "include") {
-				var layout = ResourceTable.Reference((string)element.Attribute("layout"));
-				var included = Inflate(layout, null, false);
-				var id = ResourceTable.Reference(XmlAttributeSet.Get(new XmlAttributeSet(element), "id"));
-				if (id != 0)
-					included.Id = id;
-				if (parent != null)
-					included.LayoutParameters = parent.GenerateLayoutParams(new XmlAttributeSet(element));
-				return included;
-			}
-			if (tag == "view")
-				tag = (string)element.Attribute("class");
 			var attrs = new XmlAttributeSet(element);
 			var type = FindType(tag);
 			var ctor = type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) });

@@ -33,8 +33,6 @@ namespace Android.Widget
 			IsPassword = input != null && (input == "true" || input.Contains("Password"));
 		}
 
-		protected TextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
 		public string Hint { get; set; }
 		public bool IsPassword { get; set; }
 		public Color CurrentTextColor { get; private set; }
@@ -51,15 +49,14 @@ namespace Android.Widget
 			get { return text; }
 			set
 			{
-				var old = text;
 				text = value ?? "";
 				if (TextChanged != null)
-					TextChanged(this, new TextChangedEventArgs(text, 0, old.Length, text.Length));
+					TextChanged(this, new TextChangedEventArgs());
 				var editable = new Editable(this);
 				foreach (var w in watchers.ToArray())
 					w.AfterTextChanged(editable);
 				if (AfterTextChanged != null)
-					AfterTextChanged(this, new AfterTextChangedEventArgs(editable));
+					AfterTextChanged(this, new AfterTextChangedEventArgs());
 			}
 		}
 
@@ -83,16 +80,12 @@ namespace Android.Widget
 	{
 		public EditText(Context context) : base(context) { }
 		public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
-		public EditText(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
-		protected EditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
 	public class Button : TextView
 	{
 		public Button(Context context) : base(context) { }
 		public Button(Context context, IAttributeSet attrs) : base(context, attrs) { }
-		public Button(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
-		protected Button(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
 	public abstract class CompoundButton : Button
@@ -106,8 +99,6 @@ namespace Android.Widget
 			isChecked = XmlAttributeSet.Get(attrs, "checked") == "true";
 		}
 
-		public event EventHandler<CheckedChangeEventArgs> CheckedChange;
-
 		public bool Checked
 		{
 			get { return isChecked; }
@@ -116,8 +107,6 @@ namespace Android.Widget
 				if (isChecked == value)
 					return;
 				isChecked = value;
-				if (CheckedChange != null)
-					CheckedChange(this, new CheckedChangeEventArgs(value));
 				var group = Parent as RadioGroup;
 				if (value && group != null)
 					group.OnChildChecked(this);
@@ -131,12 +120,6 @@ namespace Android.Widget
 			Toggle();
 			base.PerformClick();
 			return true;
-		}
-
-		public class CheckedChangeEventArgs : EventArgs
-		{
-			public CheckedChangeEventArgs(bool isChecked) { IsChecked = isChecked; }
-			public bool IsChecked { get; private set; }
 		}
 	}
 
@@ -157,16 +140,6 @@ namespace Android.Widget
 	{
 		public LinearLayout(Context context) : base(context) { }
 		public LinearLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() { return new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent); }
-
-		public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) { return new LayoutParams(attrs); }
-
-		public new class LayoutParams : MarginLayoutParams
-		{
-			public LayoutParams(int width, int height) : base(width, height) { }
-			public LayoutParams(IAttributeSet attrs) : base(attrs) { }
-		}
 	}
 
 	public class RadioGroup : LinearLayout
@@ -180,10 +153,6 @@ namespace Android.Widget
 
 		public void Check(int id)
 		{
-			if (id == -1) {
-				ClearCheck();
-				return;
-			}
 			var button = FindViewById(id) as RadioButton;
 			if (button != null)
 				button.Checked = true;
@@ -227,22 +196,8 @@ namespace Android.Widget
 
 	public enum LayoutRules
 	{
-		LeftOf = 0,
-		RightOf = 1,
-		Above = 2,
-		Below = 3,
-		AlignBaseline = 4,
-		AlignLeft = 5,
-		AlignTop = 6,
-		AlignRight = 7,
-		AlignBottom = 8,
-		AlignParentLeft = 9,
-		AlignParentTop = 10,
 		AlignParentRight = 11,
-		AlignParentBottom = 12,
 		CenterInParent = 13,
-		CenterHorizontal = 14,
-		CenterVertical = 15,
 	}
 
 	public class RelativeLayout : ViewGroup
@@ -250,33 +205,16 @@ namespace Android.Widget
 		public RelativeLayout(Context context) : base(context) { }
 		public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() { return new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent); }
-
 		public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) { return new LayoutParams(attrs); }
 
 		public new class LayoutParams : MarginLayoutParams
 		{
 			readonly int[] rules = new int[16];
 
-			public LayoutParams(int width, int height) : base(width, height) { }
-
-			public LayoutParams(IAttributeSet attrs) : base(attrs)
-			{
-				foreach (LayoutRules verb in System.Enum.GetValues(typeof(LayoutRules))) {
-					var name = verb.ToString();
-					name = "layout_" + (verb <= LayoutRules.RightOf ? "to" + name : char.ToLowerInvariant(name[0]) + name.Substring(1));
-					var value = XmlAttributeSet.Get(attrs, name);
-					if (value == "true")
-						rules[(int)verb] = -1;
-					else if (value != null && value.StartsWith("@"))
-						rules[(int)verb] = ResourceTable.Reference(value);
-				}
-			}
+			public LayoutParams(IAttributeSet attrs) : base(attrs) { }
 
 			public void AddRule(LayoutRules verb) { rules[(int)verb] = -1; }
-			public void AddRule(LayoutRules verb, int anchor) { rules[(int)verb] = anchor; }
 			public void RemoveRule(LayoutRules verb) { rules[(int)verb] = 0; }
-			public int[] GetRules() { return (int[])rules.Clone(); }
 		}
 	}
 
@@ -285,14 +223,9 @@ namespace Android.Widget
 		public FrameLayout(Context context) : base(context) { }
 		public FrameLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() { return new LayoutParams(LayoutParams.MatchParent, LayoutParams.MatchParent); }
-
-		public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) { return new LayoutParams(attrs); }
-
 		public new class LayoutParams : MarginLayoutParams
 		{
 			public LayoutParams(int width, int height) : base(width, height) { }
-			public LayoutParams(IAttributeSet attrs) : base(attrs) { }
 		}
 	}
 
@@ -324,8 +257,6 @@ namespace Android.Widget
 
 	public abstract class BaseAdapter : Java.Lang.Object, IListAdapter, ISpinnerAdapter
 	{
-		internal event Action Changed;
-
 		protected BaseAdapter() { }
 
 		protected BaseAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
@@ -338,12 +269,6 @@ namespace Android.Widget
 		{
 			return GetView(position, convertView, parent);
 		}
-
-		public void NotifyDataSetChanged()
-		{
-			if (Changed != null)
-				Changed();
-		}
 	}
 
 	public abstract class BaseAdapter<T> : BaseAdapter
@@ -355,8 +280,7 @@ namespace Android.Widget
 		public abstract T this[int position] { get; }
 	}
 
-	/// <summary>A view whose rows come from an adapter. The rows are made when the adapter is set or its data
-	/// change, and kept (each row view handed back to the adapter when it changes).</summary>
+	/// <summary>A view whose rows come from an adapter. The rows are made when the adapter is set, and kept.</summary>
 	public abstract class AdapterView : ViewGroup
 	{
 		List<View> rows = new List<View>();
@@ -376,19 +300,9 @@ namespace Android.Widget
 		public long GetItemIdAtPosition(int position) { return RawAdapter.GetItemId(position); }
 		public int SelectedItemPosition { get { return selected; } }
 
-		internal void AdapterChanged(BaseAdapter previous, IAdapter adapter)
+		internal void AdapterChanged()
 		{
-			if (previous != null)
-				previous.Changed -= DataChanged;
-			var b = adapter as BaseAdapter;
-			if (b != null)
-				b.Changed += DataChanged;
 			rows = new List<View>();
-			DataChanged();
-		}
-
-		void DataChanged()
-		{
 			dirty = true;
 			if (this is Spinner) {
 				selected = Count > 0 ? Math.Max(0, Math.Min(selected, Count - 1)) : -1;
@@ -396,7 +310,7 @@ namespace Android.Widget
 			}
 		}
 
-		/// <summary>The row views, made by the adapter if its data changed since last asked.</summary>
+		/// <summary>The row views, made by the adapter if it changed since last asked.</summary>
 		public IList<View> Rows
 		{
 			get
@@ -478,9 +392,8 @@ namespace Android.Widget
 			get { return adapter; }
 			set
 			{
-				var previous = adapter as BaseAdapter;
 				adapter = value;
-				AdapterChanged(previous, value);
+				AdapterChanged();
 			}
 		}
 	}
@@ -554,25 +467,10 @@ namespace Android.Text
 
 	public class TextChangedEventArgs : EventArgs
 	{
-		public TextChangedEventArgs(IEnumerable<char> text, int start, int before, int after)
-		{
-			Text = text;
-			Start = start;
-			BeforeCount = before;
-			AfterCount = after;
-		}
-
-		public IEnumerable<char> Text { get; private set; }
-		public int Start { get; private set; }
-		public int BeforeCount { get; private set; }
-		public int AfterCount { get; private set; }
 	}
 
 	public class AfterTextChangedEventArgs : EventArgs
 	{
-		public AfterTextChangedEventArgs(IEditable editable) { Editable = editable; }
-
-		public IEditable Editable { get; private set; }
 	}
 
 	public static class Html

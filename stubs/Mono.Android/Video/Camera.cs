@@ -16,10 +16,6 @@ namespace Android.Hardware
 			this.id = id;
 		}
 
-		protected Camera (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-		{
-		}
-
 		// Opens the first rear camera (id 0), as Android does.
 		public static Camera Open ()
 		{

@@ -5,10 +5,6 @@ namespace Mobile.Util.Common.Validation
     /// </summary>
     public class ValidationMessage
     {
-        public ValidationMessage()
-        {
-        }
-
         public ValidationMessage(ValidationMessageType messageType, string message)
         {
             MessageType = messageType;
