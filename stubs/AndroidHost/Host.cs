@@ -20,34 +20,21 @@ namespace AndroidHost
 		public const string Help = "commands: type <id> <text> | click <id> [n] | item <id> <n> | dialog <button text> | back | "
 			+ "start <Activity> [name=value ...] | pick <file> | video join <user id> | video leave | screen | quit";
 
-		readonly Assembly app;
+		readonly Assembly app = Assembly.Load("Mobile.Android");
+		bool quit;
 
-		public Host() : this(Assembly.Load("Mobile.Android")) { }
-
-		public Host(Assembly app)
+		public Host()
 		{
-			this.app = app;
 			Platform.App = app;
 			// The app's files folder (Personal), which always exists on a device.
 			Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create);
 		}
 
-		public bool Quit { get; private set; }
-
-		/// <summary>The activity marked MainLauncher, or null.</summary>
-		public Type Launcher
-		{
-			get
-			{
-				return app.GetTypes().FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t)
-					&& t.GetCustomAttributes(typeof(ActivityAttribute), false).Cast<ActivityAttribute>().Any(a => a.MainLauncher));
-			}
-		}
-
-		/// <summary>Starts the launcher activity, as tapping the app's icon does; returns the screen.</summary>
+		/// <summary>Starts the activity marked MainLauncher, as tapping the app's icon does; returns the screen.</summary>
 		public string Start()
 		{
-			var launcher = Launcher;
+			var launcher = app.GetTypes().FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t)
+				&& t.GetCustomAttributes(typeof(ActivityAttribute), false).Cast<ActivityAttribute>().Any(a => a.MainLauncher));
 			if (launcher == null)
 				return "No activity is marked MainLauncher: use start <Activity>\n" + Screen();
 			return Act(() => Launch(launcher, new string[0]));
@@ -62,7 +49,7 @@ namespace AndroidHost
 			var args = words.Skip(1).ToArray();
 			switch (words[0].ToLowerInvariant()) {
 			case "quit":
-				Quit = true;
+				quit = true;
 				return "";
 			case "screen":
 				return Act(() => null);
@@ -93,7 +80,7 @@ namespace AndroidHost
 			output.Write(Start());
 			output.Flush();
 			string line;
-			while (!Quit && (line = input.ReadLine()) != null) {
+			while (!quit && (line = input.ReadLine()) != null) {
 				output.WriteLine("> " + line);
 				output.Write(Execute(line));
 				output.Flush();
@@ -223,7 +210,7 @@ namespace AndroidHost
 				throw new ArgumentException(args[0] + " has no item " + n);
 			if (list is Spinner)
 				list.SetSelection(n);
-			else if (!list.PerformItemClick(list.Rows[n], n, list.GetItemIdAtPosition(n)))
+			else if (!list.Rows[n].Tap())
 				return args[0] + ": nothing happened";
 			return null;
 		}
@@ -334,7 +321,7 @@ namespace AndroidHost
 			s.Append("== ").Append(top.GetType().Name).Append(top.Title == null ? "" : " (" + top.Title + ")").Append(" ==\n");
 			if (top.ContentView != null)
 				Print(top.ContentView, s, "");
-			foreach (var dialog in Platform.Dialogs)
+			foreach (var dialog in Platform.Shown)
 				PrintDialog(dialog, s);
 			if (Platform.PendingExternal != null)
 				s.Append("waiting for another app: ").Append(Platform.PendingExternal.Action).Append(" (pick <file> answers it, back cancels)\n");

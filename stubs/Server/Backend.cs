@@ -667,7 +667,7 @@ namespace Server
 			if (hit == null)
 				return new JObject { ["results"] = new JArray(), ["status"] = "ZERO_RESULTS" };
 			var location = new JObject { ["lat"] = hit["_Lat"], ["lng"] = hit["_Lng"] };
-			var result = new JObject { ["formatted_address"] = string.Join(", ", hit["Address1"], hit["City"], hit["State"] + " " + hit["PostalCode"]), ["geometry"] = new JObject { ["location"] = location } };
+			var result = new JObject { ["geometry"] = new JObject { ["location"] = location } };
 			return new JObject { ["results"] = new JArray(result), ["status"] = "OK" };
 		}
 

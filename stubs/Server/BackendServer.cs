@@ -1,6 +1,7 @@
 // Stand-in for the app's backend web service, which cannot be had: a small working replacement on
 // ASP.NET Core, bound to 127.0.0.1, answering the addresses that 007 (ServiceConfiguration) calls in
 // the JSON that its mappers read, from state in memory seeded by seed.json.
+// Start it with: dotnet run --project stubs/Server -- --urls http://127.0.0.1:5080
 using System;
 using System.IO;
 using System.Linq;
@@ -23,7 +24,7 @@ namespace Server
 		/// </summary>
 		public static bool ApprovePaymentsForTests;
 
-		public static void Run(string[] args)
+		public static void Main(string[] args)
 		{
 			var app = Build(args);
 			app.Start();

@@ -16,13 +16,11 @@ namespace Xamarin.Media
 		public string Name { get; set; }
 	}
 
-	public sealed class MediaFile : IDisposable
+	public sealed class MediaFile
 	{
 		public MediaFile(string path) { Path = path; }
 
 		public string Path { get; private set; }
-
-		public void Dispose() { }
 	}
 
 	public class MediaPicker

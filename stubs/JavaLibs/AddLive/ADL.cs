@@ -14,10 +14,6 @@ namespace JavaLibs.AddLive
 		internal const string Tag = "AddLive";
 		static AddLiveService service;
 
-		internal static AddLiveService Service {
-			get { return service; }
-		}
-
 		// Starts the platform: it needs the app's context and a storage folder it can write to. The listener hears
 		// INITIALIZED, or ERROR with the reason.
 		public static void init (object listener, PlatformInitOptions options, object context)

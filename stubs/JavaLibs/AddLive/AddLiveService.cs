@@ -224,7 +224,7 @@ namespace JavaLibs.AddLive
 		public static void FarEndJoin (long userId)
 		{
 			farEndUserId = userId;
-			AddLiveService service = ADL.Service;
+			AddLiveService service = ADL.getService ();
 			if (service == null || service.scopes.Count == 0) {
 				Log.Info (Tag, "far end user " + userId + " waits for the session");
 				return;
@@ -238,7 +238,7 @@ namespace JavaLibs.AddLive
 		{
 			long userId = farEndUserId;
 			farEndUserId = 0;
-			AddLiveService service = ADL.Service;
+			AddLiveService service = ADL.getService ();
 			if (userId == 0 || service == null)
 				return;
 			foreach (string scopeId in service.scopes.Keys.ToArray ()) {

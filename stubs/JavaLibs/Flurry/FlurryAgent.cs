@@ -12,7 +12,6 @@ namespace JavaLibs.Flurry
 		const string Tag = "FlurryAgent";
 		static readonly List<object> contexts = new List<object> ();
 		static string apiKey;
-		static bool captureUncaughtExceptions;
 
 		// A session lasts while one of the contexts that started it has not ended it.
 		public static void onStartSession (object context, string apiKey)
@@ -37,7 +36,6 @@ namespace JavaLibs.Flurry
 
 		public static void setCaptureUncaughtExceptions (bool capture)
 		{
-			captureUncaughtExceptions = capture;
 			Log.Info (Tag, "capture uncaught exceptions: " + (capture ? "on" : "off"));
 		}
 

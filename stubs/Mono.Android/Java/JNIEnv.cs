@@ -191,11 +191,6 @@ namespace Android.Runtime
 			return cachedJniClassHandle;
 		}
 
-		public static IntPtr FindClass (Type type)
-		{
-			return FindClass (JavaPeer.GetJniName (type) ?? "java/lang/Object");
-		}
-
 		static IntPtr GetMember (IntPtr klass, string name, string sig, bool isStatic)
 		{
 			var c = (JavaClass) GetJavaObject (klass);

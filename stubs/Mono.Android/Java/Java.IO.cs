@@ -34,6 +34,17 @@ namespace Java.IO
 	}
 }
 
+namespace Java.Nio
+{
+	[Register ("java/nio/ByteBuffer", DoNotGenerateAcw = true)]
+	public abstract class ByteBuffer : Java.Lang.Object
+	{
+		protected ByteBuffer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}
+
 namespace Org.Json
 {
 	[Register ("org/json/JSONObject", DoNotGenerateAcw = true)]

@@ -65,11 +65,6 @@ namespace Java.Lang
 			return GetObject<T> (handle, transfer);
 		}
 
-		public static Object GetObject (IntPtr handle, JniHandleOwnership transfer, Type type)
-		{
-			return (Object) JNIEnv.GetPeer (handle, type);
-		}
-
 		// Java's toString() of the object behind the peer.
 		public override string ToString ()
 		{

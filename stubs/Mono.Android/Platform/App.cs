@@ -52,8 +52,6 @@ namespace Android.App
 		View content;
 		Intent intent;
 
-		public Activity() { }
-
 		public ActivityState State { get; private set; }
 		public bool IsFinishing { get; private set; }
 		public bool IsDestroyed { get { return State == ActivityState.Destroyed; } }
@@ -66,7 +64,7 @@ namespace Android.App
 		/// <summary>The root of the views that SetContentView set.</summary>
 		public View ContentView { get { return content; } }
 
-		public Intent Intent { get { return intent; } set { intent = value; } }
+		public Intent Intent { get { return intent; } }
 
 		public Application Application { get { return Application.Instance; } }
 

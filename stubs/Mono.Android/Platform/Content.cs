@@ -20,8 +20,6 @@ namespace Android.Content
 	{
 		public const string LayoutInflaterService = "layout_inflater";
 
-		protected Context() { }
-
 		public virtual Resources Resources { get { return Resources.Instance; } }
 
 		public virtual Context ApplicationContext { get { return Application.Instance; } }
@@ -62,6 +60,8 @@ namespace Android.Content
 	public abstract class BroadcastReceiver : Java.Lang.Object
 	{
 		protected BroadcastReceiver() { }
+
+		protected BroadcastReceiver(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public abstract void OnReceive(Context context, Intent intent);
 	}
@@ -179,9 +179,8 @@ namespace Android.OS
 
 		public Bundle() { }
 
-		public Bundle(Bundle other) { PutAll(other); }
+		public Bundle(Bundle other) { foreach (var kv in other.map) map[kv.Key] = kv.Value; }
 
-		public void PutAll(Bundle other) { foreach (var kv in other.map) map[kv.Key] = kv.Value; }
 		public int Size() { return map.Count; }
 
 		public void PutString(string key, string value) { map[key] = value; }

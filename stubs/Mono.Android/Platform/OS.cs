@@ -15,9 +15,7 @@ namespace Android.OS
 
 	public class HandlerThread : Java.Lang.Object
 	{
-		public HandlerThread(string name) { Name = name; }
-
-		public string Name { get; private set; }
+		protected HandlerThread(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 }
 

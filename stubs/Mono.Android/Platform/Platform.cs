@@ -52,7 +52,10 @@ namespace Android.App
 
 		public static Activity Top { get { return BackStack.Count == 0 ? null : BackStack[BackStack.Count - 1]; } }
 
-		public static Dialog TopDialog { get { return Dialogs.Count == 0 ? null : Dialogs[Dialogs.Count - 1]; } }
+		/// <summary>The dialogs on the screen, oldest first: an activity's dialogs show only while it is on top.</summary>
+		public static IEnumerable<Dialog> Shown { get { return Dialogs.Where(d => !(d.Context is Activity) || d.Context == Top); } }
+
+		public static Dialog TopDialog { get { return Shown.LastOrDefault(); } }
 
 		public static bool IsUiThread { get { return Thread.CurrentThread.ManagedThreadId == uiThread; } }
 
@@ -135,17 +138,10 @@ namespace Android.App
 			Volatile.Write(ref pendingOperations, 0);
 		}
 
-		internal static Type ActivityType(Intent intent)
-		{
-			if (intent.Component != null && intent.Component.Type != null)
-				return intent.Component.Type;
-			return null;
-		}
-
 		internal static void StartActivity(Context from, Intent intent, int requestCode)
 		{
 			var caller = from as Activity;
-			var type = ActivityType(intent);
+			var type = intent.Component == null ? null : intent.Component.Type;
 			if (type == null) {
 				if (intent.Action == null || !ExternalActions.Contains(intent.Action))
 					throw new ActivityNotFoundException("No Activity found to handle " + intent);

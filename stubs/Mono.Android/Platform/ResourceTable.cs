@@ -131,27 +131,17 @@ namespace Android.Content.Res
 			return framework ? Id("android:" + kind, name.ToLowerInvariant()) : Id(kind, name, kind == "id");
 		}
 
-		public static string ResourcesDirectory()
-		{
-			var dir = Path.Combine(AppContext.BaseDirectory, "Resources");
-			if (System.IO.Directory.Exists(Path.Combine(dir, "layout")))
-				return dir;
-			for (var d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent) {
-				var candidate = Path.Combine(d.FullName, "003_MobileAndroid", "Resources");
-				if (System.IO.Directory.Exists(candidate))
-					return candidate;
-			}
-			return dir;
-		}
+		/// <summary>The app's Resources folder, copied beside the program.</summary>
+		static readonly string resourcesDirectory = Path.Combine(AppContext.BaseDirectory, "Resources");
 
 		static void LoadValues()
 		{
 			if (values != null)
 				return;
 			var v = new Dictionary<string, string>();
-			var dir = Path.Combine(ResourcesDirectory(), "values");
-			if (System.IO.Directory.Exists(dir)) {
-				foreach (var file in System.IO.Directory.GetFiles(dir, "*.xml")) {
+			var dir = Path.Combine(resourcesDirectory, "values");
+			if (Directory.Exists(dir)) {
+				foreach (var file in Directory.GetFiles(dir, "*.xml")) {
 					foreach (var e in XDocument.Load(file).Root.Elements()) {
 						var name = (string)e.Attribute("name");
 						if (name == null)
@@ -206,8 +196,8 @@ namespace Android.Content.Res
 		/// <summary>The layout file of a layout id.</summary>
 		public static XElement Layout(string name)
 		{
-			var dir = Path.Combine(ResourcesDirectory(), "layout");
-			var file = System.IO.Directory.Exists(dir) ? System.IO.Directory.GetFiles(dir).FirstOrDefault(f =>
+			var dir = Path.Combine(resourcesDirectory, "layout");
+			var file = Directory.Exists(dir) ? Directory.GetFiles(dir).FirstOrDefault(f =>
 				string.Equals(Path.GetFileNameWithoutExtension(f), name, StringComparison.OrdinalIgnoreCase)) : null;
 			if (file == null)
 				throw new Resources.NotFoundException("No layout file " + name + " in " + dir);

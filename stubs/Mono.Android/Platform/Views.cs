@@ -91,10 +91,6 @@ namespace Android.Views
 		public MotionEventActions Action { get; private set; }
 	}
 
-	public interface IViewParent : IJavaObject
-	{
-	}
-
 	public class View : Java.Lang.Object
 	{
 		ViewStates visibility;
@@ -127,7 +123,7 @@ namespace Android.Views
 		public virtual bool Enabled { get; set; }
 		public bool Clickable { get; set; }
 		public ViewGroup.LayoutParams LayoutParameters { get; set; }
-		public IViewParent Parent { get; internal set; }
+		public ViewGroup Parent { get; internal set; }
 		public Drawable Background { get; set; }
 
 		public ViewStates Visibility
@@ -212,7 +208,7 @@ namespace Android.Views
 		protected TextureView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
-	public class ViewGroup : View, IViewParent
+	public class ViewGroup : View
 	{
 		readonly List<View> children = new List<View>();
 

@@ -33,6 +33,8 @@ namespace Android.Widget
 			IsPassword = input != null && (input == "true" || input.Contains("Password"));
 		}
 
+		protected TextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
 		public string Hint { get; set; }
 		public bool IsPassword { get; set; }
 		public Color CurrentTextColor { get; private set; }
@@ -70,15 +72,12 @@ namespace Android.Widget
 
 		public enum BufferType
 		{
-			Normal = 0,
 			Spannable = 1,
-			Editable = 2,
 		}
 	}
 
 	public class EditText : TextView
 	{
-		public EditText(Context context) : base(context) { }
 		public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
 	}
 
@@ -86,13 +85,13 @@ namespace Android.Widget
 	{
 		public Button(Context context) : base(context) { }
 		public Button(Context context, IAttributeSet attrs) : base(context, attrs) { }
+		public Button(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
+		protected Button(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
 	public abstract class CompoundButton : Button
 	{
 		bool isChecked;
-
-		protected CompoundButton(Context context) : base(context) { }
 
 		protected CompoundButton(Context context, IAttributeSet attrs) : base(context, attrs)
 		{
@@ -125,7 +124,6 @@ namespace Android.Widget
 
 	public class RadioButton : CompoundButton
 	{
-		public RadioButton(Context context) : base(context) { }
 		public RadioButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
 		/// <summary>A radio button is checked by a tap and never unchecked by one.</summary>
@@ -144,7 +142,6 @@ namespace Android.Widget
 
 	public class RadioGroup : LinearLayout
 	{
-		public RadioGroup(Context context) : base(context) { }
 		public RadioGroup(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
 		public int CheckedRadioButtonId { get; private set; } = -1;
@@ -202,7 +199,6 @@ namespace Android.Widget
 
 	public class RelativeLayout : ViewGroup
 	{
-		public RelativeLayout(Context context) : base(context) { }
 		public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
 		public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) { return new LayoutParams(attrs); }
@@ -220,7 +216,6 @@ namespace Android.Widget
 
 	public class FrameLayout : ViewGroup
 	{
-		public FrameLayout(Context context) : base(context) { }
 		public FrameLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
 		public new class LayoutParams : MarginLayoutParams
@@ -257,10 +252,6 @@ namespace Android.Widget
 
 	public abstract class BaseAdapter : Java.Lang.Object, IListAdapter, ISpinnerAdapter
 	{
-		protected BaseAdapter() { }
-
-		protected BaseAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
 		public abstract int Count { get; }
 		public abstract long GetItemId(int position);
 		public abstract View GetView(int position, View convertView, ViewGroup parent);
@@ -273,10 +264,6 @@ namespace Android.Widget
 
 	public abstract class BaseAdapter<T> : BaseAdapter
 	{
-		protected BaseAdapter() { }
-
-		protected BaseAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
 		public abstract T this[int position] { get; }
 	}
 
@@ -288,16 +275,13 @@ namespace Android.Widget
 		int selected = -1;
 		int notified = -1;
 
-		protected AdapterView(Context context) : base(context) { }
 		protected AdapterView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
 		internal abstract IAdapter RawAdapter { get; }
 
-		public event EventHandler<ItemClickEventArgs> ItemClick;
 		public event EventHandler<ItemSelectedEventArgs> ItemSelected;
 
 		public int Count { get { return RawAdapter == null ? 0 : RawAdapter.Count; } }
-		public long GetItemIdAtPosition(int position) { return RawAdapter.GetItemId(position); }
 		public int SelectedItemPosition { get { return selected; } }
 
 		internal void AdapterChanged()
@@ -319,7 +303,7 @@ namespace Android.Widget
 					dirty = false;
 					var made = new List<View>();
 					for (int i = 0; i < RawAdapter.Count; i++) {
-						var row = RawAdapter.GetView(i, i < rows.Count ? rows[i] : null, this);
+						var row = RawAdapter.GetView(i, null, this);
 						row.Parent = this;
 						made.Add(row);
 					}
@@ -341,15 +325,7 @@ namespace Android.Widget
 				return;
 			notified = selected;
 			if (selected >= 0 && selected < Count && ItemSelected != null)
-				ItemSelected(this, new ItemSelectedEventArgs(this, Rows[selected], selected, RawAdapter.GetItemId(selected)));
-		}
-
-		public bool PerformItemClick(View view, int position, long id)
-		{
-			if (ItemClick == null)
-				return false;
-			ItemClick(this, new ItemClickEventArgs(this, view, position, id));
-			return true;
+				ItemSelected(this, new ItemSelectedEventArgs(selected));
 		}
 
 		protected internal override View FindViewTraversal(int id)
@@ -359,22 +335,10 @@ namespace Android.Widget
 			return Rows.Select(r => r.FindViewTraversal(id)).FirstOrDefault(v => v != null);
 		}
 
-		public class ItemClickEventArgs : EventArgs
-		{
-			public ItemClickEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
-			public AdapterView Parent { get; private set; }
-			public View View { get; private set; }
-			public int Position { get; private set; }
-			public long Id { get; private set; }
-		}
-
 		public class ItemSelectedEventArgs : EventArgs
 		{
-			public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
-			public AdapterView Parent { get; private set; }
-			public View View { get; private set; }
+			public ItemSelectedEventArgs(int position) { Position = position; }
 			public int Position { get; private set; }
-			public long Id { get; private set; }
 		}
 	}
 
@@ -382,7 +346,6 @@ namespace Android.Widget
 	{
 		T adapter;
 
-		protected AdapterView(Context context) : base(context) { }
 		protected AdapterView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
 		internal override IAdapter RawAdapter { get { return adapter; } }
@@ -400,13 +363,11 @@ namespace Android.Widget
 
 	public class ListView : AdapterView<IListAdapter>
 	{
-		public ListView(Context context) : base(context) { }
 		public ListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 	}
 
 	public class Spinner : AdapterView<ISpinnerAdapter>
 	{
-		public Spinner(Context context) : base(context) { }
 		public Spinner(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
 		/// <summary>The rows of the open drop-down list.</summary>
