@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using Android.App;
@@ -27,17 +25,11 @@ namespace App.Tests
 	public class AppTests : IDisposable
 	{
 		const string LogInCommands = "type txtUserName jane.doe|type txtPassword Passw0rd!|click btnLogIn";
-		readonly IDisposable server;
+		readonly TestSupport.LocalServer server = new TestSupport.LocalServer();
 		readonly Host host;
 
 		public AppTests()
 		{
-			var listener = new TcpListener(IPAddress.Loopback, 0);
-			listener.Start();
-			var url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
-			listener.Stop();
-			server = Server.BackendServer.Start(url);
-			Environment.SetEnvironmentVariable("MOBILE_SERVER_URL", url);
 
 			// A fresh app process: no activities, no user, a new session.
 			Platform.Reset();
@@ -49,7 +41,6 @@ namespace App.Tests
 		public void Dispose()
 		{
 			Platform.Reset();
-			Environment.SetEnvironmentVariable("MOBILE_SERVER_URL", null);
 			server.Dispose();
 		}
 

@@ -1,6 +1,4 @@
 using System;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using Mobile.SAL.Common.DataTransferObjects.Response;
 using Mobile.SAL.Common.ServiceAccess;
@@ -15,24 +13,12 @@ namespace Services.Tests
 	{
 		public const string User = "jane.doe", Password = "Passw0rd!";
 		static int accounts;
-		readonly IDisposable server;
+		readonly TestSupport.LocalServer server = new TestSupport.LocalServer();
 
-		public ServerFixture()
-		{
-			var listener = new TcpListener(IPAddress.Loopback, 0);
-			listener.Start();
-			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-			listener.Stop();
-			Url = "http://127.0.0.1:" + port;
-			server = Server.BackendServer.Start(Url);
-			Environment.SetEnvironmentVariable("MOBILE_SERVER_URL", Url);
-		}
-
-		public string Url { get; }
+		public string Url { get { return server.Url; } }
 
 		public void Dispose()
 		{
-			Environment.SetEnvironmentVariable("MOBILE_SERVER_URL", null);
 			server.Dispose();
 		}
 

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using Mobile.BLL.Common.BusinessObjects;
 using Xunit;
@@ -16,7 +14,7 @@ namespace Storage.Tests
 	public sealed class StorageFixture : IDisposable
 	{
 		public const string UserName = "jane.doe", Password = "Passw0rd!";
-		readonly IDisposable server;
+		readonly TestSupport.LocalServer server;
 		readonly string oldHome = Environment.GetEnvironmentVariable("HOME");
 
 		public StorageFixture()
@@ -24,13 +22,7 @@ namespace Storage.Tests
 			Home = Path.Combine(Path.GetTempPath(), "storage-tests-" + Guid.NewGuid().ToString("N"));
 			Environment.SetEnvironmentVariable("HOME", Home);
 			Personal = Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.DoNotVerify)).FullName;
-			var listener = new TcpListener(IPAddress.Loopback, 0);
-			listener.Start();
-			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-			listener.Stop();
-			string url = "http://127.0.0.1:" + port;
-			server = Server.BackendServer.Start(url);
-			Environment.SetEnvironmentVariable("MOBILE_SERVER_URL", url);
+			server = new TestSupport.LocalServer();
 		}
 
 		public string Home { get; }
@@ -44,7 +36,6 @@ namespace Storage.Tests
 
 		public void Dispose()
 		{
-			Environment.SetEnvironmentVariable("MOBILE_SERVER_URL", null);
 			Environment.SetEnvironmentVariable("HOME", oldHome);
 			server.Dispose();
 			Directory.Delete(Home, true);
