@@ -29,7 +29,7 @@ namespace Mobile.SAL.Common.ServiceAccess
 
         #region methods
 
-        public async Task<UpdatePasswordResponse> UpdatePassword(string oldPassword, string newPassword, string confirmPassword)
+        public async Task<ServiceResponse> UpdatePassword(string oldPassword, string newPassword, string confirmPassword)
         {
             UpdatePasswordRequest request = new UpdatePasswordRequest
                 {
@@ -41,7 +41,7 @@ namespace Mobile.SAL.Common.ServiceAccess
             string jsonRequest = JsonConvert.SerializeObject(request);
             RESTProvider provider = new RESTProvider();
             string response = await provider.PostAsync(ServiceConfiguration.UpdatePassword, jsonRequest, this.AuthToken);
-            return ValidateUpdatePasswordResponse(response);
+            return ValidateGenericResponse(response);
         }
 
         public async Task<GetUserSecurityQuestionsResponse> GetUserSecurityQuestions()
@@ -59,29 +59,6 @@ namespace Mobile.SAL.Common.ServiceAccess
             RESTProvider provider = new RESTProvider();
             string response = await provider.PostAsync(ServiceConfiguration.LookupSecurityQuestionList, null, this.AuthToken);
             return ValidateSecurityQuestionsResponse(response);
-        }
-
-        UpdatePasswordResponse ValidateUpdatePasswordResponse(string response)
-        {
-            UpdatePasswordResponse verifyResponse = new UpdatePasswordResponse();
-
-            try
-            {
-                Logger.Instance.Debug("Update password response: {0}", response);
-                JObject oResponse = JObject.Parse(response);
-
-                ParseErrorMessages(verifyResponse, oResponse);
-
-                verifyResponse.Successful = verifyResponse.Messages.Count < 1;
-                return verifyResponse;
-            }
-            catch (Exception ex)
-            {
-                Logger.Instance.Error(ex, "Update password failed");
-                UpdatePasswordResponse cResponse = new UpdatePasswordResponse() { Successful = false };
-                cResponse.AddMessage(ParseResponseException);
-                return cResponse;
-            }
         }
 
         GetUserSecurityQuestionsResponse ValidateUserSecurityQuestionsResponse(string response)
