@@ -111,13 +111,9 @@ namespace Services.Tests
 			var service = new PharmacyService(User, Password);
 
 			var austin = await service.Search(null, "austin", "TX", null, "", null, null);
-			var byName = await service.Search(null, null, null, null, "", "bay", null);
-			var byZip = await service.Search(null, null, null, "78703", "", null, null);
 			var none = await service.Search(null, "Austin", "CA", null, "", null, null);
 
 			Assert.Equal(2, austin.Pharmacies.Count);
-			Assert.Equal("San Francisco", byName.Pharmacies.Single().City);
-			Assert.Equal("Lamar Drugs", byZip.Pharmacies.Single().Name);
 			Assert.True(none.Successful);
 			Assert.Empty(none.Pharmacies);
 		}

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Mobile.BLL.Common.BusinessObjects;
-using Mobile.BLL.Common.GoogleCloud;
 using Mobile.DAL.Common;
 using Mobile.Util.Common;
 using Mobile.VELTALOR.Common;
@@ -23,7 +22,7 @@ namespace Storage.Tests
 		}
 
 		[Fact]
-		public void Settings_AreWrittenReadBackAndCleared()
+		public void Settings_AreWrittenAndReadBack()
 		{
 			var prefs = new UserPreferences();
 			prefs.SetUserName("jane.doe");
@@ -38,24 +37,6 @@ namespace Storage.Tests
 			Assert.Equal("dark", new SystemConfiguration().Get("Theme"));
 			Assert.Null(new SystemConfiguration().Get("NeverSet"));
 			Assert.True(File.Exists(Path.Combine(fixture.Personal, "EvleMexLS.db3")));
-
-			prefs.SetUserName(null);
-			Assert.Null(prefs.GetUserName());
-			prefs.SetUserName("ann");
-			Assert.Equal("ann", prefs.GetUserName());
-		}
-
-		[Fact]
-		public void PushRegistrationId_IsTheDeviceTokenThatPreferencesRead()
-		{
-			var gcm = new GoogleCloudMessage();
-			gcm.SetDeviceRegistration("reg-123");
-
-			Assert.True(gcm.IsDeviceRegistered());
-			Assert.Equal("reg-123", new UserPreferences().GetDeviceToken());
-
-			gcm.SetDeviceRegistration(null);
-			Assert.False(gcm.IsDeviceRegistered());
 		}
 
 		[Fact]

@@ -80,7 +80,7 @@ namespace Storage.Tests
 
 			Assert.True(eligibility.Successful);
 			Assert.Equal(new DateTime(2099, 1, 1), Current.BenefitsStartDate);
-			Assert.Equal(4, registration.RelationshipTypes.Count);
+			Assert.Null(registration.RelationshipTypes);
 			Assert.True(registration.IsPrimary);
 			Assert.Equal("Nora", registration.PatientRegistration.FirstName);
 

@@ -105,7 +105,7 @@ namespace Mobile.BLL.Common.BusinessObjects
 					this.IsPrimary = res.IsPrimary;
 					this.PatientIdEncrypted = res.PatientIdEncrypted;
 					this.PatientRegistration = res.PatientRegistration;
-					this.RelationshipTypes = res.RelationshipTypes ?? this.RelationshipTypes;
+					this.RelationshipTypes = res.RelationshipTypes;
 					this.SecurityQuestions = res.SecurityQuestions;
 					this.PlanInfo = res.PlanInfo;
 					this.HipaaUrl = res.HipaaUrl;

@@ -8,7 +8,7 @@ namespace Mobile.BLL.Common.GoogleCloud
     /// </summary>
     public class GoogleCloudMessage
     {
-        private const string DeviceRegistrationIdKey = "DeviceToken";
+        private const string DeviceRegistrationIdKey = "GCM_Registration_Id";
 
         public GoogleCloudMessage ()
         {

@@ -108,20 +108,10 @@ namespace Mobile.DAL.Common
             if (string.IsNullOrWhiteSpace(key))
                 throw new ArgumentException("Configuration key cannot be empty or null.", "key");
 
-            key = key.Trim();
-
-            // A null value clears the setting: its row goes, so it reads back as never set.
             if (value == null)
-            {
-                lock (SyncRoot)
-                {
-                    EnsureConfigurationDb();
-                    ExecuteNonQuery(_localDbFilepath, string.Format("DELETE FROM [{0}] WHERE [{1}] = @key", UserSettingsTable,
-                        UserSettingsKey), new SqliteParameter("@key", key));
-                }
-                return;
-            }
+                throw new ArgumentException("Configuration value cannot be null.", "value");
 
+            key = key.Trim();
             // This read takes and releases SyncRoot before the write takes it again, so another
             // thread can write the same key in between and two rows with one key can result.
             string origValue = GetConfiguration(key);

@@ -14,7 +14,7 @@ using Java.Interop;
 
 namespace BribeTra.Impl
 {
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.bribetra.impl']/interface[@name='ADLNativeWrapper']"
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.addlive.impl']/interface[@name='ADLNativeWrapper']"
 	[Register ("com/addlive/impl/ADLNativeWrapper", DoNotGenerateAcw=true)]
 	internal partial class IADLNativeWrapperInvoker : Java.Lang.Object, global::BribeTra.Impl.IADLNativeWrapper {
 		/// <summary>

@@ -3,7 +3,7 @@ using Android.Runtime;
 
 namespace BribeTra.Impl.CB
 {
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.bribetra.impl.cb']/interface[@name='ADLInjectFrameCb']"
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.addlive.impl.cb']/interface[@name='ADLInjectFrameCb']"
 	[Register ("com/addlive/impl/cb/ADLInjectFrameCb", DoNotGenerateAcw=true)]
 	internal partial class IADLInjectFrameCbInvoker : global::Java.Lang.Object, IADLInjectFrameCb {
 

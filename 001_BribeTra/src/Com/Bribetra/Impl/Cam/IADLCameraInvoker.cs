@@ -146,7 +146,8 @@ namespace Com.Bribetra.Impl.Cam {
 					id_getDevice = JNIEnv.GetMethodID (class_ref, "getDevice", "()Ljava/lang/String;");
 				// The wrapper consumes the returned local ref after reading the string.
 				return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getDevice), JniHandleOwnership.TransferLocalRef);
-			}	set {
+			}
+			set {
 				if (id_setDevice_Ljava_lang_String_ == IntPtr.Zero)
 					id_setDevice_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setDevice", "(Ljava/lang/String;)V");
 				IntPtr native_value = JNIEnv.NewString (value);
