@@ -5,21 +5,20 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Widget;
 
-using Mobile.BLL.Common.BusinessObjects;
 using Mobile.Util.Common.Logging;
 
 namespace Mobile.Android
 {
     /// <summary>
     /// The prompt of a push notification: the doctor is ready (OK rejoins the visit's waiting room) or
-    /// the discharge is ready (OK opens the discharge instructions). The visit is the notification's
-    /// EXTRA_NOTIF_ENCRYPTED_VISIT_ID, else the session's SelectedPatientVisit.
+    /// the discharge is ready (OK opens the discharge instructions). The notification type is the int
+    /// extra EXTRA_NOTIF_TYPE; the visit and the message are the session's SelectedPatientVisit and
+    /// CurrentMessage, as StartEvisit(id, msg) and ViewDischargeInstructions(id, msg) left them.
     /// </summary>
     [Activity(Theme = "@style/DORVINIXTheme", ScreenOrientation = ScreenOrientation.Portrait)]
     public class AppDialogActivity : Activity
     {
-        private string _notifType;
-        private string _visitIdEncrypted;
+        private NotificationType _notifType;
 
         protected override void OnCreate(Bundle bundle)
         {
@@ -27,19 +26,11 @@ namespace Mobile.Android
             Logger.Instance.Info("App dialog activity launched");
             SetContentView(Resource.Layout.AppDialog);
 
-            var session = ApplicationSession.Instance;
-            _notifType = Intent.GetStringExtra(ApplicationSession.EXTRA_NOTIF_TYPE);
-            _visitIdEncrypted = Intent.GetStringExtra(ApplicationSession.EXTRA_NOTIF_ENCRYPTED_VISIT_ID);
-            // Without a visit in the notification the prompt is the session's (StartEvisit, ViewDischargeInstructions).
-            string message = _visitIdEncrypted == null ? session.CurrentMessage : null;
-            if (_visitIdEncrypted == null && session.SelectedPatientVisit != null)
-            {
-                _visitIdEncrypted = session.SelectedPatientVisit.PatientVisitIdEncrypted;
-            }
+            _notifType = (NotificationType)Intent.GetIntExtra(ApplicationSession.EXTRA_NOTIF_TYPE, (int)NotificationType.None);
 
-            bool doctorReady = _notifType == ApplicationSession.NOTIF_TYPE_DOCTOR_READY;
+            bool doctorReady = _notifType == NotificationType.DoctoryIsReady;
             FindViewById<TextView>(Resource.Id.TitleText).Text = GetString(doctorReady ? Resource.String.evisit_wiating_room_doctor_ready_title : Resource.String.alert_title_discharge_info);
-            FindViewById<TextView>(Resource.Id.txtMessage).Text = message ?? GetString(doctorReady ? Resource.String.evisit_wiating_room_doctor_ready_desc : Resource.String.evisit_discharge_home_alert_message);
+            FindViewById<TextView>(Resource.Id.txtMessage).Text = ApplicationSession.Instance.CurrentMessage ?? GetString(doctorReady ? Resource.String.evisit_wiating_room_doctor_ready_desc : Resource.String.evisit_discharge_home_alert_message);
 
             FindViewById<Button>(Resource.Id.btnOk).Click += async (sender, e) => await OnOkClicked();
             FindViewById<Button>(Resource.Id.btnCancel).Click += (sender, e) => Finish();
@@ -50,13 +41,13 @@ namespace Mobile.Android
             try
             {
                 var session = ApplicationSession.Instance;
-                if (_notifType == ApplicationSession.NOTIF_TYPE_DOCTOR_READY)
+                if (_notifType == NotificationType.DoctoryIsReady)
                 {
-                    session.StartEvisit(User.Instance.ActiveVisitById(_visitIdEncrypted) ?? session.SelectedPatientVisit);
+                    session.StartEvisit(session.SelectedPatientVisit);
                 }
-                else if (_notifType == ApplicationSession.NOTIF_TYPE_DISCHARGE_READY)
+                else if (_notifType == NotificationType.ViewDischarge)
                 {
-                    await session.ViewDischargeInstructions(_visitIdEncrypted);
+                    await session.ViewDischargeInstructions(session.SelectedPatientVisit.PatientVisitIdEncrypted);
                 }
             }
             catch (Exception ex)

@@ -453,7 +453,7 @@ namespace Mobile.Android
             {
                 Intent newActivity = new Intent(context, activity);
                 newActivity.AddFlags(ActivityFlags.NewTask);
-                newActivity.PutExtra(EXTRA_NOTIF_TYPE, notifType == NotificationType.DoctoryIsReady ? NOTIF_TYPE_DOCTOR_READY : notifType == NotificationType.ViewDischarge ? NOTIF_TYPE_DISCHARGE_READY : null);
+                newActivity.PutExtra(EXTRA_NOTIF_TYPE, (int)notifType);
                 context.StartActivity(newActivity);
             }
             catch (Exception e)

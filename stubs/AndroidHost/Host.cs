@@ -18,7 +18,10 @@ namespace AndroidHost
 	public class Host
 	{
 		public const string Help = "commands: type <id> <text> | click <id> [n] | item <id> <n> | dialog <button text> | back | "
-			+ "start <Activity> [name=value ...] | pick <file> | video join <user id> | video leave | screen | quit";
+			+ "start <Activity> [name=value ...] | push <DOCTOR_READY|DISCHARGE_READY> <visit id> [message] | pick <file> | "
+			+ "video join <user id> | video leave | screen | quit";
+		// The action of a push message, as the push service broadcasts it to the app.
+		const string PushAction = "com.google.android.c2dm.intent.RECEIVE";
 
 		readonly Assembly app = Assembly.Load("Mobile.Android");
 		bool quit;
@@ -65,6 +68,8 @@ namespace AndroidHost
 				return Act(() => { Platform.Back(); return null; });
 			case "start":
 				return Act(() => Launch(FindActivity(args.FirstOrDefault()), args.Skip(1)));
+			case "push":
+				return Act(() => Push(args, Rest(command, 3)));
 			case "pick":
 				return Act(() => Pick(Rest(command, 1)));
 			case "video":
@@ -158,6 +163,19 @@ namespace AndroidHost
 					return (string)f.GetValue(null);
 			}
 			return name;
+		}
+
+		/// <summary>Sends a push message of the app's backend (type, visit and message text) as the push service does.</summary>
+		string Push(string[] args, string message)
+		{
+			if (args.Length < 2)
+				throw new ArgumentException("push <DOCTOR_READY|DISCHARGE_READY> <visit id> [message]");
+			var intent = new Intent(PushAction);
+			intent.PutExtra(ExtraKey("EXTRA_NOTIF_TYPE"), args[0]);
+			intent.PutExtra(ExtraKey("EXTRA_NOTIF_ENCRYPTED_VISIT_ID"), args[1]);
+			if (message.Length > 0)
+				intent.PutExtra(ExtraKey("EXTRA_NOTIF_MESSAGE"), message);
+			return Platform.Broadcast(intent) == 0 ? "the app has no receiver of " + PushAction : null;
 		}
 
 		/// <summary>The line after its first n words, as typed (quotes around it dropped).</summary>

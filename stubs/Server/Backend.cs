@@ -226,14 +226,14 @@ namespace Server
 		}
 
 		/// <summary>
-		/// The account's visit named in the request; open visits can be changed, completed ones read.
+		/// The account's visit named in the request; open visits can be changed, completed ones read (null: either).
 		/// </summary>
-		JObject OwnVisit(Request r, bool complete)
+		JObject OwnVisit(Request r, bool? complete)
 		{
 			var id = S(r.Body, "PatientVisitIdEncrypted");
 			var visit = Visits(r.Account).FirstOrDefault(v => (string)v["PatientVisitIdEncrypted"] == id) ?? throw Err("visit_notfound", "The visit was not found.");
-			if ((bool)visit["VisitComplete"] != complete)
-				throw complete ? Err("visit_not_complete", "The visit is not complete yet.") : Err("visit_closed", "The visit has ended.");
+			if (complete != null && (bool)visit["VisitComplete"] != complete)
+				throw complete.Value ? Err("visit_not_complete", "The visit is not complete yet.") : Err("visit_closed", "The visit has ended.");
 			return visit;
 		}
 
@@ -780,7 +780,8 @@ namespace Server
 
 		JObject Discharge(Request r)
 		{
-			var visit = OwnVisit(r, true);
+			// A discharge is served once the doctor has made it ready, before or after the visit is complete.
+			var visit = OwnVisit(r, null);
 			var notes = visit["_Discharge"] as JObject ?? throw Err("visit_discharge_unavailable", "The discharge is not ready yet.");
 			var patient = Patient((string)visit["PatientIdEncrypted"]);
 			var doctor = Doctor(visit["DoctorIdEncrypted"]);

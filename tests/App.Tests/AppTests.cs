@@ -124,35 +124,33 @@ namespace App.Tests
 			ApplicationSession.Instance.RestoreState();
 
 			Assert.Equal("jane.doe", User.Instance.UserName);
-			Assert.Equal("V900", User.Instance.ActiveVisits.Single().PatientVisitIdEncrypted);
+			Assert.Equal("V900", User.Instance.ActiveVisits.Single(v => v.CanReconnectPatient).PatientVisitIdEncrypted);
 			Assert.Equal("S900", ApplicationSession.Instance.Visit.VideoProvider.SessionId);
 		}
 
 		[Fact]
-		public void DischargeNotificationLeadsToThatVisitsInstructions()
+		public void DischargeReadyPushLeadsToThatVisitsInstructions()
 		{
 			LogInToWaitingRoom();
 
-			var screen = host.Execute("start AppDialogActivity EXTRA_NOTIF_TYPE=DISCHARGE_READY EXTRA_NOTIF_ENCRYPTED_VISIT_ID=V899");
+			var screen = host.Execute("push DISCHARGE_READY V901");
+			Assert.Contains("== AppDialogActivity", screen);
 			Assert.Contains("txtMessage  TextView  \"Your discharge instructions are ready. View them now?\"", screen);
 			screen = host.Execute("click btnOk");
 
 			Assert.Contains("== DischargeActivity", screen);
-			Assert.Contains("txtInstructions  TextView  \"Rest, fluids, antihistamine daily.\"", screen);
-			Assert.Contains("ItemName  TextView  \"Allergy care\"", screen);
-			host.Execute("click ItemName");
-			Assert.Equal("https://clinic-app.example/docs/allergy", Platform.ExternalIntents.Last().Data.ToString());
+			Assert.Contains("txtInstructions  TextView  \"Hydrocortisone cream twice a day for a week.\"", screen);
 		}
 
 		[Fact]
-		public void DoctorReadyPromptRejoinsTheVisitsWaitingRoom()
+		public void DoctorReadyPushPromptsOnlyForAnActiveVisitAndRejoinsItsWaitingRoom()
 		{
 			LogInToWaitingRoom();
 			host.Execute("click btnExit");
-			host.Execute("dialog Exit");
+			var before = host.Execute("dialog Exit");
 
-			Platform.Run(() => ApplicationSession.Instance.StartEvisit("V900", "Dr. Hopper is ready for you."));
-			var screen = host.Execute("screen");
+			Assert.Equal(before, host.Execute("push DOCTOR_READY V899 \"Dr. Hopper is ready for you.\""));
+			var screen = host.Execute("push DOCTOR_READY V900 \"Dr. Hopper is ready for you.\"");
 			Assert.Contains("TitleText  TextView  \"Your Doctor Is Ready\"", screen);
 			Assert.Contains("txtMessage  TextView  \"Dr. Hopper is ready for you.\"", screen);
 			screen = host.Execute("click btnOk");

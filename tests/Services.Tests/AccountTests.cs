@@ -28,7 +28,7 @@ namespace Services.Tests
 			Assert.Equal(User, account.Login.UserName);
 			Assert.Equal(25f, account.PlanInfo.Copay);
 			Assert.Equal(2, account.Patients.Count);
-			Assert.Equal("Hopper", account.ActiveVisists.Single().Doctor.LastName);
+			Assert.Equal("Hopper", account.ActiveVisists.Single(v => v.CanReconnectPatient).Doctor.LastName);
 		}
 
 		[Fact]

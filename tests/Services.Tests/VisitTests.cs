@@ -90,7 +90,7 @@ namespace Services.Tests
 			Assert.True(updated.Successful);
 			Assert.Equal("visit_phone_invalid", bad.Messages.Single().Code);
 			Assert.Equal("2145550100", visits.PatientVisits.Single().VisitPhoneNumber);
-			Assert.Equal(2, (await new PatientVisitService(User, Password).GetVisits()).PatientVisits.Count);
+			Assert.Equal(3, (await new PatientVisitService(User, Password).GetVisits()).PatientVisits.Count);
 		}
 
 		[Fact]

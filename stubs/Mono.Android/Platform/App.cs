@@ -37,6 +37,15 @@ namespace Android.App
 		public ScreenOrientation ScreenOrientation { get; set; }
 	}
 
+	/// <summary>A receiver's intent filter, as the manifest declares it: the actions it takes.</summary>
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = false)]
+	public sealed class IntentFilterAttribute : Attribute
+	{
+		public IntentFilterAttribute(string[] actions) { Actions = actions; }
+
+		public string[] Actions { get; private set; }
+	}
+
 	public class Application : Context
 	{
 		internal static readonly Application Instance = new Application();

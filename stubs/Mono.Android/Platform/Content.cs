@@ -1,5 +1,5 @@
 // Stand-in for Android.Content, Android.Content.PM, Android.Content.Res, Android.Net and Android.Provider
-// (Mono.Android): contexts, intents and their extras, bundles, resources read by name, the package manager.
+// (Mono.Android): contexts, receivers, intents and their extras, bundles, resources read by name, the package manager.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -56,7 +56,14 @@ namespace Android.Content
 		public ActivityNotFoundException(string message) : base(message) { }
 	}
 
-	/// <summary>The base of the SDKs' receivers; nothing on this device sends them broadcasts.</summary>
+	/// <summary>Registers a receiver of the app in its manifest; Platform.Broadcast delivers to it.</summary>
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
+	public sealed class BroadcastReceiverAttribute : Attribute
+	{
+		public string Permission { get; set; }
+	}
+
+	/// <summary>The base of the app's and the SDKs' receivers.</summary>
 	public abstract class BroadcastReceiver : Java.Lang.Object
 	{
 		protected BroadcastReceiver() { }
@@ -124,7 +131,10 @@ namespace Android.Content
 
 		public Intent PutExtra(string name, string value) { Ex.PutString(name, value); return this; }
 
+		public Intent PutExtra(string name, int value) { Ex.PutString(name, value.ToString(CultureInfo.InvariantCulture)); return this; }
+
 		public string GetStringExtra(string name) { return extras == null ? null : extras.GetString(name); }
+		public int GetIntExtra(string name, int defaultValue) { int i; return extras != null && int.TryParse(extras.GetString(name), NumberStyles.Integer, CultureInfo.InvariantCulture, out i) ? i : defaultValue; }
 		public bool GetBooleanExtra(string name, bool defaultValue) { return extras == null ? defaultValue : extras.GetBoolean(name, defaultValue); }
 
 		/// <summary>The activity that would handle this intent, or null when no app on the device does.</summary>
@@ -171,8 +181,8 @@ namespace Android.Content
 
 namespace Android.OS
 {
-	/// <summary>Key-value store of an intent's extras. A flag is read back from the text that spells it (as the
-	/// host puts extras typed on its command line).</summary>
+	/// <summary>Key-value store of an intent's extras. A flag or a number is read back from the text that spells it
+	/// (as the host puts extras typed on its command line).</summary>
 	public class Bundle : Java.Lang.Object
 	{
 		readonly Dictionary<string, string> map = new Dictionary<string, string>();

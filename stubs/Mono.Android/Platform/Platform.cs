@@ -151,6 +151,21 @@ namespace Android.App
 			Post(() => Launch(type, intent, caller, requestCode));
 		}
 
+		/// <summary>
+		/// Delivers a broadcast to each receiver of the app that its manifest registers ([BroadcastReceiver]) with an
+		/// intent filter for the intent's action; returns how many took it.
+		/// </summary>
+		public static int Broadcast(Intent intent)
+		{
+			var receivers = App.GetTypes().Where(t => typeof(BroadcastReceiver).IsAssignableFrom(t) && t.IsDefined(typeof(BroadcastReceiverAttribute), false)
+				&& t.GetCustomAttributes(typeof(IntentFilterAttribute), false).Cast<IntentFilterAttribute>().Any(f => f.Actions.Contains(intent.Action))).ToList();
+			foreach (var type in receivers) {
+				Android.Util.Log.Info("ActivityManager", "BROADCAST " + intent + " to " + type.Name);
+				((BroadcastReceiver)Activator.CreateInstance(type)).OnReceive(Application.Context, intent);
+			}
+			return receivers.Count;
+		}
+
 		static void StartExternal(Activity caller, Intent intent, int requestCode)
 		{
 			Android.Util.Log.Info("ActivityManager", "START " + intent);
