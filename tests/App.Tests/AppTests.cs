@@ -140,6 +140,10 @@ namespace App.Tests
 
 			Assert.Contains("== DischargeActivity", screen);
 			Assert.Contains("txtInstructions  TextView  \"Hydrocortisone cream twice a day for a week.\"", screen);
+			Assert.Contains("ItemName  TextView  \"Skin care\"", screen);
+			Assert.Contains("ItemName  TextView  \"Contact dermatitis\"", screen);
+			host.Execute("click ItemName 1");
+			Assert.Equal("https://clinic-app.example/docs/dermatitis", Platform.ExternalIntents.Last().Data.ToString());
 		}
 
 		[Fact]
