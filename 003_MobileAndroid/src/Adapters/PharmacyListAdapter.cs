@@ -87,10 +87,11 @@ namespace Mobile.Android.Adapters
             btnSelect.LongClick += OnBtnSelectLongClick;
 
             var rb = view.FindViewById<RadioButton>(Resource.Id.rbPharmaySelected);
-            // The radio is reset on every bind and made non-clickable. Only SetSelectedItem checks
-            // it, in response to the select button.
-            rb.Checked = false;
+            // The radio and background follow SelectedItem on every bind, and the radio is made
+            // non-clickable. Only SetSelectedItem changes it, in response to the select button.
+            rb.Checked = item == SelectedItem;
             rb.Clickable = false;
+            view.FindViewById<LinearLayout>(Resource.Id.llPharmacy).SetBackgroundColor(item == SelectedItem ? global::Android.Graphics.Color.Orange : global::Android.Graphics.Color.White);
 
             return view;
         }
