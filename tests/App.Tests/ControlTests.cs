@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Android.App;
 using Android.Graphics;
 using Android.Views;
@@ -216,10 +217,22 @@ namespace App.Tests
 			var list = new SocialHistoryList(context, layout, Android.Content.Context.LayoutInflaterService);
 			var alcohol = new SocialHistoryQuestion { KVP = new KeyValuePair<string, string>("AlcoholUse", "Negative") };
 			var travel = new SocialHistoryQuestion { KVP = new KeyValuePair<string, string>("RecentTravel", null) };
+			var immunizations = new SocialHistoryQuestion { KVP = new KeyValuePair<string, string>("ImmunizationsUpToDate", "Positive") };
+			var culture = CultureInfo.CurrentCulture;
 
-			list.FillList(new List<SocialHistoryQuestion> { alcohol, travel });
+			// A Turkish device lower-cases "I" to a dotless "ı", which names no resource.
+			CultureInfo.CurrentCulture = new CultureInfo("tr-TR");
+			try
+			{
+				list.FillList(new List<SocialHistoryQuestion> { alcohol, travel, immunizations });
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = culture;
+			}
 			var row = layout.GetChildAt(0);
 			Assert.Equal("Do you drink alcohol?", Text(row, Resource.Id.question));
+			Assert.Equal("Are your immunizations up to date?", Text(layout.GetChildAt(2), Resource.Id.question));
 			Assert.Equal(Resource.Id.rbNo, row.FindViewById<RadioGroup>(Resource.Id.radioGroup).CheckedRadioButtonId);
 			Assert.Equal(-1, layout.GetChildAt(1).FindViewById<RadioGroup>(Resource.Id.radioGroup).CheckedRadioButtonId);
 

@@ -87,7 +87,7 @@ namespace Mobile.Android.CutomUI
             TextView text = view.FindViewById<TextView>(Resource.Id.question);
             // The string resource name is the question key in lower case; a key with no matching
             // resource gives id 0, which GetString rejects.
-            text.Text = GetStringResourceByName(question.KVP.Key.ToLower());
+            text.Text = GetStringResourceByName(question.KVP.Key.ToLowerInvariant());
 
             RadioGroup rb = view.FindViewById<RadioGroup>(Resource.Id.radioGroup);
             // Cleared first so that a value that is neither positive nor negative shows no answer.
