@@ -45,11 +45,11 @@ namespace Mobile.DAL.Common
 
 		public byte[] GetConfiguration(string key)
 		{
-			// Shares the singleton lock; each call opens a connection and does not close or
-			// dispose it.
+			// Shares the singleton lock; each call opens a connection and disposes it
+			// when done.
 			lock (SyncRoot)
+			using (var conn = new SQLiteConnection(_localDbFilepath))
 			{
-				var conn = new SQLiteConnection(_localDbFilepath);
 				// CreateTable is called on every access so the table exists before the first read.
 				conn.CreateTable<AndroidSession>();
 				var sessions = conn.Table<AndroidSession>().Where(a => a.Key == key);
@@ -68,8 +68,8 @@ namespace Mobile.DAL.Common
 
 			var sess = new AndroidSession {Data = data, Key = key};
 			lock (SyncRoot)
+			using (var conn = new SQLiteConnection(_localDbFilepath))
 			{
-				var conn = new SQLiteConnection(_localDbFilepath);
 				conn.CreateTable<AndroidSession>();
 				// With an empty table the key lookup is skipped; otherwise the first matching row
 				// is updated, and if none matches a new one is inserted.
