@@ -228,9 +228,9 @@ namespace Mobile.DAL.Common
 
                             count++;
 
-                            // Sends a statement every 500 rows; 1200 medications run as 500, 500
-                            // and 200.
-                            if (count >= 500)
+                            // Sends a statement every 400 rows; 1200 medications run as 400, 400
+                            // and 400.
+                            if (count >= 400)
                             {
                                 command.CommandText = sb.ToString();
                                 Logger.Instance.Debug("sql command: {0}", command.CommandText);
