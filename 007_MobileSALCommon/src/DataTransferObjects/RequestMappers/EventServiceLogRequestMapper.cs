@@ -28,11 +28,43 @@ namespace Mobile.SAL.Common.DataTransferObjects.RequestMappers
 
             sb.AppendFormat("\"Initialize\":");
             sb.Append("{");
-            // Provider and message are placed between quotes without escaping, so a quote or
-            // backslash in either breaks the JSON.
-            sb.AppendFormat("\"Provider\": \"{0}\",", provider);
-            sb.AppendFormat("\"Message\": \"{0}\"", message);
+            // Provider and message are escaped before being placed between quotes.
+            sb.AppendFormat("\"Provider\": \"{0}\",", EscapeJson(provider));
+            sb.AppendFormat("\"Message\": \"{0}\"", EscapeJson(message));
             sb.Append("}");
+
+            return sb.ToString();
+        }
+
+        private static String EscapeJson(String value)
+        {
+            if (value == null)
+            {
+                return null;
+            }
+
+            var sb = new StringBuilder();
+            foreach (var c in value)
+            {
+                switch (c)
+                {
+                    case '"': sb.Append("\\\""); break;
+                    case '\\': sb.Append("\\\\"); break;
+                    case '\n': sb.Append("\\n"); break;
+                    case '\r': sb.Append("\\r"); break;
+                    case '\t': sb.Append("\\t"); break;
+                    default:
+                        if (c < ' ')
+                        {
+                            sb.AppendFormat("\\u{0:x4}", (int)c);
+                        }
+                        else
+                        {
+                            sb.Append(c);
+                        }
+                        break;
+                }
+            }
 
             return sb.ToString();
         }
@@ -48,8 +80,8 @@ namespace Mobile.SAL.Common.DataTransferObjects.RequestMappers
 
             sb.AppendFormat("\"{0}\":", eventToLog);
             sb.Append("{");
-            sb.AppendFormat("\"Provider\": \"{0}\",", provider);
-            sb.AppendFormat("\"Message\": \"{0}\"", message);
+            sb.AppendFormat("\"Provider\": \"{0}\",", EscapeJson(provider));
+            sb.AppendFormat("\"Message\": \"{0}\"", EscapeJson(message));
             sb.Append("}");
 
             return sb.ToString();
