@@ -80,12 +80,14 @@ namespace Core.Tests
 
             var ok = Service.ValidateLoginResponse(("{" + account + "}").Replace('\'', '"'), "ann");
             var reset = Service.ValidateLoginResponse(("{" + account + ",'ErrorMessages':[" + ResetPwd + "]}").Replace('\'', '"'), "ann");
+            var noUserId = Service.ValidateLoginResponse(("{" + account.Replace("'UserIdEncrypted':'U1',", "") + "}").Replace('\'', '"'), "ann");
 
             Assert.True(ok.Successful);
             Assert.Equal(new[] { "U1", "P1", "Ann Lee", "ann" }, new[] { ok.UserIdEncrypted, ok.PatientIdEncrypted, ok.UserFullName, ok.Login.UserName });
             Assert.Equal(5f, ok.PlanInfo.Copay);
             Assert.False(reset.Successful);
             Assert.Equal("ann", reset.Login.UserName);
+            Assert.False(noUserId.Successful);
         }
 
         [Theory]

@@ -90,10 +90,10 @@ namespace Mobile.SAL.Common.REST
                     }
                 }
 
-                // This overwrites the Successful value set above, so a missing UserInfo or empty
-                // UserIdEncrypted fails the login only if the server also sent a message.
+                // This combines with the Successful value set above, so a missing UserInfo or empty
+                // UserIdEncrypted fails the login even if the server sent no message.
                 ParseErrorMessages(accountResponse, o);
-                accountResponse.Successful = accountResponse.Messages.Count < 1;
+                accountResponse.Successful = accountResponse.Successful && accountResponse.Messages.Count < 1;
                 return accountResponse;
             }
             catch (Exception ex)
