@@ -21,7 +21,7 @@ namespace Mobile.SAL.Common
         /// Unlike the other paths, this is a complete absolute URL with a {0} placeholder. It does
         /// not depend on the build environment.
         /// </summary>
-        private const string GetGeoLocationByAddressPath = @"http://maps.googleapis.com/maps/api/geocode/json?address={0}&sensor=true";
+        private const string GetGeoLocationByAddressPath = @"https://maps.googleapis.com/maps/api/geocode/json?address={0}&sensor=true";
         private const string UserAccountPath = @"v1/Account/GetUserAccount";
         private const string ResetPasswordPath = @"v1/Account/PasswordResetRequest";
         private const string GetDoctorAccountPath = @"v1/Account/GetDoctorAccount";
@@ -232,7 +232,7 @@ namespace Mobile.SAL.Common
         {
             string addreString = string.Format("{0}, {1}, {2}, {3}", address, city, state, zip);
             addreString = addreString.Replace("#", string.Empty);
-            string path = string.IsNullOrEmpty(System.Environment.GetEnvironmentVariable("MOBILE_SERVER_URL")) ? GetGeoLocationByAddressPath : GetGeoLocationByAddressPath.Replace("http://maps.googleapis.com/", GetEnvironmentUrl());
+            string path = string.IsNullOrEmpty(System.Environment.GetEnvironmentVariable("MOBILE_SERVER_URL")) ? GetGeoLocationByAddressPath : GetGeoLocationByAddressPath.Replace("https://maps.googleapis.com/", GetEnvironmentUrl());
             return String.Format(path, addreString);
         }
 
