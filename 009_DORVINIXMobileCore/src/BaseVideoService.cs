@@ -558,12 +558,12 @@ namespace DORVINIX.Mobile.Core
 
         /// <summary>
         /// Builds one-off credentials: a random non-negative user id, a fixed salt, and an expiry
-        /// of now plus 120 ms.
+        /// of now, in seconds, plus 120 s.
         /// </summary>
         protected ALAuthDetails GetAuthDetailsForNetworkTest()
         {
             ALAuthDetails authDetails = new ALAuthDetails();
-            long expires = CurrentTimeMillis() + 120;
+            long expires = CurrentTimeMillis() / 1000 + 120;
             System.Random random = new System.Random();
             int randomId = random.Next();
             Logger.Instance.Debug("Network test random userID = {0}", randomId);
