@@ -35,6 +35,7 @@ namespace DORVINIX.Mobile.Core
         // note that AddLive calls front camera as "USER FACING" and the rear camera as "ENVIRONMENT FACING"
         private BribeTra.ALDevice _frontCamera = null, _rearCamera = null, _currentCamera = null;
         private bool _micFunctional;
+        private Camera _flashCamera;
 
         // media issue types reported by the platform
         private const int IssueConnectionFrozen = 1;
@@ -714,6 +715,12 @@ namespace DORVINIX.Mobile.Core
                 OnNetworkTestComplete = null;
                 OnNetworkTestFailed = null;
 
+                if (_flashCamera != null)
+                {
+                    _flashCamera.Release();
+                    _flashCamera = null;
+                }
+
                 if (_service != null)
                 {
                     _service.ReleasePlatform();
@@ -858,11 +865,20 @@ namespace DORVINIX.Mobile.Core
             {
                 if (Application.Context.PackageManager.HasSystemFeature("android.hardware.camera.flash"))
                 {
-                    var camera = Camera.Open();
+                    if (_flashCamera == null)
+                    {
+                        _flashCamera = Camera.Open();
+                    }
+                    var camera = _flashCamera;
                     var parameters = camera.GetParameters();
 
                     parameters.FlashMode = (on) ? Camera.Parameters.FlashModeTorch : Camera.Parameters.FlashModeOff;
                     camera.SetParameters(parameters);
+                    if (!on)
+                    {
+                        camera.Release();
+                        _flashCamera = null;
+                    }
                 }
                 else
                 {

@@ -194,7 +194,9 @@ namespace Video.Tests
 			int from = Log.Lines.Count;
 			video.EnableFlash ();
 			video.DisableFlash ();
-			Assert.Equal (new [] { "I/Camera: camera 0 flash mode torch", "I/Camera: camera 0 flash mode off" }, Log.Lines.Skip (from).Where (l => l.Contains ("flash mode")));
+			video.EnableFlash ();
+			video.DisableFlash ();
+			Assert.Equal (new [] { "I/Camera: camera 0 flash mode torch", "I/Camera: camera 0 flash mode off", "I/Camera: camera 0 flash mode torch", "I/Camera: camera 0 flash mode off" }, Log.Lines.Skip (from).Where (l => l.Contains ("flash mode")));
 		}
 
 		[Fact]

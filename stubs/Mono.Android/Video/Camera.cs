@@ -1,5 +1,6 @@
 // Stand-in for Android.Hardware.Camera (Mono.Android): the device's camera as far as the video core uses it (its
-// flash). There is no camera hardware here; opening it and setting its flash mode go to the log.
+// flash). There is no camera hardware here; opening it and setting its flash mode go to the log. As on a device,
+// the camera cannot be opened again until it is released.
 using System;
 using Android.Runtime;
 
@@ -8,6 +9,7 @@ namespace Android.Hardware
 	[Register ("android/hardware/Camera", DoNotGenerateAcw = true)]
 	public class Camera : Java.Lang.Object
 	{
+		static bool held;
 		readonly int id;
 		Parameters parameters = new Parameters ();
 
@@ -19,8 +21,17 @@ namespace Android.Hardware
 		// Opens the first rear camera (id 0), as Android does.
 		public static Camera Open ()
 		{
+			if (held)
+				throw new InvalidOperationException ("java.lang.RuntimeException: Fail to connect to camera service");
+			held = true;
 			Android.Util.Log.Info ("Camera", "open camera 0");
 			return new Camera (0);
+		}
+
+		public void Release ()
+		{
+			held = false;
+			Android.Util.Log.Info ("Camera", "release camera " + id);
 		}
 
 		public Parameters GetParameters ()
