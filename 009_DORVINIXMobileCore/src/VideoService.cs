@@ -135,9 +135,9 @@ namespace DORVINIX.Mobile.Core
                 longUserId = 123456789;
 
             descriptor.AuthDetails.UserId = new Java.Lang.Long(longUserId);
-            // CurrentTimeMillis returns milliseconds, so this adds 300 ms. For example, 1000000
-            // becomes 1000300.
-            long expires = CurrentTimeMillis() + 300;
+            // CurrentTimeMillis returns milliseconds, so it is converted to seconds before adding
+            // 300 seconds. For example, 1000000 becomes 1300.
+            long expires = CurrentTimeMillis() / 1000 + 300;
             descriptor.AuthDetails.Expires = new Java.Lang.Long(expires);
             string salt = "Some random string salt";
             descriptor.AuthDetails.Salt = salt;
@@ -146,7 +146,7 @@ namespace DORVINIX.Mobile.Core
             // order or any value changes the hash.
             authStr.Append(ADL_APP_ID).
                 Append(sessionId).
-                Append(userId).
+                Append(longUserId).
                 Append(salt).
                 Append(expires).
                 Append(ADL_APP_KEY);
