@@ -216,7 +216,7 @@ namespace Mobile.SAL.Common.REST
         private bool CanAdd(string code)
         {
             // Comparison ignores case and surrounding whitespace. A null code throws here.
-            code = code.ToLower().Trim();
+            code = code.ToLowerInvariant().Trim();
 
             // skip these messages, as they are not needed by mobile application
             if (code.Equals("gen_success") || code.Equals("pwdres_emailsent"))
