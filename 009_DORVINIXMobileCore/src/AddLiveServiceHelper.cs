@@ -6,7 +6,7 @@ using Android.Widget;
 using Android.Hardware;
 using Android.Graphics;
 
-using BribeTra;
+using AddLive;
 using Java.Nio;
 using DORVINIX.Mobile.Core;
 using Mobile.Util.Common.Logging;

@@ -1,5 +1,5 @@
 using System;
-using BribeTra;
+using AddLive;
 using Android.Views;
 using Java.Lang;
 using Mobile.Util.Common.Logging;

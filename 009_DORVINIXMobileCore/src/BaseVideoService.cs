@@ -4,7 +4,7 @@ using Android.OS;
 using Android.Views;
 using Android.Content;
 
-using BribeTra;
+using AddLive;
 using Java.Lang;
 using Mobile.Util.Common.Logging;
 

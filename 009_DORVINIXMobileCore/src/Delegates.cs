@@ -6,7 +6,7 @@ namespace DORVINIX.Mobile.Core
 	/// handler can serve all three. The message, user and video frame handlers pass the AddLive
 	/// event objects through in AddLiveServiceEventArgs.
 	/// </summary>
-	public delegate void MessageEventHandler (object sender, AddLiveServiceEventArgs<BribeTra.ALMessageEvent> e);
+	public delegate void MessageEventHandler (object sender, AddLiveServiceEventArgs<AddLive.ALMessageEvent> e);
 	public delegate void NetworkTestCompleteEventHandler (object sender, NetworkTestCompleteEventArgs e);
 	public delegate void NetworkTestFailedEventHandler (object sender, VideoPlatformErrorEventArgs e);
 	public delegate void PlatformInitFailedEventHandler (object sender, VideoPlatformErrorEventArgs e);
@@ -15,6 +15,6 @@ namespace DORVINIX.Mobile.Core
 	public delegate void RemoteVideoSizeChangedEventHandler (object sender, RemoteVideoSizeChangedEventArgs e);
 	public delegate void SessionConnectionFailedEventHandler (object sender, VideoPlatformErrorEventArgs e);
 	public delegate void SessionDisconnectedEventHandler (object sender, SessionDisconnectedEventArgs e);
-	public delegate void UserEventEventHandler (object sender, AddLiveServiceEventArgs<BribeTra.ALUserStateChangedEvent> e);
-	public delegate void VideoFrameSizeChangedEventHandler (object sender, AddLiveServiceEventArgs<BribeTra.ALVideoFrameSizeChangedEvent> e);
+	public delegate void UserEventEventHandler (object sender, AddLiveServiceEventArgs<AddLive.ALUserStateChangedEvent> e);
+	public delegate void VideoFrameSizeChangedEventHandler (object sender, AddLiveServiceEventArgs<AddLive.ALVideoFrameSizeChangedEvent> e);
 }

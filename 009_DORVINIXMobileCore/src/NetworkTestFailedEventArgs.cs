@@ -1,4 +1,4 @@
-using BribeTra;
+using AddLive;
 
 namespace DORVINIX.Mobile.Core
 {

@@ -1,6 +1,6 @@
 using System;
 
-using BribeTra;
+using AddLive;
 
 namespace DORVINIX.Mobile.Core
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BribeTra;
+using AddLive;
 using Java.Util;
 using Mobile.Util.Common.Logging;
 

@@ -6,11 +6,11 @@ using Android.Content;
 using Android.Hardware;
 using Android.Views;
 
-using BribeTra;
+using AddLive;
 
 using Mobile.Util.Common.Logging;
 
-using PlatformError = BribeTra.ALError;
+using PlatformError = AddLive.ALError;
 
 namespace DORVINIX.Mobile.Core
 {
@@ -33,7 +33,7 @@ namespace DORVINIX.Mobile.Core
         private VideoState _videoState;
         private string _version;
         // note that AddLive calls front camera as "USER FACING" and the rear camera as "ENVIRONMENT FACING"
-        private BribeTra.ALDevice _frontCamera = null, _rearCamera = null, _currentCamera = null;
+        private AddLive.ALDevice _frontCamera = null, _rearCamera = null, _currentCamera = null;
         private bool _micFunctional;
         private Camera _flashCamera;
 
@@ -838,7 +838,7 @@ namespace DORVINIX.Mobile.Core
         /// </summary>
         public void SwitchCamera()
         {
-            BribeTra.ALDevice device = null;
+            AddLive.ALDevice device = null;
             if (_currentCamera == _frontCamera)
             {
                 device = _rearCamera;

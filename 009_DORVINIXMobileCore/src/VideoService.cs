@@ -8,7 +8,7 @@ using Android.Views;
 using Android.Content;
 using Android.Graphics;
 
-using BribeTra;
+using AddLive;
 using Mobile.Util.Common.Logging;
 
 namespace DORVINIX.Mobile.Core
