@@ -614,66 +614,66 @@ namespace Mobile.BLL.Common.BusinessObjects
 		
 		public ValidationContainer ValidateWeight(string weight, bool weightRequired)
 		{
-			var rallalia = new ValidationContainer();
+			var validations = new ValidationContainer();
 			
 			// When weight is not required, no check runs at all, so any text, even an empty one,
 			// is accepted.
 			if (weightRequired)
 			{
-				rallalia.Merge(CommonFieldValidator.StringRequired(weight, "validation_patient_weight_required"));
+				validations.Merge(CommonFieldValidator.StringRequired(weight, "validation_patient_weight_required"));
 				
 				// The integer check runs only after the required check passes, so empty input
 				// yields one message instead of two.
-				if (!rallalia.HasErrors()) {
-					rallalia.Merge (CommonFieldValidator.StringIsInteger(weight, "validation_patient_weight_is_not_number"));
+				if (!validations.HasErrors()) {
+					validations.Merge (CommonFieldValidator.StringIsInteger(weight, "validation_patient_weight_is_not_number"));
 				}
 			}
 			
-			return rallalia;
+			return validations;
 		}
 		
 		public ValidationContainer ValidateHeight(string height)
 		{
-			var rallalia = new ValidationContainer();
+			var validations = new ValidationContainer();
 			
-			rallalia.Merge(CommonFieldValidator.StringRequired(height, "validation_patient_height_required"));
+			validations.Merge(CommonFieldValidator.StringRequired(height, "validation_patient_height_required"));
 			
-			if (!rallalia.HasErrors())
+			if (!validations.HasErrors())
 			{
-				rallalia.Merge(CommonFieldValidator.StringIsInteger(height, "validation_patient_height_is_not_number"));						
+				validations.Merge(CommonFieldValidator.StringIsInteger(height, "validation_patient_height_is_not_number"));						
 			}
 			
-			return rallalia;
+			return validations;
 		}
 		
 		public ValidationContainer ValidateLastDoctorVisitDate(string month, string day, string year)
 		{
-			var rallalia = new ValidationContainer();
+			var validations = new ValidationContainer();
 			
 			// The year must be exactly four characters before anything is parsed, so a two-digit
 			// year like "20" is rejected here.
 			if (string.IsNullOrWhiteSpace(year) || year.Length != 4)
 			{
-				rallalia.Add(ValidationMessageType.Error, "validation_doctor_visit_date_invalid");
-				return rallalia;
+				validations.Add(ValidationMessageType.Error, "validation_doctor_visit_date_invalid");
+				return validations;
 			}
 			
 			string lastDateString = string.Format("{0}/{1}/{2}", month, day, year);
 			
-			rallalia.Merge(CommonFieldValidator.StringIsDate(lastDateString, "validation_doctor_visit_date_invalid"));
+			validations.Merge(CommonFieldValidator.StringIsDate(lastDateString, "validation_doctor_visit_date_invalid"));
 			
 			DateTime lastVisitDate;
 			
-			if (!rallalia.HasErrors() && DateTime.TryParse(lastDateString.Trim(), out lastVisitDate))
+			if (!validations.HasErrors() && DateTime.TryParse(lastDateString.Trim(), out lastVisitDate))
 			{
 				// date parsed ok; make sure it is not in the future
 				if (DateTime.Now.Date.Subtract(lastVisitDate.Date).CompareTo(new TimeSpan(0)) < 0)
 				{
-					rallalia.Add (ValidationMessageType.Error, "validation_doctor_visit_date_future");
+					validations.Add (ValidationMessageType.Error, "validation_doctor_visit_date_future");
 				}
 			}
 						
-			return rallalia;
+			return validations;
 		}
 		
 		public static ValidationContainer ValidateFirstName(string name)
@@ -703,15 +703,15 @@ namespace Mobile.BLL.Common.BusinessObjects
 		
 		public static ValidationContainer ValidateState(string name)
 		{
-			var rallalia = CommonFieldValidator.StringRequired(name, "validation_state_empty");
+			var validations = CommonFieldValidator.StringRequired(name, "validation_state_empty");
 			
-			if (!rallalia.HasErrors())
+			if (!validations.HasErrors())
 			{
 				// Only checked once the value is present. It must be exactly two characters long.
-				rallalia.Merge(CommonFieldValidator.StringLengthEquals(name, 2, "validation_state_length"));
+				validations.Merge(CommonFieldValidator.StringLengthEquals(name, 2, "validation_state_length"));
 			}
 			
-			return rallalia;
+			return validations;
 		}
 		
 		public static ValidationContainer ValidatePostalCode(string name)
@@ -722,40 +722,40 @@ namespace Mobile.BLL.Common.BusinessObjects
 		
 		public static ValidationContainer ValidateCardNumber(string number)
 		{
-			var rallalia = CommonFieldValidator.StringRequired(number, "validation_credit_card_empty");
+			var validations = CommonFieldValidator.StringRequired(number, "validation_credit_card_empty");
 			
-			if (!rallalia.HasErrors())
+			if (!validations.HasErrors())
 			{
 				// Only the length is checked here, 13 to 16 characters. Both limits are merged, so
 				// only one of them can fail for a given value.
-				rallalia.Merge (CommonFieldValidator.StringMinLength ( number, 13, "validation_credit_card_min_length"));
-				rallalia.Merge (CommonFieldValidator.StringMaxLength ( number, 16, "validation_credit_card_max_length"));
+				validations.Merge (CommonFieldValidator.StringMinLength ( number, 13, "validation_credit_card_min_length"));
+				validations.Merge (CommonFieldValidator.StringMaxLength ( number, 16, "validation_credit_card_max_length"));
 			}
 			
-			return rallalia;	
+			return validations;	
 		}
 		
 		public static ValidationContainer ValidateCVV(string number)
 		{
-			var rallalia = CommonFieldValidator.StringRequired(number, "validation_cvv_empty");
+			var validations = CommonFieldValidator.StringRequired(number, "validation_cvv_empty");
 			
-			if (!rallalia.HasErrors())
+			if (!validations.HasErrors())
 			{
 				// Length must be 3 or 4 characters. Content is not checked here.
-				rallalia.Merge (CommonFieldValidator.StringMinLength ( number, 3, "validation_cvv_min_length"));
-				rallalia.Merge (CommonFieldValidator.StringMaxLength ( number, 4, "validation_cvv_max_length"));
+				validations.Merge (CommonFieldValidator.StringMinLength ( number, 3, "validation_cvv_min_length"));
+				validations.Merge (CommonFieldValidator.StringMaxLength ( number, 4, "validation_cvv_max_length"));
 			}
 			
-			return rallalia;	
+			return validations;	
 		}
 
 		public static ValidationContainer ValidateMonth(string month)
 		{
-			var rallalia = CommonFieldValidator.StringRequired(month, "validation_expiration_month_required");
+			var validations = CommonFieldValidator.StringRequired(month, "validation_expiration_month_required");
 			
-			if (!rallalia.HasErrors())
+			if (!validations.HasErrors())
 			{		
-				rallalia.Merge (CommonFieldValidator.StringIsInteger (month, "validation_expiration_month_invalid"));
+				validations.Merge (CommonFieldValidator.StringIsInteger (month, "validation_expiration_month_invalid"));
 				
 				int mon;
 				// The range check runs only when the text parses, so a non-numeric month reports
@@ -763,21 +763,21 @@ namespace Mobile.BLL.Common.BusinessObjects
 				if (Int32.TryParse(month, out mon)) {
 					if (mon < 1 || mon > 12)
 					{
-						rallalia.Add(ValidationMessageType.Error, "validation_expiration_month_invalid");
+						validations.Add(ValidationMessageType.Error, "validation_expiration_month_invalid");
 					}
 				}
 			}
 			
-			return rallalia;
+			return validations;
 		}
 		
 		public static ValidationContainer ValidateYear(string year)
 		{
-			var rallalia = CommonFieldValidator.StringRequired(year, "validation_expiration_year_required");
+			var validations = CommonFieldValidator.StringRequired(year, "validation_expiration_year_required");
 			
-			if (!rallalia.HasErrors())
+			if (!validations.HasErrors())
 			{		
-				rallalia.Merge (CommonFieldValidator.StringIsInteger (year, "validation_expiration_year_invalid"));
+				validations.Merge (CommonFieldValidator.StringIsInteger (year, "validation_expiration_year_invalid"));
 				
 				int exp;
 				if (Int32.TryParse(year, out exp)) {
@@ -790,43 +790,43 @@ namespace Mobile.BLL.Common.BusinessObjects
 					
 					if (exp < DateTime.Now.Year)
 					{
-						rallalia.Add(ValidationMessageType.Error, "validation_expiration_year_invalid");
+						validations.Add(ValidationMessageType.Error, "validation_expiration_year_invalid");
 					}
 				}
 			}
 			
-			return rallalia;
+			return validations;
 		}
 		
 		public static ValidationContainer ValidateExpireDate(string month, string year)
 		{
-			var rallalia = new ValidationContainer();
+			var validations = new ValidationContainer();
 			
 			// The year is checked only when the month is valid, so the user sees one problem at a
 			// time.
-			rallalia.Merge(ValidateMonth(month));
+			validations.Merge(ValidateMonth(month));
 			
-			if (!rallalia.HasErrors())
+			if (!validations.HasErrors())
 			{		
-				rallalia.Merge(ValidateYear(year));
+				validations.Merge(ValidateYear(year));
 			}
 			
 			int exp;
 			// Only a card expiring this calendar year can fail on the month. For example, in June
 			// the month 05 adds an expired error, while 06 still passes.
-			if (!rallalia.HasErrors() && Int32.TryParse(year, out exp) && exp == DateTime.Now.Year)
+			if (!validations.HasErrors() && Int32.TryParse(year, out exp) && exp == DateTime.Now.Year)
 			{
 				int mo;
 				if (Int32.TryParse(month, out mo))
 				{
 					if (mo < DateTime.Now.Month)
 					{
-						rallalia.Add (ValidationMessageType.Error, "validation_expiration_date_expired");
+						validations.Add (ValidationMessageType.Error, "validation_expiration_date_expired");
 					}
 				}
 			}
 			
-			return rallalia;
+			return validations;
 		}
 	}
 }

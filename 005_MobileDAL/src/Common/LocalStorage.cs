@@ -137,7 +137,7 @@ namespace Mobile.DAL.Common
 
         internal List<Medication> GetMedicationList()
         {
-            var retRallalia = new List<Medication>();
+            var medications = new List<Medication>();
 
             lock (MedSyncRoot)
             {
@@ -156,7 +156,7 @@ namespace Mobile.DAL.Common
                             while (result.Read())
                             {
                                 // Column order is assumed: 0 is _id, 1 is the description.
-                                retRallalia.Add(new Medication()
+                                medications.Add(new Medication()
                                 {
                                     MedicationId = result.GetInt32(0),
                                     Description = result.GetString(1),
@@ -168,7 +168,7 @@ namespace Mobile.DAL.Common
                 }
             }
 
-            return retRallalia;
+            return medications;
         }
 
         internal void RemoveMedicationCache()

@@ -38,7 +38,7 @@ namespace Mobile.DAL.Common
 		public List<Medication> GetMedicationList()
 		{
 			// On failure the caller gets an empty list, which reads the same as an empty cache.
-			var retRallalia = new List<Medication>();
+			var medications = new List<Medication>();
 
 			try
 			{
@@ -46,14 +46,14 @@ namespace Mobile.DAL.Common
 
                 var localStorage = LocalStorage.Instance;
 
-                retRallalia = localStorage.GetMedicationList();
+                medications = localStorage.GetMedicationList();
 			}
 			catch (Exception e)
 			{
 				Logger.Instance.Error(e, "Failed retrieving cached medication list.");
 			}
 
-			return retRallalia;
+			return medications;
 		}
 
 		public void RemoveMedicationCache()
