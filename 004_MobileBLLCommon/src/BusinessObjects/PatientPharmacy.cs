@@ -231,9 +231,9 @@ namespace Mobile.BLL.Common.BusinessObjects
       return CommonFieldValidator.StringRequired(city, "validation_pharmacy_search_city_empty");
     }
 
-    public ValidationContainer ValidateState(string city)
+    public ValidationContainer ValidateState(string state)
     {
-      return CommonFieldValidator.StringRequired(city, "validation_pharmacy_search_state_empty");
+      return CommonFieldValidator.StringRequired(state, "validation_pharmacy_search_state_empty");
     }
   }
 }

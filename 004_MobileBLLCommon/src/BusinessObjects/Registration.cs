@@ -400,23 +400,23 @@ namespace Mobile.BLL.Common.BusinessObjects
 					// The score starts at 1 and can reach 5. Below 2 is an error, exactly 2 is a
 					// warning, and 3 or more is a success. For example, "abcdefgh" scores 1 (too
 					// weak), "abcdEfgh" scores 2 (good), and "abcD1234" scores 3 (strong).
-					int scoreText = 1;
+					int score = 1;
 					// Scores a point when both a lowercase and an uppercase letter appear, in
 					// either order.
 					if (Regex.IsMatch (text, "([a-z].*[A-Z])|([A-Z].*[a-z])"))
-						scoreText++;
+						score++;
 					if (Regex.IsMatch (text, "[a-zA-Z]") && Regex.IsMatch (text, "[0-9]"))
-						scoreText++;
+						score++;
 					if (Regex.IsMatch (text, "[*&^%$#@!?_~]"))
-						scoreText++;
+						score++;
 					// Scores a further point only when two of these symbols appear next to each
 					// other, such as "!!". A password with two symbols apart scores just the
 					// single point above.
 					if (Regex.IsMatch (text, "[*&^%$#@!?_~]{2}"))
-						scoreText++;
-					if (scoreText < 2)
+						score++;
+					if (score < 2)
 						vc.Add (ValidationMessageType.Error, "validation_password_strength_too_weak");
-					else if (scoreText == 2)
+					else if (score == 2)
 						vc.Add (ValidationMessageType.Warning, "validation_password_strength_good");
 					else
 						vc.Add (ValidationMessageType.Success, "validation_password_strength_strong");

@@ -172,11 +172,11 @@ namespace Mobile.BLL.Common.BusinessObjects
 				var response = await service.GetUserSecurityQuestions ();
 
 				if (response.Successful) {
-					var patientResponse = await service.GetSecurityQuestions ();
-					response.Successful = patientResponse.Successful;
+					var securityQuestionsResponse = await service.GetSecurityQuestions ();
+					response.Successful = securityQuestionsResponse.Successful;
 
-					if (patientResponse.Successful) {
-						response.SecurityQuestions = patientResponse.SecurityQuestions;
+					if (securityQuestionsResponse.Successful) {
+						response.SecurityQuestions = securityQuestionsResponse.SecurityQuestions;
 					}
 				}
 

@@ -22,8 +22,7 @@ namespace Mobile.BLL.Common.BusinessObjects
         public string GetDoctorIsReadyVisitId()
         {
             var cfg = new DAL.Common.SystemConfiguration();
-            var v = cfg.Get(DoctorIsReadyVisitId);
-            return v;
+            return cfg.Get(DoctorIsReadyVisitId);
         }
 
         public void SetDoctorIsReadyVisitId(string patientVisitId)
@@ -105,9 +104,7 @@ namespace Mobile.BLL.Common.BusinessObjects
             var cfg = new DAL.Common.SystemConfiguration();
             var response = cfg.Get(key);
 
-            var doNotShowAgain = ParseBoolResponse(response);
-
-            return doNotShowAgain;
+            return ParseBoolResponse(response);
         }
 
         private bool ParseBoolResponse(string value)

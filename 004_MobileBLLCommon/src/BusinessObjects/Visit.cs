@@ -327,8 +327,7 @@ namespace Mobile.BLL.Common.BusinessObjects
 				// Only visits the patient can reconnect to are passed on. The list comes from the
 				// unsorted response, not from the sorted copy above.
 				User.Instance.UpdateActiveVisits(response.PatientVisits.FindAll (delegate(PatientVisit v) {
-					bool yes = true;
-					return v.CanReconnectPatient == yes;
+					return v.CanReconnectPatient;
 				}));
 				// only update active; don't empty out since there might be some active not found in these
 			}
@@ -348,8 +347,7 @@ namespace Mobile.BLL.Common.BusinessObjects
 				// Same filter as in GetVisits: only visits with CanReconnectPatient set are handed
 				// to the user.
 				User.Instance.UpdateActiveVisits(response.PatientVisits.FindAll (delegate(PatientVisit v) {
-										              bool yes = true;
-										              return v.CanReconnectPatient == yes;
+										              return v.CanReconnectPatient;
 									              }));
 			}
 			
