@@ -479,21 +479,21 @@ namespace Mobile.SAL.Common.ServiceAccess
 		{
 			var list = new List<Allergy> ();
 
-			var a = GetArrayFromJToken (o["Allergies"]);
+			var allergiesArray = GetArrayFromJToken (o["Allergies"]);
 
 			// The array is checked again after GetArrayFromJToken, so an absent or null field
 			// yields an empty list rather than null.
-			if (IsJTokenNull (a)){
+			if (IsJTokenNull (allergiesArray)){
 				return list;
 			}
 
-			foreach (JToken item in a) {
-				var x = AllergyMapper.Map (item);
+			foreach (JToken item in allergiesArray) {
+				var allergy = AllergyMapper.Map (item);
 
 				// Items the mapper returns as null are dropped, so the list can be shorter than
 				// the JSON array. The same holds in the other Parse methods.
-				if (x != null) {
-					list.Add (x);
+				if (allergy != null) {
+					list.Add (allergy);
 				}
 			}
 			return list;
@@ -503,17 +503,17 @@ namespace Mobile.SAL.Common.ServiceAccess
 		{
 			var list = new List<MedicalCondition> ();
 
-			var a = GetArrayFromJToken (o["MedicalConditions"]);
+			var conditionsArray = GetArrayFromJToken (o["MedicalConditions"]);
 
-			if (IsJTokenNull (a)) {
+			if (IsJTokenNull (conditionsArray)) {
 				return list;
 			}
 
-			foreach (JToken item in a) {
-				var x = MedicalConditionMapper.Map (item);
+			foreach (JToken item in conditionsArray) {
+				var condition = MedicalConditionMapper.Map (item);
 
-				if (x != null) {
-					list.Add (x);
+				if (condition != null) {
+					list.Add (condition);
 				}
 			}
 			return list;
@@ -523,17 +523,17 @@ namespace Mobile.SAL.Common.ServiceAccess
 		{
 			var list = new List<Allergy> ();
 
-			var a = GetArrayFromJToken (o["PatientAllergies"]);
+			var allergiesArray = GetArrayFromJToken (o["PatientAllergies"]);
 
-			if (IsJTokenNull (a)){
+			if (IsJTokenNull (allergiesArray)){
 				return list;
 			}
 
-			foreach (JToken item in a) {
-				var x = AllergyMapper.Map (item);
+			foreach (JToken item in allergiesArray) {
+				var allergy = AllergyMapper.Map (item);
 
-				if (x != null) {
-					list.Add (x);
+				if (allergy != null) {
+					list.Add (allergy);
 				}
 			}
 			return list;
@@ -543,17 +543,17 @@ namespace Mobile.SAL.Common.ServiceAccess
 		{
 			var list = new List<MedicalCondition> ();
 
-			var a = GetArrayFromJToken (o["PatientMedicalConditions"]);
+			var conditionsArray = GetArrayFromJToken (o["PatientMedicalConditions"]);
 
-			if (IsJTokenNull (a)) {
+			if (IsJTokenNull (conditionsArray)) {
 				return list;
 			}
 
-			foreach (JToken item in a) {
-				var x = MedicalConditionMapper.Map (item);
+			foreach (JToken item in conditionsArray) {
+				var condition = MedicalConditionMapper.Map (item);
 
-				if (x != null) {
-					list.Add (x);
+				if (condition != null) {
+					list.Add (condition);
 				}
 			}
 			return list;
@@ -563,17 +563,17 @@ namespace Mobile.SAL.Common.ServiceAccess
 		{
 			var list = new List<Medication> ();
 
-			var a = GetArrayFromJToken (o["PatientMedications"]);
+			var medicationsArray = GetArrayFromJToken (o["PatientMedications"]);
 
-			if (IsJTokenNull (a)){
+			if (IsJTokenNull (medicationsArray)){
 				return list;
 			}
 
-			foreach (JToken item in a) {
-				var x = MedicationMapper.Map (item);
+			foreach (JToken item in medicationsArray) {
+				var medication = MedicationMapper.Map (item);
 
-				if (x != null) {
-					list.Add (x);
+				if (medication != null) {
+					list.Add (medication);
 				}
 			}
 			return list;

@@ -19,12 +19,12 @@ namespace Mobile.SAL.Common.DataTransferObjects.ResponseMappers
         /// </summary>
         public static List<PatientVisitAssessment> MapList(JObject o)
         {
-            var patientVistListResult = new List<PatientVisitAssessment>();
+            var assessments = new List<PatientVisitAssessment>();
             var v = GetArrayFromJToken(o["PatientVisitAssessments"]);
             if (IsJTokenNull(v))
-                return patientVistListResult;
-            patientVistListResult.AddRange(v.Select(Map));
-            return patientVistListResult;
+                return assessments;
+            assessments.AddRange(v.Select(Map));
+            return assessments;
         }
 
         public static PatientVisitAssessment Map(JToken t)

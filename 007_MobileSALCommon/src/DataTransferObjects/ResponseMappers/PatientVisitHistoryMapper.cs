@@ -18,12 +18,12 @@ namespace Mobile.SAL.Common.DataTransferObjects.ResponseMappers
         /// </summary>
         public static List<PatientVisitHistory> MapList(JObject o)
         {
-            var patientVistListResult = new List<PatientVisitHistory>();
+            var histories = new List<PatientVisitHistory>();
             var v = GetArrayFromJToken(o["PatientVisitHistories"]);
             if (IsJTokenNull(v))
-                return patientVistListResult;
-            patientVistListResult.AddRange(v.Select(Map));
-            return patientVistListResult;
+                return histories;
+            histories.AddRange(v.Select(Map));
+            return histories;
         }
 
         public static PatientVisitHistory Map(JToken t)

@@ -17,12 +17,12 @@ namespace Mobile.SAL.Common.DataTransferObjects.ResponseMappers
         /// </summary>
         public static List<PatientVisitPlan> MapList(JObject o)
         {
-            var patientVistListResult = new List<PatientVisitPlan>();
+            var plans = new List<PatientVisitPlan>();
             var v = GetArrayFromJToken(o["PatientVisitPlans"]);
             if (IsJTokenNull(v))
-                return patientVistListResult;
-            patientVistListResult.AddRange(v.Select(Map));
-            return patientVistListResult;
+                return plans;
+            plans.AddRange(v.Select(Map));
+            return plans;
         }
 
         public static PatientVisitPlan Map(JToken t)

@@ -13,17 +13,17 @@ namespace Mobile.SAL.Common.DataTransferObjects.ResponseMappers
         /// </summary>
         public static List<ReferenceDocument> MapList(JObject o)
         {
-            var releaseNotes = new List<ReferenceDocument>();
-            var releaseNotesTokens = GetArrayFromJToken(o["ReferenceMaterials"]);
+            var referenceDocuments = new List<ReferenceDocument>();
+            var referenceDocumentTokens = GetArrayFromJToken(o["ReferenceMaterials"]);
 
-            if (IsJTokenNull(releaseNotesTokens))
+            if (IsJTokenNull(referenceDocumentTokens))
             {
-                return releaseNotes;
+                return referenceDocuments;
             }
 
-            releaseNotes.AddRange(releaseNotesTokens.Select(Map));
+            referenceDocuments.AddRange(referenceDocumentTokens.Select(Map));
 
-            return releaseNotes;
+            return referenceDocuments;
         }
 
         public static ReferenceDocument Map(JToken t)

@@ -13,14 +13,14 @@ namespace Mobile.SAL.Common.DataTransferObjects.ResponseMappers
         public static List<State> MapList(JObject o)
         {
             var states = new List<State>();
-            var statesType = GetArrayFromJToken(o["States"]);
+            var stateTokens = GetArrayFromJToken(o["States"]);
 
-            if (IsJTokenNull(statesType))
+            if (IsJTokenNull(stateTokens))
             {
                 return states;
             }
 
-            states.AddRange(statesType.Select(Map));
+            states.AddRange(stateTokens.Select(Map));
 
             return states;
         }
