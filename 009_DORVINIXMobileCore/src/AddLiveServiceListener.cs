@@ -95,8 +95,7 @@ namespace DORVINIX.Mobile.Core
 
         public override void OnMediaConnTypeChanged(ALMediaConnTypeChangedEvent evt)
         {
-            string mediaType = string.Empty;
-            mediaType = evt.SafeMediaType;
+            string mediaType = evt.SafeMediaType;
 
             Logger.Instance.Info("Media connection type changed event: scopeId={0}, mediatType={1}, connectionType={2}",
                 evt.ScopeId, mediaType, evt.ConnectionType);
@@ -107,8 +106,7 @@ namespace DORVINIX.Mobile.Core
 
         public override void OnMediaIssue(ALMediaIssueEvent evt)
         {
-            string mediaType = string.Empty;
-            mediaType = evt.SafeMediaType;
+            string mediaType = evt.SafeMediaType;
 
             Logger.Instance.Warn("Media issue event: scopeId={0}, mediaType={1}, userId={2}, isStarted={3}, issueType={4}, msg={5}",
                 evt.ScopeId, mediaType, evt.UserId, evt.IsStarted, evt.IssueType, evt.Msg);

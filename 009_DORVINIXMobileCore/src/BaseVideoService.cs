@@ -60,7 +60,7 @@ namespace DORVINIX.Mobile.Core
         #region Protected members
 
         /// <summary>
-        /// Public sentinel value; it is not referenced in the code shown.
+        /// Public sentinel value: the error code that Responder reports when a result cannot be cast.
         /// </summary>
         public static readonly int CAST_ERROR = -1;
         /// <summary>
@@ -397,8 +397,7 @@ namespace DORVINIX.Mobile.Core
                 Logger.Instance.Error("Connect failed: {0}", error.ToString());
                 if (OnConnectionFailed != null)
                 {
-                    ConnectionFailedEventArgs e = new ConnectionFailedEventArgs(error);
-                    OnConnectionFailed(this, e);
+                    OnConnectionFailed(this, new ConnectionFailedEventArgs(error));
                 }
             }
             else
@@ -437,8 +436,7 @@ namespace DORVINIX.Mobile.Core
                 Logger.Instance.Error("NetworkTest failed: {0}", error.ToString());
                 if (OnNetworkTestFailed != null)
                 {
-                    NetworkTestFailedEventArgs e = new NetworkTestFailedEventArgs(error);
-                    OnNetworkTestFailed(this, e);
+                    OnNetworkTestFailed(this, new NetworkTestFailedEventArgs(error));
                 }
             }
             else
@@ -446,8 +444,7 @@ namespace DORVINIX.Mobile.Core
                 Logger.Instance.Info("Network test complete, quality = {0}", quality);
                 if (OnNetworkTestComplete != null)
                 {
-                    NetworkTestCompleteEventArgs e = new NetworkTestCompleteEventArgs(quality);
-                    OnNetworkTestComplete(this, e);
+                    OnNetworkTestComplete(this, new NetworkTestCompleteEventArgs(quality));
                 }
             }
         }

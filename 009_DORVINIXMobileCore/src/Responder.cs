@@ -150,13 +150,10 @@ namespace DORVINIX.Mobile.Core
                 // empty list yields an empty array, not null.
                 while (iterator.HasNext)
                 {
-                    object ob = iterator.Next();
-                    ALDevice aldevice = (ALDevice)ob;
-                    nList.Add(aldevice);
+                    nList.Add((ALDevice)iterator.Next());
                 } // while
 
-                ALDevice[] returnList = nList.ToArray();
-                _responder(null, returnList);
+                _responder(null, nList.ToArray());
             }
             catch (Exception e)
             {

@@ -1076,12 +1076,9 @@ namespace DORVINIX.Mobile.Core
             // media events
             listener.OnMediaIssueEvent += (sender, e) => 
                                         {
-                                            string mediaType = string.Empty;
-                                            int issueType = -1;
+                                            string mediaType = e.Evt.SafeMediaType;
 
-                                            mediaType = e.Evt.SafeMediaType;
-                                            issueType = e.Evt.IssueType;
-                                            switch (issueType)
+                                            switch (e.Evt.IssueType)
                                             {
                                                 case IssueConnectionFrozen:
                                                     FireOnMediaIssueConnectionFrozen(mediaType, e.Evt.IsStarted);
