@@ -532,8 +532,7 @@ namespace Mobile.Android
         {
             try
             {
-                ApplicationSession appSession = Instance;
-                appSession.DoctorIsReadyPatientVisitId = null;
+                Instance.DoctorIsReadyPatientVisitId = null;
 
                 if (patientVisit != null)
                 {

@@ -271,8 +271,7 @@ namespace Mobile.Android
 
                 // Both a real frequency (not the blank-named placeholder) and non-whitespace
                 // dosage text are needed.
-                bool result = (!String.IsNullOrWhiteSpace(_selectedFrequency.Name) && !String.IsNullOrWhiteSpace(_txtDosage.Text));
-                _btnAddMedication.Enabled = result;
+                _btnAddMedication.Enabled = !String.IsNullOrWhiteSpace(_selectedFrequency.Name) && !String.IsNullOrWhiteSpace(_txtDosage.Text);
             }
             catch (Exception ex)
             {

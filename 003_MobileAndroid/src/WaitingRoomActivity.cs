@@ -282,7 +282,7 @@ namespace Mobile.Android
                 // Session events are logged on background tasks so that the network call never
                 // blocks the video callback thread. None of these tasks are awaited, so any
                 // failure inside them is not caught by this handler.
-                var task = Task.Factory.StartNew(
+                Task.Factory.StartNew(
                     () =>
                     {                       
                         var visit = ApplicationSession.Instance.Visit;
@@ -608,12 +608,11 @@ namespace Mobile.Android
 
                 // The upload runs on a pool thread. UploadPhoto later switches back to the UI
                 // thread with RunOnUiThread before touching any views.
-                var task2 =
-                    System.Threading.Tasks.Task.Factory.StartNew(
-                        () =>
-                        {
-                            return UploadPhoto(bitmap);
-                        });
+                System.Threading.Tasks.Task.Factory.StartNew(
+                    () =>
+                    {
+                        return UploadPhoto(bitmap);
+                    });
             }
             catch (Exception ex)
             {
@@ -628,10 +627,7 @@ namespace Mobile.Android
                 var width = (int)Visit.MAX_PHOTO_UPLOAD_WIDTH;
                 var height = (int)Visit.MAX_PHOTO_UPLOAD_HEIGHT;
 
-                var result =
-                    ImageLoader.DecodeFromFile(path, width, height);
-
-                return result;
+                return ImageLoader.DecodeFromFile(path, width, height);
             }
             catch (Exception ex)
             {

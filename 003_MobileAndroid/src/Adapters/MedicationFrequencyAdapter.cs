@@ -64,10 +64,9 @@ namespace Mobile.Android.Adapters
             if (convertView == null)
                 view = inflater.Inflate(dropdown ? global::Android.Resource.Layout.SimpleSpinnerDropDownItem : global::Android.Resource.Layout.SimpleSpinnerItem, parent, false);
 
-            var spinnerItem = view;
             string itemValue = item.Name;
 
-            TextView tv = spinnerItem.FindViewById<TextView>(global::Android.Resource.Id.Text1);
+            TextView tv = view.FindViewById<TextView>(global::Android.Resource.Id.Text1);
 
 
             // The prompt text replaces a blank name only in the closed spinner; in the dropdown
@@ -86,7 +85,7 @@ namespace Mobile.Android.Adapters
             }
 
             tv.Text = itemValue;
-            return spinnerItem;
+            return view;
         }
 
 

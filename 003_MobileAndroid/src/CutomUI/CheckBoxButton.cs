@@ -48,7 +48,7 @@ namespace Mobile.Android.CutomUI
             {
                 _isChecked = value;
 
-                if((int)global::Android.OS.Build.VERSION.SdkInt >= 16)
+                if(global::Android.OS.Build.VERSION.SdkInt >= global::Android.OS.BuildVersionCodes.JellyBean)
                 {
                     this.Background = this.Resources.GetDrawable(IsChecked ? Resource.Drawable.checkbox_selected : Resource.Drawable.checkbox_deselected);
                 }
