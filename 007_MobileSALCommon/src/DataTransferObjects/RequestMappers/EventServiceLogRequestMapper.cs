@@ -2,6 +2,8 @@ using System;
 
 using System.Text;
 
+using Newtonsoft.Json;
+
 using Mobile.VELTALOR.Common;
 
 namespace Mobile.SAL.Common.DataTransferObjects.RequestMappers
@@ -28,43 +30,10 @@ namespace Mobile.SAL.Common.DataTransferObjects.RequestMappers
 
             sb.AppendFormat("\"Initialize\":");
             sb.Append("{");
-            // Provider and message are escaped before being placed between quotes.
-            sb.AppendFormat("\"Provider\": \"{0}\",", EscapeJson(provider));
-            sb.AppendFormat("\"Message\": \"{0}\"", EscapeJson(message));
+            // Provider and message are quoted and escaped by Newtonsoft.Json; null is written as "".
+            sb.AppendFormat("\"Provider\": {0},", JsonConvert.ToString(provider ?? string.Empty));
+            sb.AppendFormat("\"Message\": {0}", JsonConvert.ToString(message ?? string.Empty));
             sb.Append("}");
-
-            return sb.ToString();
-        }
-
-        private static String EscapeJson(String value)
-        {
-            if (value == null)
-            {
-                return null;
-            }
-
-            var sb = new StringBuilder();
-            foreach (var c in value)
-            {
-                switch (c)
-                {
-                    case '"': sb.Append("\\\""); break;
-                    case '\\': sb.Append("\\\\"); break;
-                    case '\n': sb.Append("\\n"); break;
-                    case '\r': sb.Append("\\r"); break;
-                    case '\t': sb.Append("\\t"); break;
-                    default:
-                        if (c < ' ')
-                        {
-                            sb.AppendFormat("\\u{0:x4}", (int)c);
-                        }
-                        else
-                        {
-                            sb.Append(c);
-                        }
-                        break;
-                }
-            }
 
             return sb.ToString();
         }
@@ -80,8 +49,8 @@ namespace Mobile.SAL.Common.DataTransferObjects.RequestMappers
 
             sb.AppendFormat("\"{0}\":", eventToLog);
             sb.Append("{");
-            sb.AppendFormat("\"Provider\": \"{0}\",", EscapeJson(provider));
-            sb.AppendFormat("\"Message\": \"{0}\"", EscapeJson(message));
+            sb.AppendFormat("\"Provider\": {0},", JsonConvert.ToString(provider ?? string.Empty));
+            sb.AppendFormat("\"Message\": {0}", JsonConvert.ToString(message ?? string.Empty));
             sb.Append("}");
 
             return sb.ToString();
