@@ -74,7 +74,7 @@ namespace Server
 				["v2/PatientVisit/Start"] = StartVisit,
 				["v2/PatientVisit/UpdatePharmacy"] = UpdateVisitPharmacy,
 				["v2/PatientVisit/EnterWaitingRoom"] = EnterWaitingRoom,
-				["v2/PatientVisit/GetVisits"] = r => new JObject { ["PatientVisits"] = new JArray(Visits(r.Account).Select(VisitPub)) },
+				["v2/PatientVisit/GetVisits"] = r => new JObject { ["PatientVisits"] = new JArray(Visits(r.Account).Where(v => !(r.Body["VisitStatuses"] is JArray s) || s.Any(x => (int)x == (int)v["VisitStatus"])).Select(VisitPub)) },
 				["v2/PatientVisit/UpdatePhone"] = UpdatePhone,
 				["v2/PatientVisit/GetReceipt"] = Receipt,
 				["v2/PatientVisit/GetDischarge"] = Discharge,

@@ -91,6 +91,7 @@ namespace Services.Tests
 			Assert.Equal("visit_phone_invalid", bad.Messages.Single().Code);
 			Assert.Equal("2145550100", visits.PatientVisits.Single().VisitPhoneNumber);
 			Assert.Equal(3, (await new PatientVisitService(User, Password).GetVisits()).PatientVisits.Count);
+			Assert.Equal("V900", (await new PatientVisitService(User, Password).GetActiveVisits()).PatientVisits.Single().PatientVisitIdEncrypted);
 		}
 
 		[Fact]

@@ -211,7 +211,8 @@ namespace Mobile.SAL.Common.ServiceAccess
         }
 
         /// <summary>
-        /// Both public visit list calls pass null to the private overload.
+        /// GetVisits passes null to the private overload for every visit; GetActiveVisits passes
+        /// the statuses of a visit that is still active.
         /// </summary>
         public async Task<GetVisitsResponse> GetVisits()
         {
@@ -220,13 +221,16 @@ namespace Mobile.SAL.Common.ServiceAccess
 
         public async Task<GetVisitsResponse> GetActiveVisits()
         {
-            return await GetVisits(null);
+            return await GetVisits(new List<int> { (int)PatientVisitStatus.PatientVisitCreated, (int)PatientVisitStatus.PatientInWaitingRoom, (int)PatientVisitStatus.DoctorStartedExam });
         }
 
         private async Task<GetVisitsResponse> GetVisits(List<int> visitStatuses)
         {
-            // The request body is always null here; the visitStatuses argument is not read.
-            string requestStr = null;
+            var request = new GetVisistsRequest
+            {
+                VisitStatuses = visitStatuses
+            };
+            string requestStr = JsonConvert.SerializeObject(request);
             var provider = new RESTProvider();
 
             string result = await provider.PostAsync(ServiceConfiguration.PatientVisitGetVisists, requestStr, this.AuthToken, validateLogin: true);
