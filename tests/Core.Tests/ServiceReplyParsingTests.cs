@@ -76,7 +76,7 @@ namespace Core.Tests
         [Fact]
         public void LoginReplyMapsTheAccountAndItsMessagesDecide()
         {
-            const string account = "'UserInfo':{'UserIdEncrypted':'U1','PatientIdEncrypted':'P1','UserFullName':'Ann Lee'},'Login':{'UserName':'ann'},'PlanInfo':{'Copay':5.0}";
+            const string account = "'UserInfo':{'UserIdEncrypted':'U1','PatientIdEncrypted':'P1','UserFullName':'Ann Lee'},'Login':{'UserName':'ann'},'PlanInfo':{'Copay':5}";
 
             var ok = Service.ValidateLoginResponse(("{" + account + "}").Replace('\'', '"'), "ann");
             var reset = Service.ValidateLoginResponse(("{" + account + ",'ErrorMessages':[" + ResetPwd + "]}").Replace('\'', '"'), "ann");
@@ -91,7 +91,7 @@ namespace Core.Tests
         }
 
         [Theory]
-        [InlineData("{'UserInfo':{'UserIdEncrypted':'U1'},'PlanInfo':{'Copay':5}}")]
+        [InlineData("{'UserInfo':{'UserIdEncrypted':'U1'},'PlanInfo':{'Copay':'5'}}")]
         [InlineData("{'UserInfo':{'UserIdEncrypted':'U1'},'Login':{'UserName':7}}")]
         [InlineData("{'UserInfo':{'UserIdEncrypted':'U1'},'ActiveVisits':[{'VisitDate':'2024-05-01'}]}")]
         public void LoginReplyWithAWrongTokenTypeGivesAFreshParseError(string reply)

@@ -329,9 +329,8 @@ namespace Mobile.SAL.Common.REST
             {
                 return defaultValue;
             }
-            // A whole number such as 5 is parsed as an Integer token and is rejected here, so
-            // float fields must be sent with a decimal part.
-            if (token.Type != JTokenType.Float)
+            // A whole number such as 5 is parsed as an Integer token and is read as a float too.
+            if (token.Type != JTokenType.Float && token.Type != JTokenType.Integer)
             {
                 throw new InvalidCastException("Cannot cast token as a float");
             }

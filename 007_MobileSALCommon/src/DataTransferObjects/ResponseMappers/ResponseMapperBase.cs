@@ -156,8 +156,7 @@ namespace Mobile.SAL.Common.DataTransferObjects.ResponseMappers
         }
 
         /// <summary>
-        /// Only JTokenType.Float passes, so a whole amount written as 5 (Integer) throws. Amounts
-        /// must be serialized with a fraction, e.g. 5.0.
+        /// JTokenType.Float and Integer pass, so a whole amount written as 5 is read as 5.0.
         /// </summary>
         protected static float GetFloatFromJToken(JToken token, float defaultValue)
         {
@@ -166,7 +165,7 @@ namespace Mobile.SAL.Common.DataTransferObjects.ResponseMappers
                 return defaultValue;
             }
 
-            if (token.Type != JTokenType.Float)
+            if (token.Type != JTokenType.Float && token.Type != JTokenType.Integer)
             {
                 throw new InvalidCastException("Cannot cast token as a float");
             }
