@@ -695,6 +695,7 @@ namespace Mobile.Android
                     _uploadPhotoProgressView.Dispose();
                     _uploadPhotoProgressView = null;
                 }
+                _messageAlert.ShowError(this.Resources.GetString(Resource.String.UploadPhotoFailed));
             }
             catch (Exception ex)
             {

@@ -203,6 +203,13 @@ namespace App.Tests
 			Assert.Contains("ImageView  [image 250x187]", screen);
 			// The replacement refuses an empty image, so the success message means the visit holds it.
 			Assert.Contains("-- dialog: Photo Uploaded --", screen);
+
+			// A file that is no image fails the upload, and the user is told so.
+			File.WriteAllText(photo, "not an image");
+			Run("back|click btnUploadPhoto|dialog Choose from gallery");
+			screen = host.Execute("pick " + photo);
+			File.Delete(photo);
+			Assert.Contains("The photo could not be uploaded. Please try again.", screen);
 		}
 
 		[Fact]
